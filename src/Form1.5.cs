@@ -8,13 +8,10 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AuctionManager.Properties;
 using System.Security.Permissions;
 using Microsoft.Win32;
 using AuctionManager;
-using Ext;
 using Misc;
-using ShippingCalculator;
 
 
 namespace AuctionManager

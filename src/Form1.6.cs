@@ -12,12 +12,10 @@ using System.Windows.Forms;
 using Microsoft.Win32;            // Microsoft Win32 Interface
 using MySql.Data.MySqlClient;
 using System.Data;
-using mshtml;
 
 namespace AuctionManager
 {
 #pragma warning disable 105
-    using amrc;
 #pragma warning restore 105
 // ================================================================================================
 // Main Window Start

@@ -7,10 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
 using System.Net.NetworkInformation;
-using amrc;
-using amrc.CustomControls;
 using MySql.Data.MySqlClient;
-using Microsoft.Win32.TaskScheduler;
 
 namespace AuctionManager
 {

@@ -13,7 +13,6 @@ using MySql.Data.MySqlClient;
 using TaskScheduler;
 using Microsoft.Win32;
 
-using Microsoft.Reporting.WinForms;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using Timer = System.Windows.Forms.Timer;

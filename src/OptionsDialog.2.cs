@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using mshtml;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
 using System.Web;
@@ -11,15 +10,11 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.Management;
 using ICSharpCode.SharpZipLib.Zip;
-using ReportViewer;
-using MacroMachine;
-using ModulesInterface;
 using System.Security.Cryptography;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Net.Sockets;
-using amrc;
 
 namespace AuctionManager {
   public partial class OptionsDialog : Form {

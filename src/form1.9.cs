@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using AuctionManager;
 using System.Data.SqlTypes;
-using mshtml;
 
 namespace AuctionManager
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using System.Data.OleDb;
 using System.Runtime.CompilerServices;
-using amrc;
 
 namespace AuctionManager
 {

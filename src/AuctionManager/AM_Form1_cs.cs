@@ -12,8 +12,6 @@ using System.Web.Services;
 using System.Security.Cryptography;
 using Microsoft;
 using Microsoft.VisualC;
-using amrc;
-using AuctionManager.TradeMeSandbox;
 using CustomControls;
 using ICSharpCode.SharpZipLib.Zip;
 using MySql.Data.MySqlClient;

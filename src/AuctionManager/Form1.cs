@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Globalization;
 using MySql.Data.MySqlClient;
 using Microsoft.Win32;
-using Microsoft.ReportingServices.ReportRendering;
 
 namespace AuctionManager
 {

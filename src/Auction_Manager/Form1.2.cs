@@ -8,8 +8,6 @@ using System.Threading;
 using System.Web.Services;
 using System.Windows.Forms;
 
-using mshtml;
-using amrc;
 using CustomControls;
 using CustomControls.OutlookStyleMenu;
 using ICSharpCode.SharpZipLib.Zip;

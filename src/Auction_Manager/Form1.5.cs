@@ -10,7 +10,6 @@ using System.Net.Mime;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
 using ICSharpCode.SharpZipLib.Zip;
-using MySqlInterface;
 namespace AuctionManager
 {
 	public partial class Form1 : Form

@@ -9,7 +9,6 @@ namespace AuctionManager
 	using System.Xml.Xsl;
 	using System.Security.Permissions;
 	using System.Security.Cryptography;
-	using Microsoft.Reporting.WinForms;
 	using CustomControls.ProcessList;
 	using System.Web.Services;
 	using MySql.Data.MySqlClient;

@@ -1,9 +1,5 @@
 using System.Windows.Forms;
 
-using AMLib.Debugging;
-using AMLib.Misc;
-using AuctionManager.Options_Code;
-using AuctionManager.Templates;
 
 namespace AuctionManager
 {

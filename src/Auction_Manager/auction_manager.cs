@@ -11,7 +11,6 @@ using System.Security.Cryptography;
 using System.Web;
 using Misc;
 using System.Threading;
-using Trademe;
 using Microsoft.Win32;
 
 class Logging

@@ -12,8 +12,6 @@ using System.Web;
 using CustomControls;
 using CustomControls.OutlookStyleMenu;
 using Misc;
-using AuctionManager.Trademe;
-using Tables;
 
 namespace AuctionManager
 {

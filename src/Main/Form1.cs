@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Web;
 using Microsoft.Win32;
 using System.Security.AccessControl;
-using mshtml;
 using System.Management;
 using DatabaseType = common.DatabaseType;
 

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Data.Odbc;
 using System.Drawing.Imaging;
 using ICSharpCode.SharpZipLib.Zip;
-using RibbonMenuButton_TestApp;
 using TaskScheduler;
 using System.Data.SqlTypes;
 using MySql.Data.MySqlClient;
@@ -15,10 +14,8 @@ using System.Web;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.Win32;
-using Beltavan.StripePayment;
 using System.Net.Security;
 using System.Web.Services.Protocols;
-using AuctionManager.com.trademe;
 
 namespace AuctionManager
 {

@@ -15,7 +15,6 @@ using RibbonMenuButtonControl;
 using CustomControls;
 using System.Security.Cryptography;
 using System.Web;
-using Microsoft.Reporting.WinForms;
 using System.Net.Sockets;
 
 namespace AuctionManager {

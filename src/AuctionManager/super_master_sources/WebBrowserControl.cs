@@ -14,7 +14,6 @@ using RibbonMenuButtonControl;
 using CustomControls;
 using System.Security.Cryptography;
 using System.Web;
-using Microsoft.Reporting.WinForms;
 using System.Net.Sockets;
 
 public class WebBrowserControl : IDisposable {

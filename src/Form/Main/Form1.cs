@@ -5,22 +5,13 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using WPPost;
 using System.Resources;
 using System.Security.Policy;
 using System.Security;
 using System.Security.Permissions;
 using System.Web;
-using WPToolbox;
 using System.Text.RegularExpressions;
-using ScrapeMe;
-using CustomAlert;
-using TrackTrace;
-using Ebay;
-using AuctionManager.WebHandlers;
-using AniControls;
 using System.Diagnostics;
-using Dropbox;
 
 namespace AuctionManager
 {

@@ -1,8 +1,5 @@
-using AuctionManager.CLASSES;
-using Gif.Components;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.Win32;
-using Microsoft.Win32.TaskScheduler;
 using MySql.Data.MySqlClient;
 using System;
 using System.ComponentModel;
