@@ -1,0 +1,26 @@
+using System;
+using System.Globalization;
+
+namespace Misc
+{
+    public class Expression
+    {
+        // a date literal for a DataTable.Select/Compute filter: "#MM/dd/yyyy HH:mm:ss#"
+        public static string DateTime(System.DateTime value)
+        {
+            return "#" + value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
+        }
+
+        // a date as SQL servers read it: "yyyy-MM-dd HH:mm:ss"
+        public static string SqlDateTime(System.DateTime value)
+        {
+            return value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+        }
+
+        // text to go between single quotes in a filter
+        public static string EscapeChars(string value)
+        {
+            return value.Replace("'", "''");
+        }
+    }
+}
