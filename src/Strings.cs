@@ -13,9 +13,14 @@ namespace Misc
             return Decimal2DollarString(value, 2, "$");
         }
 
+        public static string Decimal2DollarString(decimal value, int decimals)
+        {
+            return Decimal2DollarString(value, decimals, "$");
+        }
+
         public static string Decimal2DollarString(decimal value, int decimals, string symbol)
         {
-            string s = Math.Abs(value).ToString("#,##0." + new string('0', decimals), CultureInfo.InvariantCulture);
+            string s = Math.Abs(value).ToString(decimals > 0 ? "#,##0." + new string('0', decimals) : "#,##0", CultureInfo.InvariantCulture);
 
             if (value < 0)
                 return "-" + symbol + s;
