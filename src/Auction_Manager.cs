@@ -631,7 +631,7 @@ namespace AuctionManager
 						log.error("#1065010 - Purchase order update failed while adding a new purchase order.");
 					}
 					PurchaseOrdersTableAdapter.Fill(databaseDataSet.PurchaseOrders);
-					newpoid = Module1.acz(databaseDataSet.PurchaseOrders, "ID");
+					newpoid = Module1.GetLastId(databaseDataSet.PurchaseOrders, "ID");
 
 					tmprows2 = databaseDataSet.PurchaseOrderParts.Select("PurchaseOrderID = " + -1);
 					for (i = 0; i < tmprows2.Length; i++)
@@ -747,7 +747,7 @@ namespace AuctionManager
 				else
 				{
 					SalesTableAdapter.Fill(databaseDataSet.Sales);
-					int saleid = Module1.acz(databaseDataSet.Sales, "ID");
+					int saleid = Module1.GetLastId(databaseDataSet.Sales, "ID");
 					log.activity("Sale " + saleid + " added to the database");
 
 					rows = databaseDataSet.SaleParts.Select("SaleID = -1");

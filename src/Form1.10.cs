@@ -252,7 +252,7 @@ namespace AuctionManager
                         this.log.error("#1065010 - Purchase order update failed while adding a new purchase order.");
                     }
                     this.PurchaseOrdersTableAdapter.Fill(this.databaseDataSet.PurchaseOrders);
-                    int purchase_order_id = Module1.acz(this.databaseDataSet.PurchaseOrders, "ID");
+                    int purchase_order_id = Module1.GetLastId(this.databaseDataSet.PurchaseOrders, "ID");
                     DataRow[] new_parts = this.databaseDataSet.PurchaseOrderParts.Select("PurchaseOrderID = -1");
                     int i_part = 0;
                     while ((i_part < new_parts.Length))

@@ -141,7 +141,7 @@ namespace AuctionManager
         // Returns true if the stock count is low, false otherwise
         private bool stock_low_check(string pn)
         {
-            bool low = Module1.is_stock_low(pn, databaseDataSet.Stock, options.general.stock_count_check_method);
+            bool low = Module1.IsStockLow(pn, databaseDataSet.Stock, options.general.stock_count_check_method);
             return low;
         }
 
@@ -585,7 +585,7 @@ namespace AuctionManager
                                 {
                                     if (!(bool)auction["PauseOnMinimum"] || !this.stock_low_check((string)auction["PartNumber"]))
                                     {
-                                        lst = Module1.copy_row_to_table(sel[lp], databaseDataSet.TMUnsoldListings.Clone());
+                                        lst = Module1.CopyRow(sel[lp], databaseDataSet.TMUnsoldListings.Clone());
 
                                         if ((decimal)auction["FixedPrice"] > (decimal)sel[lp]["Reserve"] && options.trademe.use_reserve_as_fpo_when_smaller == USE_RESERVE)
                                         {

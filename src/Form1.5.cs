@@ -98,7 +98,7 @@ namespace AuctionManager
 				Array.Resize<DataRow>(ref shipped_sales, (int)drt.Length);
 				for (i = 0; i < shipped_sales.Length; i++)
 				{
-					shipped_sales[i] = global::Module1.acy(drt[i], databaseDataSet.Sales);
+					shipped_sales[i] = global::Module1.CopyRow(drt[i], databaseDataSet.Sales);
 				}
 				Monitor.Exit(databaseDataSet);
 
@@ -284,7 +284,7 @@ namespace AuctionManager
 				if (options.sounds.new_feedback_enabled)
 				{
 					// Play new feedback sound
-					if (global::Module1.adb(options.sounds.new_feedback_file) == false)
+					if (global::Module1.PlaySound(options.sounds.new_feedback_file) == false)
 					{
 						log.error("#0450060 - Play new feedback sound failed");
 					}

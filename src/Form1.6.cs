@@ -260,7 +260,7 @@ namespace AuctionManager
 
                 EmailsSentTableAdapter.Fill(databaseDataSet.EmailsSent);
                 System.Threading.Monitor.Exit(databaseDataSet); // LoCk StAtEmEnT
-                int id = Module1.acz(databaseDataSet.EmailsSent, "ID");
+                int id = Module1.GetLastId(databaseDataSet.EmailsSent, "ID");
                 add_sale_history_entry(template_type, (int)sale["ID"], id, true);
             }
             Invoke(UpdateQueStatusDelegate, new object[] { "" , -1 });
@@ -485,7 +485,7 @@ namespace AuctionManager
                             {
                                 question_count++;
                                 Array.Resize(ref attn_list, question_count);
-                                attn_list[question_count - 1] = Module1.acy(listings[i], databaseDataSet.TMCurrentListings);
+                                attn_list[question_count - 1] = Module1.CopyRow(listings[i], databaseDataSet.TMCurrentListings);
                                 attn_list[question_count - 1]["PartNumber"] = new_text;
                                 attn_list[question_count - 1]["Promotions"] = question_id;
                             }
@@ -505,7 +505,7 @@ namespace AuctionManager
                 Invoke(new queAddDelegate(attention_que_add), new object[] { new ParameterizedThreadStart(process_questions), attn_list, attn_list.Length + " Unanswered Questions", 1 });
                 if(options.sounds.question_received_enabled)
                 {
-                    if(!Module1.adb(options.sounds.question_received_file))
+                    if(!Module1.PlaySound(options.sounds.question_received_file))
                         log.error("#0507030 - Play question received sound failed");
                 }
             }

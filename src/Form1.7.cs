@@ -136,7 +136,7 @@ namespace AuctionManager
 					paramsToPass = new object[] { "Updating " + options.webshop.name + " product quantities...", (count * 80 / prods.Length) + 10 };
 					Invoke(UpdateQueStatusDelegate, paramsToPass);
 
-					new_quantity = Module1.adc((string)prods[count]["PartNumber"], databaseDataSet.Stock, options.general.stock_count_check_method, true);
+					new_quantity = Module1.GetStockCount((string)prods[count]["PartNumber"], databaseDataSet.Stock, options.general.stock_count_check_method, true);
 
 					if (new_quantity != (int)prods[count]["Quantity"])
 					{
@@ -233,7 +233,7 @@ namespace AuctionManager
 		    sales = databaseDataSet.Sales.Select(sql_strings);
 		    Array.Resize<DataRow>(ref sales_array, sales.Length);
 		    for(count = 0; count < sales_array.Length; count++)
-		        sales_array[count] = Module1.acy(sales[count], databaseDataSet.Sales);
+		        sales_array[count] = Module1.CopyRow(sales[count], databaseDataSet.Sales);
 		    Monitor.Exit(databaseDataSet);
 
 		    for (count2 = 0; count2 < sales_array.Length; count2++)
@@ -798,7 +798,7 @@ namespace AuctionManager
 			}
 
 			dialog = new CardDialog();
-			dialog.card = (databaseDataSet.CardsRow)Module1.acy(cards[0], databaseDataSet.Cards);
+			dialog.card = (databaseDataSet.CardsRow)Module1.CopyRow(cards[0], databaseDataSet.Cards);
 
 			exit = false;
 			while (exit == false)
@@ -819,7 +819,7 @@ namespace AuctionManager
 					{
 						// Changes have been made, so save them
 						exit = true;
-						Module1.acy(dialog.card, cards[0], databaseDataSet.Cards);
+						Module1.CopyRow(dialog.card, cards[0], databaseDataSet.Cards);
 
 						Monitor.Enter(databaseDataSet);
 						if (update_database_table(cards[0]) == false)

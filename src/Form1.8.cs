@@ -177,7 +177,7 @@ namespace AuctionManager
 						parameters[0] = (int)auctions[0]["ID"];
 						parameters[1] = null;
 						parameters[2] = true;
-						this.process_que_add(load_auction, parameters, auction_title, 10);
+						this.process_que_add(new System.Threading.ParameterizedThreadStart(load_auction), parameters, auction_title, 10);
 						parameters = null;
 					}
 				}
@@ -252,7 +252,7 @@ namespace AuctionManager
 				}
 				if (saved)
 				{
-					auctions_id = Module1.acz(databaseDataSet.Auctions, "ID");
+					auctions_id = Module1.GetLastId(databaseDataSet.Auctions, "ID");
 					auctions = databaseDataSet.AuctionShippingOptions.Select("AuctionID = " + id);
 					for (i = 0; i < auctions.Length; i++)
 						auctions[i]["AuctionID"] = auctions_id;
@@ -350,7 +350,7 @@ namespace AuctionManager
 					}
 					AuctionsTableAdapter.Fill(databaseDataSet.Auctions);
 				}
-				auctions_id = Module1.acz(databaseDataSet.Auctions, "ID");
+				auctions_id = Module1.GetLastId(databaseDataSet.Auctions, "ID");
 				curr_auctions = databaseDataSet.AuctionShippingOptions.Select("AuctionID = " + old_auction_id);
 				for (i = 0; i < curr_auctions.Length; i++)
 				{

@@ -1191,7 +1191,7 @@ namespace AuctionManager
 			{
 				System.DateTime now = System.DateTime.Now;
 
-				Label_MYOBInvoiceFormatExample.Text = "Example: " + Module1.FormatFromMacro(TextBox_MYOBInvoiceFormat.Text, now, 75, 3);
+				Label_MYOBInvoiceFormatExample.Text = "Example: " + Module1.FormatInvoiceNumber(TextBox_MYOBInvoiceFormat.Text, now, 75, 3);
 				
 				changed = true;
 
@@ -1199,7 +1199,7 @@ namespace AuctionManager
 
 			private void TextBox_MYOBCommentFormat_TextChanged(object sender, System.EventArgs e)
 			{
-				Label_MYOBCommentFormatExample.Text = "Example: " + Module1.FormatMacro(TextBox_MYOBCommentFormat.Text, null, null, macro_strings, shipping_methods, sale_sources);
+				Label_MYOBCommentFormatExample.Text = "Example: " + Module1.FormatComment(TextBox_MYOBCommentFormat.Text, null, null, macro_strings, shipping_methods, sale_sources);
 				
 				changed = true;
 				
@@ -1207,7 +1207,7 @@ namespace AuctionManager
 
 			private void TextBox_MYOBCardIDFormat_TextChanged(object sender, System.EventArgs e)
 			{
-				Label_MYOBCardIDFormatExample.Text = "Example: " + Module1.FormatCardnameForMYOBCardID(TextBox_MYOBCardIDFormat.Text, 32);
+				Label_MYOBCardIDFormatExample.Text = "Example: " + Module1.FormatCardId(TextBox_MYOBCardIDFormat.Text, 32);
 				
 				changed = true;
 				

@@ -94,10 +94,10 @@ namespace AuctionManager {
                 template_row = this.email_templates.Select("Label = '" + ComboBox_EmailTemplates.Items[index].ToString().Replace("'", "''") + "'");
 
                 if (card != null && shipping_methods != null) {
-                    TextBox_MailToName.Text = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["ToName"]);
-                    TextBox_MailTo.Text = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["ToEmail"]);
-                    TextBox_MailSubject.Text = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["Subject"]);
-                    TextBox_MailBody.Text = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["Body"]);
+                    TextBox_MailToName.Text = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["ToName"]);
+                    TextBox_MailTo.Text = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["ToEmail"]);
+                    TextBox_MailSubject.Text = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["Subject"]);
+                    TextBox_MailBody.Text = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, (string)template_row[0]["Body"]);
                 } else {
                     TextBox_MailToName.Text = (string)template_row[0]["ToName"];
                     TextBox_MailTo.Text = (string)template_row[0]["ToEmail"];
@@ -208,7 +208,7 @@ namespace AuctionManager {
 
             email = TextBox_MailBody.Text;
             email = options.email.start + email + options.email.end;
-            email = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, email);
+            email = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, email);
 
             webBrowser.DocumentText = email.Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
 
@@ -216,8 +216,8 @@ namespace AuctionManager {
             if (TextBox_MailTo.Text != null) {
                 email = email + " (" + TextBox_MailTo.Text + ")";
             }
-            TextBox_PreviewTo.Text = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, email);
-            TextBox_PreviewSubject.Text = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, TextBox_MailSubject.Text);
+            TextBox_PreviewTo.Text = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, email);
+            TextBox_PreviewSubject.Text = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, TextBox_MailSubject.Text);
         }
 
         public SendMailDialog() {
@@ -352,7 +352,7 @@ namespace AuctionManager {
             string macro = null;
             macro = ((ToolStripMenuItem)sender).Text;
             if (card != null && shipping_methods != null) {
-                macro = Module1.ada(macro_strings, sale, card, shipping_methods, sale_sources, options, macro);
+                macro = Module1.ReplaceMacrosAndValues(macro_strings, sale, card, shipping_methods, sale_sources, options, macro);
             }
             if (TextBox_MailToName.Focused) {
                 TextBox_MailToName.SelectedText = macro;

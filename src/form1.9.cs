@@ -515,7 +515,7 @@ namespace AuctionManager
 			rows = this.databaseDataSet.TMSoldListings.Select(exp);
 			for (int i2 = 0; i2 < rows.Length; i2 = checked(i2 + 1))
 			{
-				row = Module1.clone_row(rows[i2], this.databaseDataSet.TMSoldListings.Clone());
+				row = Module1.CopyRow(rows[i2], this.databaseDataSet.TMSoldListings.Clone());
 				row["Shipping"] = (object)("" + shipping);
 				row["BuyerMessage"] = (object)buyer_message;
 				desc = "Place Feedback on " + row["BuyerName"];

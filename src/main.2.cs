@@ -397,7 +397,7 @@ namespace AuctionManager
 	  CardsTableAdapter.Fill(this.databaseDataSet.Cards);
 	  Monitor.Exit(this.databaseDataSet);
 
-	  log.activity("Card Created Manually. Card ID: "+Module1.acz(this.databaseDataSet.Cards,"ID"));
+	  log.activity("Card Created Manually. Card ID: "+Module1.GetLastId(this.databaseDataSet.Cards,"ID"));
 
 	  search="Email = '"+(string)rows2[0]["Email"]+"'";
 	  rows=this.databaseDataSet.Cards.Select(search);

@@ -205,7 +205,7 @@ namespace AuctionManager {
                 if (!not_found) {
                     total_questions += (int)drs_listings[i]["Questions"];
                     Array.Resize(ref drs_temp_listings, drs_temp_listings.Length + 1);
-                    drs_temp_listings[drs_temp_listings.Length - 1] = Module1.copy_data_row(drs_listings[i], databaseDataSet.TMCurrentListings);
+                    drs_temp_listings[drs_temp_listings.Length - 1] = Module1.CopyRow(drs_listings[i], databaseDataSet.TMCurrentListings);
                 }
             }
             if (drs_temp_listings.Length != 0) {

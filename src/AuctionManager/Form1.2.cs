@@ -274,7 +274,7 @@ namespace AuctionManager
                     return;
                 }
 
-                row = Module1.clone_row(data_rows[0], databaseDataSet.Auctions);
+                row = Module1.CopyRow(data_rows[0], databaseDataSet.Auctions);
             }
 
             this.Invoke(UpdateQueStatusDelegate, new object[] { "Loading Auction", 1 });

@@ -108,7 +108,7 @@ namespace AuctionManager
                 index = Array.IndexOf(records[0], "Comment");
                 if (index >= 0)
                 {
-                    records[ri][index] = Module1.format_comment(options.myob.comment_format, sales[n], selected_card[0],
+                    records[ri][index] = Module1.FormatComment(options.myob.comment_format, sales[n], selected_card[0],
                         macro_strings, databaseDataSet.ShippingMethods, databaseDataSet.SaleSource);
                 }
 
@@ -146,7 +146,7 @@ namespace AuctionManager
                 index = Array.IndexOf(records[0], "Card ID");
                 if (index >= 0)
                 {
-                    records[ri][index] = Module1.format_card_id(options.myob.card_format, (int)sales[n]["CardID"]);
+                    records[ri][index] = Module1.FormatCardId(options.myob.card_format, (int)sales[n]["CardID"]);
                 }
 
                 index = Array.IndexOf(records[0], "Invoice  No.");
@@ -192,7 +192,7 @@ namespace AuctionManager
 
                         dayid_saved = true;
                     }
-                    records[ri][index] = Module1.format_invoice_number(options.myob.invoice_format, sale_date, (int)sales[n]["ID"],
+                    records[ri][index] = Module1.FormatInvoiceNumber(options.myob.invoice_format, sale_date, (int)sales[n]["ID"],
                         (int)sales[n]["DayID"]);
                 }
 

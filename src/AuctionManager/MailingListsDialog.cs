@@ -474,10 +474,10 @@ namespace AuctionManager
                             n = 0;
                             while (n < rowArray.Length)
                             {
-                                str = Module1.ada(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_name);
-                                str5 = Module1.ada(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_email);
-                                str2 = Module1.ada(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.subject);
-                                str3 = Module1.ada(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, this.options.email.start + dialog.body + this.options.email.end);
+                                str = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_name);
+                                str5 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_email);
+                                str2 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.subject);
+                                str3 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, this.options.email.start + dialog.body + this.options.email.end);
                                 row2 = this.email_templates.NewRow();
                                 row2["ID"] = this.email_templates.Rows[dialog.template_index]["ID"];
                                 row2["Subject"] = str2;
@@ -486,7 +486,7 @@ namespace AuctionManager
                                 row2["Body"] = str3;
                                 o2 = new object[3];
                                 o2[0] = null;
-                                o2[1] = Module1.acy(row2, this.email_templates);
+                                o2[1] = Module1.CopyRow(row2, this.email_templates);
                                 o2[2] = "";
                                 o1 = new object[4];
                                 o1[0] = this.threadstart_send_email;

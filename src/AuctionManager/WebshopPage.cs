@@ -443,7 +443,7 @@ namespace AuctionManager
 				{
 					WebShopProductsTable.Rows[e.RowIndex].DefaultCellStyle.BackColor = Colour.Red;
 				}
-				else if (part_number.Length > 0 && Module1.stockDelete(part_number, database.Stock, options.general.stock_count_check_method) == true)
+				else if (part_number.Length > 0 && Module1.IsStockLow(part_number, database.Stock, options.general.stock_count_check_method) == true)
 				{
 					WebShopProductsTable.Rows[e.RowIndex].DefaultCellStyle.BackColor = Colour.Blue;
 				}

@@ -635,7 +635,7 @@ namespace AuctionManager
 				index = Array.IndexOf(csv_items[0], "Card ID");
 				if (index >= 0)
 				{
-					csv_items[count][index] = Module1.adh(options.myob.card_format, (int)cards[i]["ID"]);
+					csv_items[count][index] = Module1.FormatCardId(options.myob.card_format, (int)cards[i]["ID"]);
 				}
 
 				count++;

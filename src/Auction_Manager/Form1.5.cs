@@ -672,7 +672,7 @@ namespace AuctionManager
 				}
 			}
 			xx = "Print # Shipping Labels".Replace("#", "" + labels.Length);
-			attention_que_add(que_shipping_labels, labels, xx, 5);
+			attention_que_add(new ParameterizedThreadStart(que_shipping_labels), labels, xx, 5);
 			xx = labels[0].name + "\r\n" + labels[0].address + "\r\n";
 			addrkw_rows = databaseDataSet.RuralDeliveryKeywords.Select();
 			for (i = 0; i < addrkw_rows.Length; i++)

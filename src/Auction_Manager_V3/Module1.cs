@@ -257,7 +257,71 @@ internal partial class Module1 {
     }
 
     internal static string FormatComment(string comment_format, System.Data.DataRow sale, System.Data.DataRow card, string[] macros, System.Data.DataTable shipping_methods, System.Data.DataTable sale_sources) {
-        return ada(macros, sale, card, shipping_methods, sale_sources, null, comment_format);
+        return ReplaceMacrosAndValues(macros, sale, card, shipping_methods, sale_sources, null, comment_format);
+    }
+
+    // Replaces each of the macros found in text by its value. A macro names a column of the sale or the
+    // card it is handed, "[Sale.Total]", "[Card.FirstName]"; besides the columns, [Sale.ShippingMethod]
+    // and [Sale.TrackingURL] come from the sale's shipping method, [Sale.Source] and [Sale.Status] are
+    // shown as their labels. A macro with no row or no such column is left as it is.
+    internal static string ReplaceMacrosAndValues(string[] macros, System.Data.DataRow sale, System.Data.DataRow card, System.Data.DataTable shipping_methods, System.Data.DataTable sale_sources, Options options, string text) {
+        string result = text;
+        string name = null;
+        string value = null;
+        System.Data.DataRow row = null;
+        System.Data.DataRow[] rows = null;
+        int index = 0;
+        while (index < macros.Length) {
+            name = macros[index].Trim(new char[] {
+                '[',
+                ']'
+            });
+            row = null;
+            if (name.StartsWith("Sale.")) {
+                row = sale;
+            } else if (name.StartsWith("Card.")) {
+                row = card;
+            }
+            name = name.Substring(name.IndexOf('.') + 1);
+            value = null;
+            if (row != null && result.Contains(macros[index])) {
+                if ((name == "ShippingMethod" || name == "TrackingURL") && shipping_methods != null) {
+                    rows = shipping_methods.Select("ID = " + row["ShippingMethodID"]);
+                    if (rows.Length != 0) {
+                        value = name == "ShippingMethod" ? "" + rows[0]["Label"] : ("" + rows[0]["TrackingURL"]).Replace("<#>", "" + row["TrackingNumber"]);
+                    }
+                } else if (name == "Source" && sale_sources != null) {
+                    rows = sale_sources.Select("ID = " + row["Source"]);
+                    if (rows.Length != 0) {
+                        value = "" + rows[0]["Label"];
+                    }
+                } else if (name == "Status" && row.Table.Columns.Contains("Status")) {
+                    switch ((int)row["Status"]) {
+                        case global::Sale.Status.Pending: value = global::Sale.StatusText.Pending; break;
+                        case global::Sale.Status.FundsReceived: value = global::Sale.StatusText.FundsReceived; break;
+                        case global::Sale.Status.Shipped: value = global::Sale.StatusText.Shipped; break;
+                        case global::Sale.Status.Complete: value = global::Sale.StatusText.Complete; break;
+                        case global::Sale.Status.Cancelled: value = global::Sale.StatusText.Cancelled; break;
+                        default: value = global::Sale.StatusText.Unknown; break;
+                    }
+                } else if (row.Table.Columns.Contains(name)) {
+                    if (row[name] is decimal) {
+                        value = Misc.Strings.Decimal2DollarString((decimal)row[name]);
+                    } else if (row[name] is System.DateTime) {
+                        value = string.Format("{0:d}", row[name]);
+                    } else if (row[name] is bool) {
+                        value = (bool)row[name] ? "Yes" : "No";
+                    } else {
+                        value = "" + row[name];
+                    }
+                }
+            }
+            if (value != null) {
+                result = result.Replace(macros[index], value);
+            }
+            index++;
+        }
+        return result;
     }
 
     [System.STAThread]
@@ -406,7 +470,7 @@ internal partial class Module1 {
     }
 
     internal static string FormatComment2(string comment_format, System.Data.DataRow sale, System.Data.DataRow card, string[] macros, System.Data.DataTable shipping_methods, System.Data.DataTable sale_sources) {
-        return adp(macros, sale, card, shipping_methods, sale_sources, null, comment_format);
+        return ReplaceMacrosAndValues(macros, sale, card, shipping_methods, sale_sources, null, comment_format);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool PlaySound3(string file_name) {
@@ -477,7 +541,7 @@ internal partial class Module1 {
     }
 
     internal static string FormatComment3(string comment_format, System.Data.DataRow sale, System.Data.DataRow card, string[] macros, System.Data.DataTable shipping_methods, System.Data.DataTable sale_sources) {
-        return adu(macros, sale, card, shipping_methods, sale_sources, null, comment_format);
+        return ReplaceMacrosAndValues(macros, sale, card, shipping_methods, sale_sources, null, comment_format);
     }
 
     internal static System.Data.DataRow CopyRow3(System.Data.DataRow @in, System.Data.DataTable table) {

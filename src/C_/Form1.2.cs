@@ -159,7 +159,7 @@ namespace AuctionManager
                 CardsTableAdapter.Fill(databaseDataSet.Cards);
                 System.Threading.Monitor.Exit(databaseDataSet);
 
-				new_card_id = Module1.maximum(databaseDataSet.Cards, "ID");
+				new_card_id = Module1.GetLastId(databaseDataSet.Cards, "ID");
 				add_cards_table_row(new_card_id);
 				for (c = 0; c < cards_page.CardsTable.Rows.Count; c++)
 				{
@@ -274,7 +274,7 @@ namespace AuctionManager
 			}
 			
 			c_dialog = new CardDialog();
-			c_dialog.card = (databaseDataSet.CardsRow)Module1.clone_row(rows[0], databaseDataSet.Cards);
+			c_dialog.card = (databaseDataSet.CardsRow)Module1.CopyRow(rows[0], databaseDataSet.Cards);
 		
 			result = false;
 			while (result == false)
@@ -298,7 +298,7 @@ namespace AuctionManager
 					continue;
 				}
 				result = true;
-				Module1.copy_row(c_dialog.card, rows[0], databaseDataSet.Cards);
+				Module1.CopyRow(c_dialog.card, rows[0], databaseDataSet.Cards);
 
                 System.Threading.Monitor.Enter(databaseDataSet);
                 if (update_database_table(rows[0]) == false)
@@ -363,10 +363,10 @@ namespace AuctionManager
 
 			Array.Resize(ref args, 4);
             args[0] = null; // sale row will be null when called from this button
-            args[1] = Module1.clone_row(email_row, databaseDataSet.EmailTemplates); // Clone the dynamic email_row
+            args[1] = Module1.CopyRow(email_row, databaseDataSet.EmailTemplates); // Clone the dynamic email_row
             args[2] = "";
             args[3] = email_dialog.attachments;
-            process_que_add(send_sale_email, args, "Send email to " + name, 15);
+            process_que_add(new System.Threading.ParameterizedThreadStart(send_sale_email), args, "Send email to " + name, 15);
 		}
 		private void Button_ClearCardsFilter_Click(object sender, EventArgs e)
 		{
@@ -501,8 +501,8 @@ namespace AuctionManager
             email_row["Body"] = options.email.start + (email_dialog.body) + options.email.end;
 
 			Array.Resize(ref args, 4);
-			args[0] = Module1.clone_row(current_sale, databaseDataSet.Sales); // Clone the sale rows and send that to the thread function, as the original could change while sending and overwrite a new email merge!
-            args[1] = Module1.clone_row(email_row, databaseDataSet.EmailTemplates); // Clone the dynamic email_row
+			args[0] = Module1.CopyRow(current_sale, databaseDataSet.Sales); // Clone the sale rows and send that to the thread function, as the original could change while sending and overwrite a new email merge!
+            args[1] = Module1.CopyRow(email_row, databaseDataSet.EmailTemplates); // Clone the dynamic email_row
             args[2] = "";
             if (email_dialog.email_templates.Rows.Count > 0)
             {
@@ -513,7 +513,7 @@ namespace AuctionManager
             } else
                 args[2] = "Custom Email Sent";
             args[3] = email_dialog.attachments;
-            process_que_add(send_sale_email, args, "Send email to " + name, 15);
+            process_que_add(new System.Threading.ParameterizedThreadStart(send_sale_email), args, "Send email to " + name, 15);
 		}
 private void Button_SalesSendShippingEmail_Click(object sender, EventArgs e)
 		{
@@ -662,15 +662,15 @@ private void Button_SalesSendShippingEmail_Click(object sender, EventArgs e)
 				name = "Unknown";
 
 			Array.Resize(ref args, 4);
-            args[0] = Module1.clone_row(current_sale, databaseDataSet.Sales); // Clone the sale rows and send that to the thread function, as the original could change while sending and overwrite a new email merge!
-			args[1] = Module1.clone_row(templates[0], databaseDataSet.EmailTemplates); // Clone the template row
-            ((DataRow)args[1])["ToEmail"] = Misc.Strings.CapLength(Module1.macro_expand(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, (String)templates[0]["ToEmail"]), 100); // cap the length as this is the max in the database
-            ((DataRow)args[1])["ToName"] = Misc.Strings.CapLength(Module1.macro_expand(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, (String)templates[0]["ToName"]), 100); // cap the length as this is the max in the database
-            ((DataRow)args[1])["Body"] = Module1.macro_expand(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, options.email.start + (String)templates[0]["Body"] + options.email.end);
-            ((DataRow)args[1])["Subject"] = Misc.Strings.CapLength(Module1.macro_expand(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, (String)templates[0]["Subject"]), 255); // cap the length as this is the max in the database
+            args[0] = Module1.CopyRow(current_sale, databaseDataSet.Sales); // Clone the sale rows and send that to the thread function, as the original could change while sending and overwrite a new email merge!
+			args[1] = Module1.CopyRow(templates[0], databaseDataSet.EmailTemplates); // Clone the template row
+            ((DataRow)args[1])["ToEmail"] = Misc.Strings.CapLength(Module1.ReplaceMacrosAndValues(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, (String)templates[0]["ToEmail"]), 100); // cap the length as this is the max in the database
+            ((DataRow)args[1])["ToName"] = Misc.Strings.CapLength(Module1.ReplaceMacrosAndValues(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, (String)templates[0]["ToName"]), 100); // cap the length as this is the max in the database
+            ((DataRow)args[1])["Body"] = Module1.ReplaceMacrosAndValues(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, options.email.start + (String)templates[0]["Body"] + options.email.end);
+            ((DataRow)args[1])["Subject"] = Misc.Strings.CapLength(Module1.ReplaceMacrosAndValues(macro_strings, current_sale, cards[0], databaseDataSet.ShippingMethods, databaseDataSet.SaleSource, options, (String)templates[0]["Subject"]), 255); // cap the length as this is the max in the database
             args[2] = "Shipping Email Sent (" + templates[0]["Label"] +")";
             args[3] = new String[0]; // No attachments
-            process_que_add(send_sale_email, args, "Send email to " + name, 15);
+            process_que_add(new System.Threading.ParameterizedThreadStart(send_sale_email), args, "Send email to " + name, 15);
 		}
 		
 		private void Button_SaleViewCard_Click(object sender, EventArgs e)

@@ -215,7 +215,7 @@ namespace AuctionManager
                 }
             }
 
-            if (new_reminders && options.sounds.reminder_due_enabled && !Module1.play_sound(options.sounds.reminder_due_file))
+            if (new_reminders && options.sounds.reminder_due_enabled && !Module1.PlaySound(options.sounds.reminder_due_file))
             {
                 log.error("#0320020 - Play reminder due sound failed");
             }
@@ -330,7 +330,7 @@ namespace AuctionManager
                                         s3 = "Load " + Misc.Strings.CapLength((string)rows2[0]["Title"], 50);
                                         Array.Resize(ref param, 3);
                                         param[0] = (int)rows2[0]["ID"];
-                                        param[1] = Module1.copy_row(items2[i], this.databaseDataSet.AuctionScheduledTimes.Clone());
+                                        param[1] = Module1.CopyRow(items2[i], this.databaseDataSet.AuctionScheduledTimes.Clone());
                                         param[2] = false;
 
                                         process_que_add(

@@ -234,12 +234,12 @@ namespace AuctionManager
 				image_rows.Length;
 			
 			out_row[atcinfo.label(AuctionTableColumns.i_stockmin)] =
-				Module1.ade((string)in_row["PartNumber"],
+				Module1.GetStockMinimum((string)in_row["PartNumber"],
 					databaseDataSet.Stock,
 					options.general.stock_count_check_method);
 			
 			out_row[atcinfo.label(AuctionTableColumns.i_stock)] =
-				Module1.adc((string)in_row["PartNumber"],
+				Module1.GetStockCount((string)in_row["PartNumber"],
 					databaseDataSet.Stock,
 					options.general.stock_count_check_method, true);
 			

@@ -540,7 +540,7 @@ namespace AuctionManager
                     }
                     StockTableAdapter.Fill(databaseDataSet.Stock);
 
-                    real_id = (int)Module1.acz(databaseDataSet.Stock, "ID");
+                    real_id = (int)Module1.GetLastId(databaseDataSet.Stock, "ID");
 
                     DataRow[] rows = databaseDataSet.BuiltStock.Select("BuiltID = " + id);
                     for (int i = 0; i < rows.Length; i++)

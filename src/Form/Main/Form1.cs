@@ -57,7 +57,7 @@ namespace AuctionManager
                 return;
             }
 
-            sold_listing_row = Module1.clone_data_row(rows[0], databaseDataSet.TMSoldListings);
+            sold_listing_row = Module1.CopyRow(rows[0], databaseDataSet.TMSoldListings);
 
             // Add the part number
             sold_listing_row["PartNumber"] = listing_data["PartNumber"];
@@ -137,7 +137,7 @@ namespace AuctionManager
                 Invoke(status_updater, "Updating the customer cards table...", 15);
                 this.CardsTableAdapter.Fill(this.databaseDataSet.Cards);
 
-                card_id = Module1.get_max_int_from_db_table(this.databaseDataSet.Cards, "ID");
+                card_id = Module1.GetLastId(this.databaseDataSet.Cards, "ID");
 
                 Invoke(new intDelegate(this.add_cards_table_row), card_id);
 
@@ -325,7 +325,7 @@ namespace AuctionManager
                 // Update the table
                 this.SalesTableAdapter.Fill(this.databaseDataSet.Sales);
 
-                sale_id = Module1.get_max_int_from_db_table(this.databaseDataSet.Sales, "ID");
+                sale_id = Module1.GetLastId(this.databaseDataSet.Sales, "ID");
 
                 this.log.activity("A new sale with ID=" + sale_id + " was created for listing " + (string)sold_listing_row["Number"]);
             }

@@ -279,7 +279,7 @@ namespace AuctionManager
                                             osr = databaseDataSet.TMSoldListings.Select(number);
                                             for (j = 0; j < osr.Length; j++)
                                             {
-                                                nsr = Module1.test_backup_func(osr[j], databaseDataSet.TMSoldListings.Clone());
+                                                nsr = Module1.CopyRow(osr[j], databaseDataSet.TMSoldListings.Clone());
 
                                                 nsr["Shipping"] = "" + fb_rows[0]["Type"];
                                                 nsr["BuyerMessage"] = fb_rows[0]["Text"];
@@ -698,7 +698,7 @@ namespace AuctionManager
                 if (br == false)
                 {
                     Array.Resize<DataRow>(ref buffer_rows, buffer_rows.Length + 1);
-                    buffer_rows[buffer_rows.Length - 1] = Module1.test_backup_func(sold_listing_rows[i], databaseDataSet.TMSoldListings.Clone());
+                    buffer_rows[buffer_rows.Length - 1] = Module1.CopyRow(sold_listing_rows[i], databaseDataSet.TMSoldListings.Clone());
                 }
             }
 
@@ -719,7 +719,7 @@ namespace AuctionManager
 
                 if (options.sounds.new_sale_enabled == true)
                 {
-                    if (Module1.play_sound(options.sounds.new_sale_file) == false)
+                    if (Module1.PlaySound(options.sounds.new_sale_file) == false)
                     {
                         log.error("#0140030 - Play new sales sound failed");
                     }
@@ -928,7 +928,7 @@ namespace AuctionManager
                 if (br == false)
                 {
                     Array.Resize<DataRow>(ref buffer_rows, buffer_rows.Length + 1);
-                    buffer_rows[buffer_rows.Length - 1] = Module1.test_backup_func(webshop_order_rows[i], databaseDataSet.WebshopOrders.Clone());
+                    buffer_rows[buffer_rows.Length - 1] = Module1.CopyRow(webshop_order_rows[i], databaseDataSet.WebshopOrders.Clone());
                 }
             }
 
@@ -949,7 +949,7 @@ namespace AuctionManager
 
                 if (options.sounds.new_sale_enabled == true)
                 {
-                    if (Module1.play_sound(options.sounds.new_sale_file) == false)
+                    if (Module1.PlaySound(options.sounds.new_sale_file) == false)
                     {
                         log.error("#0145020 - Play new sales sound failed");
                     }

@@ -498,7 +498,7 @@ namespace AuctionManager
 
             if ((bool)in_row["Matched"])
             {
-                out_row[wptcinfo.label(WebshopProductTableColumns.i_local_q)] = Module1.adc((string)in_row["PartNumber"], databaseDataSet.Stock, options.general.stock_count_check_method, false);
+                out_row[wptcinfo.label(WebshopProductTableColumns.i_local_q)] = Module1.GetStockCount((string)in_row["PartNumber"], databaseDataSet.Stock, options.general.stock_count_check_method, false);
             }
 
             out_row[wptcinfo.label(WebshopProductTableColumns.i_weight)] = in_row["Weight"];

@@ -233,7 +233,7 @@ namespace AuctionManager
                     }
                     this.StockTableAdapter.Fill(this.databaseDataSet.Stock);
                     Monitor.Exit(this.databaseDataSet);
-                    int num3 = Module1.acz((DataTable)this.databaseDataSet.Stock, "ID");
+                    int num3 = Module1.GetLastId((DataTable)this.databaseDataSet.Stock, "ID");
                     rowArray2 = this.databaseDataSet.BuiltStock.Select("BuiltID = " + num);
                     if (rowArray2.Length != 0)
                     {
