@@ -177,6 +177,88 @@ class ConfigFile : IDisposable
         return true;
     }
 
+    // reads the sections and items of a file, false if it can't be read
+    public bool read_file(String filename)
+    {
+        String text = null;
+        String[] lines = null;
+        String section = null;
+        String line = null;
+        int i = 0;
+        int k = 0;
+
+        Array.Resize(ref this.sections, 0);
+
+        try
+        {
+            text = System.IO.File.ReadAllText(filename);
+
+            if (this.encode)
+                text = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(text));
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+
+        lines = text.Split('\n');
+
+        for (i = 0; i < lines.Length; i++)
+        {
+            line = lines[i].TrimEnd('\r');
+
+            if (isBlank(line))
+                continue;
+
+            if (isSection(line))
+            {
+                line = line.Trim();
+                section = line.Substring(1, line.Length - 2).Trim();
+                continue;
+            }
+
+            k = line.IndexOf('=');
+            if (section == null || k < 1)
+                continue;
+
+            add_data(section, line.Substring(0, k).Trim(), line.Substring(k + 1));
+        }
+
+        return true;
+    }
+
+    // writes the sections and items to a file, false if it can't be written
+    public bool write_file(String filename)
+    {
+        System.Text.StringBuilder text = new System.Text.StringBuilder();
+        int i = 0;
+        int j = 0;
+
+        for (i = 0; i < this.sections.Length; i++)
+        {
+            text.Append("[" + this.sections[i].label + "]\r\n");
+
+            for (j = 0; j < this.sections[i].items.Length; j++)
+                text.Append(this.sections[i].items[j].label + "=" + this.sections[i].items[j].value + "\r\n");
+
+            text.Append("\r\n");
+        }
+
+        try
+        {
+            if (this.encode)
+                System.IO.File.WriteAllText(filename, Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text.ToString())));
+            else
+                System.IO.File.WriteAllText(filename, text.ToString());
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+
+        return true;
+    }
+
     protected virtual void Dispose(bool disposing)
     {
         if (disposing)
