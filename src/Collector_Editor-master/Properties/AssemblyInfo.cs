@@ -7,3 +7,6 @@ using System.Runtime.CompilerServices;
 
 [assembly: AssemblyVersion("1.0.0.1")]
 [assembly: AssemblyFileVersion("1.0.0.1")]
+
+// the tests reach the program's internal classes (ConfigFile, Logging, ...)
+[assembly: InternalsVisibleTo("AuctionManager.Tests")]
