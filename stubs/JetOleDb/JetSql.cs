@@ -95,19 +95,21 @@ namespace AuctionManager
 		// changed or added, and its rows copied over.
 		private static void rebuild(SqliteConnection connection, string table, string column, string definition, bool add)
 		{
-			SqliteCommand command = new SqliteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @table", connection);
 			string create;
 			List<string> columns = new List<string>();
 			List<string> names = new List<string>();
 			string temporary = "[" + table + "_jet_rebuild]";
 
-			command.Parameters.AddWithValue("@table", table);
-			create = command.ExecuteScalar() as string;
+			using (SqliteCommand command = new SqliteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @table", connection))
+			{
+				command.Parameters.AddWithValue("@table", table);
+				create = command.ExecuteScalar() as string;
+			}
 			if (create == null)
 			{
 				throw new SqliteException("no such table: " + table);
 			}
-			command = new SqliteCommand("PRAGMA table_info([" + table + "])", connection);
+			using (SqliteCommand command = new SqliteCommand("PRAGMA table_info([" + table + "])", connection))
 			using (SqliteDataReader reader = command.ExecuteReader())
 			{
 				while (reader.Read())
@@ -145,7 +147,10 @@ namespace AuctionManager
 
 		private static int run(SqliteConnection connection, string sql)
 		{
-			return new SqliteCommand(sql, connection).ExecuteNonQuery();
+			using (SqliteCommand command = new SqliteCommand(sql, connection))
+			{
+				return command.ExecuteNonQuery();
+			}
 		}
 	}
 }

@@ -43,9 +43,15 @@ namespace AuctionManager
 			try
 			{
 				sqlite.Open();
+				// Like Jet, refuse a file that is not a database when opening it, not at its first query.
+				using (SqliteCommand check = new SqliteCommand("SELECT count(*) FROM sqlite_master", sqlite))
+				{
+					check.ExecuteScalar();
+				}
 			}
 			catch (SqliteException e)
 			{
+				sqlite.Close();
 				throw OleDbException.from_sqlite(e);
 			}
 		}

@@ -96,11 +96,13 @@ namespace AuctionManager
 			{
 				if (column.AutoIncrement)
 				{
-					identity = new SqliteCommand("SELECT last_insert_rowid()", (SqliteConnection)e.Command.Connection);
-					read_only = column.ReadOnly;
-					column.ReadOnly = false;
-					e.Row[column] = identity.ExecuteScalar();
-					column.ReadOnly = read_only;
+					using (identity = new SqliteCommand("SELECT last_insert_rowid()", (SqliteConnection)e.Command.Connection))
+					{
+						read_only = column.ReadOnly;
+						column.ReadOnly = false;
+						e.Row[column] = identity.ExecuteScalar();
+						column.ReadOnly = read_only;
+					}
 				}
 			}
 		}
