@@ -79,9 +79,13 @@ namespace AuctionManager
 					break;
 			}
 			value = m.Groups[3].Value.Trim();
-			if (value.Equals("True", StringComparison.OrdinalIgnoreCase) || value.Equals("False", StringComparison.OrdinalIgnoreCase))
+			if (value.Equals("True", StringComparison.OrdinalIgnoreCase))
 			{
-				value = value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
+				value = "1";
+			}
+			else if (value.Equals("False", StringComparison.OrdinalIgnoreCase))
+			{
+				value = "0";
 			}
 			else if (value.Length > 0 && !literal.IsMatch(value))
 			{
