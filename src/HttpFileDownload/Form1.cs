@@ -8,7 +8,6 @@ using MySql.Data.MySqlClient;
 using MySql.Data;
 using Microsoft.Win32;
 using CustomControls.ProcessList;
-using CustomControls.RibbonMenu;
 using System.Management;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib;

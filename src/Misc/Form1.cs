@@ -19,7 +19,6 @@ using TaskScheduler;
 using CustomControls;
 using CustomControls.OutlookStyleMenu;
 using CustomControls.ProcessList;
-using RibbonMenuButtonControl;
 
 namespace AuctionManager
 {

@@ -11,7 +11,6 @@ using System.Net.Security;
 using System.Security.Authentication;
 using TaskScheduler;
 using ICSharpCode.SharpZipLib.Zip;
-using RibbonMenuButtonControl;
 using CustomControls;
 using System.Security.Cryptography;
 using System.Web;

@@ -126,7 +126,7 @@ namespace AuctionManager
 
         void update_history_graph(int type)
         {
-            SmartGraph.GraphValue[] graph_values = null;
+            CustomControls.SmartGraph.GraphValue[] graph_values = null;
             DataTable data_table = null, data_table2 = null;
             DataColumn column = null;
             Object v3 = null;
@@ -206,7 +206,7 @@ namespace AuctionManager
             {
                 finish_date = start_date.AddMonths(1);
                 date_constraint = "((" + "Sales.Date" + " >= " + Expression.DateTime(start_date) + ") AND (" + "Sales.Date" + " < " + Expression.DateTime(finish_date) + "))";
-                graph_values[i] = new SmartGraph.GraphValue();
+                graph_values[i] = new CustomControls.SmartGraph.GraphValue();
                
                 v1 = data_table.Compute("Sum([SaleParts.Quantity])", date_constraint);
 
@@ -238,7 +238,7 @@ namespace AuctionManager
                     }
                     else
                     {
-                        graph_values[i].Value = SmartGraph.GraphValue.InvalidValue;
+                        graph_values[i].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
                     }
                 }
                 else if (type == 3)
@@ -255,12 +255,12 @@ namespace AuctionManager
                         }
                         else
                         {
-                            graph_values[i].Value = SmartGraph.GraphValue.InvalidValue;
+                            graph_values[i].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
                         }
                     }
                     else
                     {
-                        graph_values[i].Value = SmartGraph.GraphValue.InvalidValue;
+                        graph_values[i].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
                     }
                 }
                 else if (type == 4)
