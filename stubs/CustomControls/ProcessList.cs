@@ -94,6 +94,7 @@ namespace CustomControls.ProcessList
 
         public void Clear()
         {
+            items.ForEach(i => i.owner = null);
             items.Clear();
             owner.Invalidate();
         }
@@ -216,6 +217,7 @@ namespace CustomControls.ProcessList
         {
             Graphics g = e.Graphics;
             Color line = Drawing.Or(LineColor, Color.FromArgb(160, 175, 195));
+            top_index = Math.Max(0, Math.Min(top_index, Items.Count - 1));
             g.Clear(BackColor);
 
             Rectangle header = new Rectangle(0, 0, Width, HeaderHeight);
