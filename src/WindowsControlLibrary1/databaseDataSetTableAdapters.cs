@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Data.OleDb;
 
@@ -6,7 +5,7 @@ namespace AuctionManager.databaseDataSetTableAdapters {
 
     /// <summary>
     ///Reads a table of databaseDataSet from the database file with "SELECT * FROM [Table]" and writes its
-    ///inserts, changes and deletions back; an inserted row gets its new ID from the database.
+    ///inserts, changes and deletions back through the same adapter.
     ///</summary>
     public class TableAdapter<TTable> : System.ComponentModel.Component where TTable : DataTable, new() {
 
@@ -41,82 +40,12 @@ namespace AuctionManager.databaseDataSetTableAdapters {
         private OleDbDataAdapter Adapter {
             get {
                 if ((this._adapter == null)) {
-                    this.InitAdapter();
+                    this._adapter = new OleDbDataAdapter();
+                    this._adapter.SelectCommand = new OleDbCommand();
+                    this._adapter.SelectCommand.Connection = this.Connection;
+                    this._adapter.SelectCommand.CommandText = "SELECT * FROM [" + new TTable().TableName + "]";
                 }
                 return this._adapter;
-            }
-        }
-
-        private void InitAdapter() {
-            TTable table = new TTable();
-            DataColumn key = table.PrimaryKey[0];
-            string names = "";
-            string values = "";
-            string sets = "";
-            this._adapter = new OleDbDataAdapter();
-            this._adapter.SelectCommand = this.NewCommand("SELECT * FROM [" + table.TableName + "]");
-            this._adapter.InsertCommand = this.NewCommand("");
-            this._adapter.UpdateCommand = this.NewCommand("");
-            foreach (DataColumn column in table.Columns) {
-                if (!column.AutoIncrement) {
-                    names = names + ((names.Length == 0) ? "" : ", ") + "[" + column.ColumnName + "]";
-                    values = values + ((values.Length == 0) ? "?" : ", ?");
-                    this._adapter.InsertCommand.Parameters.Add(NewParameter(column, DataRowVersion.Current));
-                }
-                if ((column != key)) {
-                    sets = sets + ((sets.Length == 0) ? "" : ", ") + "[" + column.ColumnName + "] = ?";
-                    this._adapter.UpdateCommand.Parameters.Add(NewParameter(column, DataRowVersion.Current));
-                }
-            }
-            this._adapter.InsertCommand.CommandText = "INSERT INTO [" + table.TableName + "] (" + names + ") VALUES (" + values + ")";
-            this._adapter.UpdateCommand.CommandText = "UPDATE [" + table.TableName + "] SET " + sets + " WHERE ([" + key.ColumnName + "] = ?)";
-            this._adapter.UpdateCommand.Parameters.Add(NewParameter(key, DataRowVersion.Original));
-            this._adapter.DeleteCommand = this.NewCommand("DELETE FROM [" + table.TableName + "] WHERE ([" + key.ColumnName + "] = ?)");
-            this._adapter.DeleteCommand.Parameters.Add(NewParameter(key, DataRowVersion.Original));
-            this._adapter.RowUpdated += new OleDbRowUpdatedEventHandler(this.Adapter_RowUpdated);
-        }
-
-        private OleDbCommand NewCommand(string commandText) {
-            OleDbCommand command = new OleDbCommand();
-            command.Connection = this.Connection;
-            command.CommandText = commandText;
-            return command;
-        }
-
-        private static OleDbParameter NewParameter(DataColumn column, DataRowVersion version) {
-            OleDbType type = OleDbType.Integer;
-            if ((column.DataType == typeof(string))) {
-                type = ((column.MaxLength > 255) ? OleDbType.LongVarWChar : OleDbType.VarWChar);
-            }
-            else if ((column.DataType == typeof(bool))) {
-                type = OleDbType.Boolean;
-            }
-            else if ((column.DataType == typeof(System.DateTime))) {
-                type = OleDbType.Date;
-            }
-            else if ((column.DataType == typeof(decimal))) {
-                type = OleDbType.Currency;
-            }
-            else if ((column.DataType == typeof(double))) {
-                type = OleDbType.Double;
-            }
-            else if ((column.DataType == typeof(byte[]))) {
-                type = OleDbType.LongVarBinary;
-            }
-            OleDbParameter parameter = new OleDbParameter(((version == DataRowVersion.Original) ? "Original_" : "") + column.ColumnName, type);
-            parameter.SourceColumn = column.ColumnName;
-            parameter.SourceVersion = version;
-            return parameter;
-        }
-
-        private void Adapter_RowUpdated(object sender, OleDbRowUpdatedEventArgs e) {
-            if (((e.Status == UpdateStatus.Continue) && (e.StatementType == StatementType.Insert))) {
-                foreach (DataColumn column in e.Row.Table.Columns) {
-                    if (column.AutoIncrement) {
-                        OleDbCommand identity = this.NewCommand("SELECT @@IDENTITY");
-                        e.Row[column] = Convert.ToInt32(identity.ExecuteScalar());
-                    }
-                }
             }
         }
 
