@@ -39,12 +39,14 @@ namespace AuctionManager {
         private PurchaseOrderPartsDataTable tablePurchaseOrderParts;
         private CrashReportsDataTable tableCrashReports;
         private AttentionQueItemsDataTable tableAttentionQueItems;
+
         [System.Diagnostics.DebuggerNonUserCode()]
         public databaseDataSet() {
             this.BeginInit();
             this.InitClass();
             this.EndInit();
         }
+
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
@@ -369,7 +371,6 @@ namespace AuctionManager {
             }
         }
 
-
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class CardsDataTable : DataTable {
             private DataColumn columnID;
@@ -389,6 +390,7 @@ namespace AuctionManager {
             private DataColumn columnFax;
             private DataColumn columnNote;
             private DataColumn columnFlag;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public CardsDataTable() {
                 this.TableName = "Cards";
@@ -645,6 +647,7 @@ namespace AuctionManager {
             private DataColumn columnBody;
             private DataColumn columnToName;
             private DataColumn columnToEmail;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public EmailsSentDataTable() {
                 this.TableName = "EmailsSent";
@@ -777,6 +780,7 @@ namespace AuctionManager {
             private DataColumn columnToName;
             private DataColumn columnToEmail;
             private DataColumn columnBody;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public EmailTemplatesDataTable() {
                 this.TableName = "EmailTemplates";
@@ -919,6 +923,7 @@ namespace AuctionManager {
             private DataColumn columnSubtotal;
             private DataColumn columnFlag;
             private DataColumn columnDayID;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public SalesDataTable() {
                 this.TableName = "Sales";
@@ -1139,6 +1144,7 @@ namespace AuctionManager {
         }
 
         public partial class ShippingMethodsDataTable : DataTable, System.Collections.IEnumerable {
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public ShippingMethodsDataTable() {
                 this.TableName = "ShippingMethods";
@@ -1303,6 +1309,7 @@ namespace AuctionManager {
             private DataColumn columnID;
             private DataColumn columnText;
             private DataColumn columnType;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMFeedbackDataTable() {
                 this.TableName = "TMFeedback";
@@ -1401,6 +1408,7 @@ namespace AuctionManager {
             private DataColumn columnCost;
             private DataColumn columnShippingMethodID;
             private DataColumn columnDeleted;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMShippingOptionsDataTable() {
                 this.TableName = "TMShippingOptions";
@@ -1519,6 +1527,7 @@ namespace AuctionManager {
             private DataColumn columnTime;
             private DataColumn columnEnabled;
             private DataColumn columnFrequency;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public AuctionScheduledTimesDataTable() {
                 this.TableName = "AuctionScheduledTimes";
@@ -1634,6 +1643,7 @@ namespace AuctionManager {
             private DataColumn columnID;
             private DataColumn columnAuctionID;
             private DataColumn columnShippingOptionID;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public AuctionShippingOptionsDataTable() {
                 this.TableName = "AuctionShippingOptions";
@@ -1731,6 +1741,7 @@ namespace AuctionManager {
             private DataColumn columnPhotoID;
             private DataColumn columnFilename;
             private DataColumn columnImage;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public ImagesDataTable() {
                 this.TableName = "Images";
@@ -1863,6 +1874,7 @@ namespace AuctionManager {
             private DataColumn columnSupplierPrice;
             private DataColumn columnAverageSalePrice;
             private DataColumn columnAveragePurchasePrice;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public StockDataTable() {
                 this.TableName = "Stock";
@@ -2122,6 +2134,7 @@ namespace AuctionManager {
             private DataColumn columnBuiltID;
             private DataColumn columnPartID;
             private DataColumn columnQuantity;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public BuiltStockDataTable() {
                 this.TableName = "BuiltStock";
@@ -2230,6 +2243,7 @@ namespace AuctionManager {
             private DataColumn columnSaleID;
             private DataColumn columnPrice;
             private DataColumn columnDescription;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public SalePartsDataTable() {
                 this.TableName = "SaleParts";
@@ -2361,6 +2375,7 @@ namespace AuctionManager {
             private DataColumn columnSalePrice;
             private DataColumn columnStatus;
             private DataColumn columnAlias;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public ListingHistoryDataTable() {
                 this.TableName = "ListingHistory";
@@ -2511,6 +2526,7 @@ namespace AuctionManager {
             private DataColumn columnDate;
             private DataColumn columnLabel;
             private DataColumn columnEmailsSentID;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public SaleHistoryDataTable() {
                 this.TableName = "SaleHistory";
@@ -2638,6 +2654,7 @@ namespace AuctionManager {
             private DataColumn columnDate;
             private DataColumn columnQuestions;
             private DataColumn columnPartNumber;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMCurrentListingsDataTable() {
                 this.TableName = "TMCurrentListings";
@@ -2865,6 +2882,7 @@ namespace AuctionManager {
             private DataColumn columnPartNumber;
             private DataColumn columnFundsReceived;
             private DataColumn columnFBType;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMSoldListingsDataTable() {
                 this.TableName = "TMSoldListings";
@@ -3158,6 +3176,7 @@ namespace AuctionManager {
             private DataColumn columnHasWatchers;
             private DataColumn columnStatus;
             private DataColumn columnPartNumber;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMUnsoldListingsDataTable() {
                 this.TableName = "TMUnsoldListings";
@@ -3338,6 +3357,7 @@ namespace AuctionManager {
             private DataColumn columnCompany;
             private DataColumn columnNewsletter;
             private DataColumn columnCustomerID;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public WebshopCustomersDataTable() {
                 this.TableName = "WebshopCustomers";
@@ -3558,6 +3578,7 @@ namespace AuctionManager {
             private DataColumn columnPayment;
             private DataColumn columnCustomerID;
             private DataColumn columnIgnore;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public WebshopOrdersDataTable() {
                 this.TableName = "WebshopOrders";
@@ -3712,6 +3733,7 @@ namespace AuctionManager {
             private DataColumn columnPrice4;
             private DataColumn columnBreak4;
             private DataColumn columnWholesalePrice;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public WebshopProductsDataTable() {
                 this.TableName = "WebshopProducts";
@@ -3983,6 +4005,7 @@ namespace AuctionManager {
             private DataColumn columnPrice;
             private DataColumn columnQuantity;
             private DataColumn columnOptions;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public WebshopOrderProductsDataTable() {
                 this.TableName = "WebshopOrderProducts";
@@ -4110,6 +4133,7 @@ namespace AuctionManager {
             private DataColumn columnID;
             private DataColumn columnParentID;
             private DataColumn columnLabel;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMCategoriesDataTable() {
                 this.TableName = "TMCategories";
@@ -4215,6 +4239,7 @@ namespace AuctionManager {
         public partial class SaleSourceDataTable : DataTable {
             private DataColumn columnID;
             private DataColumn columnLabel;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public SaleSourceDataTable() {
                 this.TableName = "SaleSource";
@@ -4307,6 +4332,7 @@ namespace AuctionManager {
             private DataColumn columnSaleID;
             private DataColumn columnPartID;
             private DataColumn columnAuctionID;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public RemindersDataTable() {
                 this.TableName = "Reminders";
@@ -4464,6 +4490,7 @@ namespace AuctionManager {
             private DataColumn columnLabel;
             private DataColumn columnCards;
             private DataColumn columnLastTemplate;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public MailingListsDataTable() {
                 this.TableName = "MailingLists";
@@ -4571,6 +4598,7 @@ namespace AuctionManager {
             private DataColumn columnID;
             private DataColumn columnLabel;
             private DataColumn columnOrder;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public ProductGroupsDataTable() {
                 this.TableName = "ProductGroups";
@@ -4666,6 +4694,7 @@ namespace AuctionManager {
         public partial class RuralDeliveryKeywordsDataTable : DataTable {
             private DataColumn columnID;
             private DataColumn columnKeyword;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public RuralDeliveryKeywordsDataTable() {
                 this.TableName = "RuralDeliveryKeywords";
@@ -4753,6 +4782,7 @@ namespace AuctionManager {
             private DataColumn columnLanguageID;
             private DataColumn columnName;
             private DataColumn columnSaleStatusID;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public WebshopOrderStatusDataTable() {
                 this.TableName = "WebshopOrderStatus";
@@ -4859,6 +4889,7 @@ namespace AuctionManager {
             private DataColumn columnID;
             private DataColumn columnName;
             private DataColumn columnExchangeRate;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public CurrenciesDataTable() {
                 this.TableName = "Currencies";
@@ -4959,6 +4990,7 @@ namespace AuctionManager {
             private DataColumn columnNote;
             private DataColumn columnBankDetails;
             private DataColumn columnWebsite;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public SuppliersDataTable() {
                 this.TableName = "Suppliers";
@@ -5109,6 +5141,7 @@ namespace AuctionManager {
             private DataColumn columnStatus;
             private DataColumn columnPurchaseNo;
             private DataColumn columnGST;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public PurchaseOrdersDataTable() {
                 this.TableName = "PurchaseOrders";
@@ -5310,6 +5343,7 @@ namespace AuctionManager {
             private DataColumn columnDescription;
             private DataColumn columnPrice;
             private DataColumn columnQuantity;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public PurchaseOrderPartsDataTable() {
                 this.TableName = "PurchaseOrderParts";
@@ -5440,6 +5474,7 @@ namespace AuctionManager {
             private DataColumn columnActivityLog;
             private DataColumn columnErrorLog;
             private DataColumn columnSent;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public CrashReportsDataTable() {
                 this.TableName = "CrashReports";
@@ -5580,6 +5615,7 @@ namespace AuctionManager {
             private DataColumn columnID;
             private DataColumn columnTargetID;
             private DataColumn columnText;
+
             [System.Diagnostics.DebuggerNonUserCode()]
             public AttentionQueItemsDataTable() {
                 this.TableName = "AttentionQueItems";
