@@ -103,6 +103,9 @@ namespace AuctionManager
 			List<string> columns = new List<string>();
 			List<string> names = new List<string>();
 			string temporary = "[" + table + "_jet_rebuild]";
+			// Jet lets a COUNTER stand beside another key column; SQLite numbers only its one key,
+			// so the COUNTER becomes that key and the old key column stays unique.
+			bool counter = Regex.IsMatch(definition, @"^\s*(COUNTER|AUTOINCREMENT)\b", options);
 
 			using (SqliteCommand command = new SqliteCommand("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @table", connection))
 			{
@@ -125,6 +128,10 @@ namespace AuctionManager
 					if (!add && string.Equals(column_name, column, StringComparison.OrdinalIgnoreCase))
 					{
 						columns.Add("[" + column_name + "] " + column_type(definition, primary_key));
+					}
+					else if (counter && primary_key)
+					{
+						columns.Add("[" + column_name + "] INT NOT NULL UNIQUE");
 					}
 					else
 					{
