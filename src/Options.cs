@@ -290,7 +290,7 @@ public class CardsOptions
     public String first_name;
     public String last_name;
     public String alias;
-    public String business;
+    public bool business;
     public String contact;
     public String address;
     public String city;
@@ -310,7 +310,6 @@ public class CardsOptions
         this.first_name = "";
         this.last_name = "";
         this.alias = "";
-        this.business = "";
         this.contact = "";
         this.address = "";
         this.city = "";

@@ -477,7 +477,6 @@ namespace AuctionManager
       private TextBox TextBox_EmailUsername;
       private Label label4;
       private ImageList imageList;
-      private IContainer components;
 
       private void load_shipping_method_list()
       {
