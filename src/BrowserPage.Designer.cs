@@ -98,6 +98,7 @@ namespace AuctionManager
             this.ToolStrip_Browser.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.ToolStrip_Browser.Size = new System.Drawing.Size(764, 29);
             this.ToolStrip_Browser.TabIndex = 6;
+            this.ToolStrip_Browser.Layout += new System.Windows.Forms.LayoutEventHandler(this.ToolStrip_Browser_Layout);
             // 
             // Button_BrowserBack
             // 

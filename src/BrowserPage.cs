@@ -128,6 +128,46 @@ namespace AuctionManager
 
 
 
+        private void Button_BrowserBack_Click(object sender, EventArgs e)
+
+        {
+
+            string url = "", title = "";
+
+            if (browser.history_pop(ref url, ref title))
+
+            {
+
+                web_browser_navigate(url);
+
+                TextBox_BrowserURL.Text = url;
+
+            }
+
+        }
+
+
+
+        private void Button_BrowserForward_Click(object sender, EventArgs e)
+
+        {
+
+            string url = "", title = "";
+
+            if (browser.history_next(ref url, ref title))
+
+            {
+
+                web_browser_navigate(url);
+
+                TextBox_BrowserURL.Text = url;
+
+            }
+
+        }
+
+
+
         private void Button_BrowserBack_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
 
         {
