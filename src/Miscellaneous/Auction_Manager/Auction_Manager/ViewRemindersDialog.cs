@@ -44,6 +44,30 @@ void fill_table(){
 
 
 
+// Return a row for the reminders table from a reminder
+internal DataRow reminders_table_row(DataRow in_row){
+	DataRow out_row = tablesDataSet.Tables["Reminders"].NewRow();
+	int frequency = (int)in_row["Frequency"];
+
+	out_row["ColumnNextReminder"] = ((DateTime)in_row["NextReminder"]).ToShortDateString();
+	if(frequency % (24 * 7) == 0){
+		out_row["ColumnFrequency"] = (frequency / (24 * 7)) + " weeks";
+	}
+	else if(frequency % 24 == 0){
+		out_row["ColumnFrequency"] = (frequency / 24) + " days";
+	}
+	else{
+		out_row["ColumnFrequency"] = frequency + " hours";
+	}
+	out_row["ColumnReschedule"] = (bool)in_row["Reschedule"] ? "Yes" : "No";
+	out_row["ColumnHighPriority"] = (bool)in_row["HighPriority"] ? "Yes" : "No";
+	out_row["ColumnText"] = in_row["Text"];
+	out_row["ColumnID"] = "" + in_row["ID"];
+
+	return out_row;
+}
+
+
 // Constructor
 public ViewRemindersDialog(){
 	try{
@@ -235,6 +259,7 @@ private void InitializeComponent(){
 	this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 	this.Text = " Reminders";
 	this.Load += new System.EventHandler(this.ViewRemindersDialog_Load);
+	this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ViewRemindersDialog_FormClosing);
 	this.panel1.ResumeLayout(false);
 	this.panel5.ResumeLayout(false);
 	((System.ComponentModel.ISupportInitialize)(this.RemindersTable)).EndInit();
