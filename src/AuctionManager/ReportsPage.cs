@@ -1431,6 +1431,313 @@ namespace AuctionManager
             return ret;
         }
 
+        // The periods of a graph: 0 hours of the day, 1 days of the date range (timeline), 2 weeks and 3 months of the date range, 4 days of the week
+        private CustomControls.SmartGraph.GraphValue[] graph_periods(int graph_type)
+        {
+            CustomControls.SmartGraph.GraphValue[] ret = null;
+            System.DateTime from = options.reports.filter_date_from.Date, to = options.reports.filter_date_to.Date;
+            int count, c1;
+
+            if (graph_type == 0)
+                count = 24;
+            else if (graph_type == 4)
+                count = 7;
+            else if (graph_type == 1)
+                count = (to - from).Days + 1;
+            else if (graph_type == 2)
+                count = Misc.Time.DiffWeeks(from, to) + 1;
+            else
+                count = Misc.Time.DiffMonths(from, to) + 1;
+
+            System.Array.Resize(ref ret, System.Math.Max(count, 0));
+            for (c1 = 0; c1 <= ret.Length - 1; c1++)
+            {
+                ret[c1] = new CustomControls.SmartGraph.GraphValue();
+                ret[c1].Value = 0;
+                if (graph_type == 0)
+                {
+                    ret[c1].Label = "" + c1;
+                }
+                else if (graph_type == 4)
+                {
+                    ret[c1].Label = Misc.Time.DayOfWeekString((c1 + 1) % 7, true);
+                }
+                else if (graph_type == 1)
+                {
+                    ret[c1].Date = from.AddDays(c1);
+                    ret[c1].Label = ret[c1].Date.Day + " " + Misc.Time.MonthString(ret[c1].Date);
+                }
+                else if (graph_type == 2)
+                {
+                    ret[c1].Date = Misc.Time.StartOfWeek(from).AddDays(7 * c1);
+                    ret[c1].Label = ret[c1].Date.Day + " " + Misc.Time.MonthString(ret[c1].Date);
+                }
+                else
+                {
+                    ret[c1].Date = new System.DateTime(from.Year, from.Month, 1).AddMonths(c1);
+                    ret[c1].Label = Misc.Time.MonthString(ret[c1].Date) + " " + string.Format("{0:yy}", ret[c1].Date);
+                }
+            }
+
+            return ret;
+        }
+
+        // The period of graph_periods that a date falls in, or -1 when it is outside the date range
+        private int graph_period(int graph_type, System.DateTime date)
+        {
+            System.DateTime from = options.reports.filter_date_from.Date, to = options.reports.filter_date_to.Date;
+
+            if (graph_type == 0)
+                return date.Hour;
+            if (graph_type == 4)
+                return Misc.Time.DayOfWeek(date);
+            if (System.DateTime.Compare(date.Date, from) < 0 | System.DateTime.Compare(date.Date, to) > 0)
+                return -1;
+            if (graph_type == 1)
+                return (date.Date - from).Days;
+            if (graph_type == 2)
+                return Misc.Time.DiffWeeks(from, date);
+            return Misc.Time.DiffMonths(from, date);
+        }
+
+        // A filter of rows whose PartNumber holds one of the selected parts
+        private string reports_pns_filter()
+        {
+            string filter = "";
+
+            for (int c1 = 0; c1 <= reports_pns.Length - 1; c1++)
+            {
+                if (c1 > 0)
+                {
+                    filter = filter + " OR ";
+                }
+
+                filter = filter + "([PartNumber] LIKE '*" + Misc.Expression.EscapeChars(reports_pns[c1] ?? "") + "*')";
+            }
+
+            return filter;
+        }
+
+        private CustomControls.SmartGraph.GraphValue[] get_sales_graph_data(int data_type, int graph_type, AuctionManager.ReportsPage.statusDelegate status_updater)
+        {
+            CustomControls.SmartGraph.GraphValue[] ret;
+            System.Data.DataRow[] parts, sale_parts, sales;
+            int[] counts = null;
+            string clause, ids;
+            decimal total;
+            int c1, n;
+
+            if (status_updater is object)
+            {
+                Invoke(status_updater, new object[] { "Processing part selection...", 5 });
+            }
+
+            ret = graph_periods(graph_type);
+            System.Array.Resize(ref counts, ret.Length);
+            clause = "(Status <> " + (int)Sale.Status.Cancelled + ")";
+            if (ComboBox_Reports3Filter.SelectedIndex > 0)
+            {
+                clause = clause + " AND (Source = " + (ComboBox_Reports3Filter.SelectedIndex - 1) + ")";
+            }
+
+            if (ComboBox_Reports3StatusFilter.SelectedIndex > 0)
+            {
+                clause = clause + " AND (Status >= " + ComboBox_Reports3StatusFilter.SelectedIndex + ")";
+            }
+
+            if (reports_pns.Length > 0)
+            {
+                // only the sales of the selected parts
+                ids = "-1";
+                parts = database.Stock.Select(reports_pns_filter());
+                for (c1 = 0; c1 <= parts.Length - 1; c1++)
+                {
+                    sale_parts = database.SaleParts.Select("PartID = " + parts[c1]["ID"]);
+                    for (n = 0; n <= sale_parts.Length - 1; n++)
+                    {
+                        ids = ids + ", " + sale_parts[n]["SaleID"];
+                    }
+                }
+
+                clause = clause + " AND (ID IN (" + ids + "))";
+            }
+
+            sales = database.Sales.Select(clause);
+            total = 0;
+            n = 0;
+            for (c1 = 0; c1 <= sales.Length - 1; c1++)
+            {
+                if (status_updater is object)
+                {
+                    Invoke(status_updater, new object[] { "Getting data...", c1 * 80 / sales.Length + 5 });
+                }
+
+                int period = graph_period(graph_type, (System.DateTime)sales[c1]["Date"]);
+                if (period < 0 || graph_period(3, (System.DateTime)sales[c1]["Date"]) < 0)
+                {
+                    continue;
+                }
+
+                n = n + 1;
+                counts[period] = counts[period] + 1;
+                if (sales[c1]["Total"] != System.DBNull.Value)
+                {
+                    total = total + (decimal)sales[c1]["Total"];
+                    if (data_type != 0)
+                    {
+                        ret[period].Value = ret[period].Value + (double)(decimal)sales[c1]["Total"];
+                    }
+                }
+            }
+
+            for (c1 = 0; c1 <= ret.Length - 1; c1++)
+            {
+                if (data_type == 0)
+                {
+                    ret[c1].Value = counts[c1];
+                    ret[c1].InfoText = "There were " + counts[c1] + " sales.";
+                }
+                else if (data_type == 1)
+                {
+                    ret[c1].InfoText = "The sales totalled " + Misc.Strings.Decimal2DollarString((decimal)ret[c1].Value) + ".";
+                }
+                else if (counts[c1] > 0)
+                {
+                    ret[c1].Value = ret[c1].Value / counts[c1];
+                    ret[c1].InfoText = "The average sale was " + Misc.Strings.Decimal2DollarString((decimal)ret[c1].Value) + ".";
+                }
+                else
+                {
+                    ret[c1].Value = CustomControls.SmartGraph.GraphValue.InvalidValue;
+                }
+
+                if (ret[c1].InfoText != null)
+                {
+                    ret[c1].InfoText = ret[c1].InfoText + Environment.NewLine + "Click to view these sales.";
+                }
+            }
+
+            Label_Reports3Total.Text = "A total of " + n + " sales (" + Misc.Strings.Decimal2DollarString(total, 0) + ").";
+            return ret;
+        }
+
+        private CustomControls.SmartGraph.GraphValue[] get_auctions_graph_data(int graph_type, AuctionManager.ReportsPage.statusDelegate status_updater)
+        {
+            CustomControls.SmartGraph.GraphValue[] ret;
+            System.Data.DataRow[] auctions, times;
+            System.DateTime time;
+            int c1, c2, period, n;
+
+            ret = graph_periods(graph_type);
+            auctions = database.Auctions.Select(reports_pns_filter());
+            n = 0;
+            for (c1 = 0; c1 <= auctions.Length - 1; c1++)
+            {
+                if (status_updater is object)
+                {
+                    Invoke(status_updater, new object[] { "Getting data...", c1 * 90 / auctions.Length + 5 });
+                }
+
+                times = database.AuctionScheduledTimes.Select("(AuctionID = " + auctions[c1]["ID"] + ") AND (Enabled = true)");
+                for (c2 = 0; c2 <= times.Length - 1; c2++)
+                {
+                    n = n + 1;
+                    time = (System.DateTime)times[c2]["Time"];
+                    if (graph_type != 1)
+                    {
+                        ret[graph_period(graph_type, time)].Value = ret[graph_period(graph_type, time)].Value + 1;
+                        continue;
+                    }
+
+                    // every time it comes round in the date range (Frequency is in minutes; below 1, once only)
+                    while (System.DateTime.Compare(time.Date, options.reports.filter_date_to.Date) <= 0)
+                    {
+                        period = graph_period(1, time);
+                        if (period >= 0)
+                        {
+                            ret[period].Value = ret[period].Value + 1;
+                        }
+
+                        if ((int)times[c2]["Frequency"] < 1)
+                        {
+                            break;
+                        }
+
+                        time = time.AddMinutes((int)times[c2]["Frequency"]);
+                    }
+                }
+            }
+
+            for (c1 = 0; c1 <= ret.Length - 1; c1++)
+            {
+                ret[c1].InfoText = ret[c1].Value + " auctions are scheduled." + Environment.NewLine + "Click to view these auctions.";
+            }
+
+            Label_Reports1Total.Text = "A total of " + n + " scheduled auctions";
+            return ret;
+        }
+
+        private CustomControls.SmartGraph.GraphValue[] get_current_listings_graph_data(int graph_type, AuctionManager.ReportsPage.statusDelegate status_updater)
+        {
+            System.Data.DataRow[] listings = database.TMCurrentListings.Select(reports_pns_filter());
+
+            Label_Reports4Total.Text = "A total of " + listings.Length + " current listings";
+            return get_listings_graph_data(listings, graph_type, " listings close.", status_updater);
+        }
+
+        private CustomControls.SmartGraph.GraphValue[] get_sold_listings_graph_data(int graph_type, AuctionManager.ReportsPage.statusDelegate status_updater)
+        {
+            string clause = reports_pns_filter();
+            System.Data.DataRow[] listings;
+
+            if (ComboBox_Reports2Filter.SelectedIndex > 0)
+            {
+                clause = (clause.Length > 0 ? "(" + clause + ") AND " : "") + "(SoldBy = '"
+                    + new string[] { "", "Auction", "Buy now", "Fixed price offer" }[ComboBox_Reports2Filter.SelectedIndex] + "')";
+            }
+
+            listings = database.TMSoldListings.Select(clause);
+            for (int c1 = 0; c1 <= listings.Length - 1; c1++)
+            {
+                if (graph_period(3, (System.DateTime)listings[c1]["Date"]) < 0)
+                {
+                    listings[c1] = null;
+                }
+            }
+
+            listings = System.Array.FindAll(listings, row => row != null);
+            Label_Reports2Total.Text = "A total of " + listings.Length + " sold listings";
+            return get_listings_graph_data(listings, graph_type, " listings sold.", status_updater);
+        }
+
+        // Counts Trade Me listings by their Date
+        private CustomControls.SmartGraph.GraphValue[] get_listings_graph_data(System.Data.DataRow[] listings, int graph_type, string text, AuctionManager.ReportsPage.statusDelegate status_updater)
+        {
+            CustomControls.SmartGraph.GraphValue[] ret = graph_periods(graph_type);
+            int c1, period;
+
+            for (c1 = 0; c1 <= listings.Length - 1; c1++)
+            {
+                if (status_updater is object)
+                {
+                    Invoke(status_updater, new object[] { "Getting data...", c1 * 90 / listings.Length + 5 });
+                }
+
+                period = graph_period(graph_type, (System.DateTime)listings[c1]["Date"]);
+                if (period >= 0)
+                {
+                    ret[period].Value = ret[period].Value + 1;
+                }
+            }
+
+            for (c1 = 0; c1 <= ret.Length - 1; c1++)
+            {
+                ret[c1].InfoText = ret[c1].Value + text + Environment.NewLine + "Click to view these listings.";
+            }
+
+            return ret;
+        }
+
         private CustomControls.SmartGraph.GraphValue[] get_growth_graph_data(int data_type, AuctionManager.ReportsPage.statusDelegate status_updater)
         {
             int cost = 0, rate = 100;
