@@ -203,6 +203,35 @@ namespace AuctionManager
 
 		private void UnhandledExceptionForm_Load(object sender, EventArgs e)
 		{
+			resources = new Resources();
+			Button_Yes.Image = resources.image_button_ok;
+			Button_No.Image = resources.image_button_cancel;
+			CheckBox_Activity.Checked = options.general.crash_attach_logs;
+
+			if( exception != null )
+			{
+				TextBox_Exception.Text = exception.Message + Environment.NewLine + exception.ToString();
+
+				// count down to the automatic submit or close
+				countdown = 31;
+				tick_timer = new System.Windows.Forms.Timer();
+				tick_timer.Interval = 1000;
+				tick_timer.Tick += new EventHandler(tick_timer_function);
+				tick_timer_function(null, null);
+				tick_timer.Start();
+				FormClosed += delegate { tick_timer.Stop(); };
+			}
+			else
+			{
+				// the unsent reports of earlier crashes
+				DataRow[] reports = crash_reports.Select("", "Date ASC");
+				for( int i=0; i<reports.Length; i++ )
+				{
+					TextBox_Exception.Text += reports[i]["Date"] + ": " + reports[i]["Message"] + Environment.NewLine;
+				}
+				Panel_Countdown.Height = 0;
+				Height -= 22;
+			}
 		}
 
 		private void TextChanged(object sender, EventArgs e)
