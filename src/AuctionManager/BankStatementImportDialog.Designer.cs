@@ -404,7 +404,7 @@ namespace AuctionManager
 								((System.Windows.Forms.DataGridViewComboBoxColumn)(this.TransactionsTable.Columns["SaleText"])).Items.Add(sale_description);
 								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["SaleText"] = sale_description;
 								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["SaleID"] = select_sale_dialog.selected_id;
-								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["Matched"] = true;
+								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["Matched"] = (int)databaseDataSet.TransactionMatched.Matched;
 								break;
 							}
 						}
