@@ -1,6 +1,7 @@
 // Stands in for the Jet OLE DB provider: the Jet SQL the program sends, made into SQLite's. SQLite lacks
 // Jet's LONG, SHORT, COUNTER and LONGBINARY types, ALTER COLUMN and ADD COLUMN ... PRIMARY KEY, and wants
-// a quoted string (or nothing) after DEFAULT; everything else goes through as written.
+// a quoted string (or nothing) after DEFAULT; Jet's "FROM table IN 'file'" becomes an attached database;
+// everything else goes through as written.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -16,12 +17,28 @@ namespace AuctionManager
 		private static readonly Regex alter_table = new Regex(@"^\s*ALTER\s+TABLE\s+" + name + @"\s+(ADD|ALTER)\s+(?:COLUMN\s+)?" + name + @"\s+(.*?)\s*;?\s*$", options);
 		private static readonly Regex column_definition = new Regex(@"^\s*(\w+)\s*(\(\s*-?\d+\s*\))?(?:\s+DEFAULT\b(.*?))?(\s+PRIMARY\s+KEY)?\s*$", options);
 		private static readonly Regex literal = new Regex(@"^([-+]?\d+(\.\d+)?|'.*'|\(.*\)|NULL)$", options);
+		private static readonly Regex external_table = new Regex(@"\bFROM\s+" + name + @"\s+IN\s+('(?:[^']|'')*')", options);
 
 		internal static int execute(SqliteConnection connection, string sql)
 		{
 			Match create = create_table.Match(sql);
 			Match alter = alter_table.Match(sql);
+			Match external = external_table.Match(sql);
 			List<string> columns = new List<string>();
+
+			if (external.Success)
+			{
+				// Jet's "FROM table IN 'file'" reads a table of another database file: SQLite attaches the file.
+				run(connection, "ATTACH DATABASE " + external.Groups[2].Value + " AS jet_in");
+				try
+				{
+					return run(connection, sql.Substring(0, external.Index) + "FROM jet_in." + external.Groups[1].Value + sql.Substring(external.Index + external.Length));
+				}
+				finally
+				{
+					run(connection, "DETACH DATABASE jet_in");
+				}
+			}
 
 			if (create.Success)
 			{
