@@ -3703,7 +3703,6 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnIgnore);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
-                this.columnID.AutoIncrement = true;
                 this.columnID.AllowDBNull = false;
                 this.columnID.Unique = true;
                 this.columnNumber.MaxLength = 255;
@@ -3978,7 +3977,6 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnWholesalePrice);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
-                this.columnID.AutoIncrement = true;
                 this.columnID.AllowDBNull = false;
                 this.columnID.Unique = true;
                 this.columnPartNumber.MaxLength = 255;
@@ -4867,7 +4865,6 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnSaleStatusID);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
-                this.columnID.AutoIncrement = true;
                 this.columnID.AllowDBNull = false;
                 this.columnID.Unique = true;
                 this.columnName.MaxLength = 255;
