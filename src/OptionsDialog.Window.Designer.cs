@@ -10,13 +10,11 @@ namespace AuctionManager
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.components = new System.ComponentModel.Container();
 			System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("General");
 			System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Visible Columns");
 			System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Sounds & Alerts");
 			System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Keyboard");
 			System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("Preferences", new System.Windows.Forms.TreeNode[] {
-				treeNode2,
 				treeNode3,
 				treeNode4});
 			System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Downloading");
@@ -33,6 +31,7 @@ namespace AuctionManager
 			System.Windows.Forms.TreeNode treeNode15 = new System.Windows.Forms.TreeNode("Shipping Methods");
 			System.Windows.Forms.TreeNode treeNode16 = new System.Windows.Forms.TreeNode("Shipping Labels");
 			System.Windows.Forms.TreeNode treeNode17 = new System.Windows.Forms.TreeNode("MYOB Integration");
+			this.components = new System.ComponentModel.Container();
 			this.Panel_Main = new System.Windows.Forms.Panel();
 			this.Panel_Tabs = new System.Windows.Forms.Panel();
 			this.TreeView_Menu = new System.Windows.Forms.TreeView();
@@ -510,16 +509,16 @@ namespace AuctionManager
 			this.Panel_Main.Controls.Add(this.TreeView_Menu);
 			this.Panel_Main.Location = new System.Drawing.Point(0, 0);
 			this.Panel_Main.Name = "Panel_Main";
-			this.Panel_Main.Size = new System.Drawing.Size(714, 520);
+			this.Panel_Main.Size = new System.Drawing.Size(724, 520);
 			this.Panel_Main.TabIndex = 0;
 			// 
 			// Panel_Tabs
 			// 
 			this.Panel_Tabs.AutoScroll = true;
 			this.Panel_Tabs.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.Panel_Tabs.Location = new System.Drawing.Point(160, 0);
+			this.Panel_Tabs.Location = new System.Drawing.Point(150, 0);
 			this.Panel_Tabs.Name = "Panel_Tabs";
-			this.Panel_Tabs.Size = new System.Drawing.Size(554, 520);
+			this.Panel_Tabs.Size = new System.Drawing.Size(574, 520);
 			this.Panel_Tabs.TabIndex = 0;
 			// 
 			// TreeView_Menu
@@ -564,6 +563,7 @@ namespace AuctionManager
 			treeNode17.Text = "MYOB Integration";
 			this.TreeView_Menu.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
 				treeNode1,
+				treeNode2,
 				treeNode5,
 				treeNode6,
 				treeNode9,
@@ -575,7 +575,7 @@ namespace AuctionManager
 				treeNode15,
 				treeNode16,
 				treeNode17});
-			this.TreeView_Menu.Size = new System.Drawing.Size(160, 520);
+			this.TreeView_Menu.Size = new System.Drawing.Size(150, 520);
 			this.TreeView_Menu.TabIndex = 1;
 			this.TreeView_Menu.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TreeView_Menu_AfterSelect);
 			// 
@@ -586,14 +586,15 @@ namespace AuctionManager
 			this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.panel2.Location = new System.Drawing.Point(0, 520);
 			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(714, 40);
+			this.panel2.Size = new System.Drawing.Size(724, 40);
 			this.panel2.TabIndex = 1;
 			// 
 			// Button_OK
 			// 
+			this.Button_OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.Button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Button_OK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.Button_OK.Location = new System.Drawing.Point(534, 8);
+			this.Button_OK.Location = new System.Drawing.Point(544, 8);
 			this.Button_OK.Name = "Button_OK";
 			this.Button_OK.Size = new System.Drawing.Size(80, 25);
 			this.Button_OK.TabIndex = 0;
@@ -603,9 +604,10 @@ namespace AuctionManager
 			// 
 			// Button_Cancel
 			// 
+			this.Button_Cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.Button_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.Button_Cancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.Button_Cancel.Location = new System.Drawing.Point(622, 8);
+			this.Button_Cancel.Location = new System.Drawing.Point(632, 8);
 			this.Button_Cancel.Name = "Button_Cancel";
 			this.Button_Cancel.Size = new System.Drawing.Size(80, 25);
 			this.Button_Cancel.TabIndex = 1;
@@ -659,7 +661,7 @@ namespace AuctionManager
 			this.groupBox1.Controls.Add(this.Button_ProfileChangePassword);
 			this.groupBox1.Location = new System.Drawing.Point(8, 8);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(520, 36);
+			this.groupBox1.Size = new System.Drawing.Size(450, 53);
 			this.groupBox1.TabIndex = 0;
 			this.groupBox1.Text = "Profile";
 			// 
@@ -696,9 +698,9 @@ namespace AuctionManager
 			this.groupBox2.Controls.Add(this.label2);
 			this.groupBox2.Controls.Add(this.TextBox_SubscriptionKey);
 			this.groupBox2.Controls.Add(this.Label_SubscriptionDate);
-			this.groupBox2.Location = new System.Drawing.Point(8, 51);
+			this.groupBox2.Location = new System.Drawing.Point(8, 68);
 			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new System.Drawing.Size(520, 83);
+			this.groupBox2.Size = new System.Drawing.Size(450, 100);
 			this.groupBox2.TabIndex = 1;
 			this.groupBox2.Text = "Subscription";
 			// 
@@ -753,9 +755,9 @@ namespace AuctionManager
 			this.groupBox3.Controls.Add(this.CheckBox_DatabaseBackup);
 			this.groupBox3.Controls.Add(this.TextBox_DatabaseBackupDays);
 			this.groupBox3.Controls.Add(this.label4);
-			this.groupBox3.Location = new System.Drawing.Point(8, 141);
+			this.groupBox3.Location = new System.Drawing.Point(8, 175);
 			this.groupBox3.Name = "groupBox3";
-			this.groupBox3.Size = new System.Drawing.Size(520, 60);
+			this.groupBox3.Size = new System.Drawing.Size(450, 77);
 			this.groupBox3.TabIndex = 2;
 			this.groupBox3.Text = "Database";
 			// 
@@ -773,7 +775,7 @@ namespace AuctionManager
 			this.TextBox_DatabaseFile.Location = new System.Drawing.Point(100, 20);
 			this.TextBox_DatabaseFile.Name = "TextBox_DatabaseFile";
 			this.TextBox_DatabaseFile.ReadOnly = true;
-			this.TextBox_DatabaseFile.Size = new System.Drawing.Size(380, 20);
+			this.TextBox_DatabaseFile.Size = new System.Drawing.Size(330, 20);
 			this.TextBox_DatabaseFile.TabIndex = 1;
 			this.TextBox_DatabaseFile.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -812,9 +814,9 @@ namespace AuctionManager
 			this.groupBox4.Controls.Add(this.RadioButton_StockCountLowest);
 			this.groupBox4.Controls.Add(this.RadioButton_StockCountSum);
 			this.groupBox4.Controls.Add(this.RadioButton_StockCountAverage);
-			this.groupBox4.Location = new System.Drawing.Point(8, 208);
+			this.groupBox4.Location = new System.Drawing.Point(8, 259);
 			this.groupBox4.Name = "groupBox4";
-			this.groupBox4.Size = new System.Drawing.Size(520, 32);
+			this.groupBox4.Size = new System.Drawing.Size(450, 49);
 			this.groupBox4.TabIndex = 3;
 			this.groupBox4.Text = "Stock count of a part";
 			// 
@@ -862,9 +864,9 @@ namespace AuctionManager
 			this.groupBox5.Controls.Add(this.Button_ResetWalkthrough);
 			this.groupBox5.Controls.Add(this.CheckBox_AutoCrashReports);
 			this.groupBox5.Controls.Add(this.CheckBox_CrashReportLogFiles);
-			this.groupBox5.Location = new System.Drawing.Point(8, 247);
+			this.groupBox5.Location = new System.Drawing.Point(8, 315);
 			this.groupBox5.Name = "groupBox5";
-			this.groupBox5.Size = new System.Drawing.Size(520, 168);
+			this.groupBox5.Size = new System.Drawing.Size(450, 185);
 			this.groupBox5.TabIndex = 4;
 			this.groupBox5.Text = "Other";
 			// 
@@ -989,7 +991,7 @@ namespace AuctionManager
 			this.TabControl_Columns.Location = new System.Drawing.Point(8, 31);
 			this.TabControl_Columns.Name = "TabControl_Columns";
 			this.TabControl_Columns.SelectedIndex = 0;
-			this.TabControl_Columns.Size = new System.Drawing.Size(520, 330);
+			this.TabControl_Columns.Size = new System.Drawing.Size(450, 330);
 			this.TabControl_Columns.TabIndex = 1;
 			// 
 			// tabPage1
@@ -998,7 +1000,7 @@ namespace AuctionManager
 			this.tabPage1.Location = new System.Drawing.Point(4, 22);
 			this.tabPage1.Name = "tabPage1";
 			this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage1.Size = new System.Drawing.Size(512, 304);
+			this.tabPage1.Size = new System.Drawing.Size(442, 304);
 			this.tabPage1.TabIndex = 0;
 			this.tabPage1.Text = "Sales";
 			this.tabPage1.UseVisualStyleBackColor = true;
@@ -1019,7 +1021,7 @@ namespace AuctionManager
 			this.tabPage2.Location = new System.Drawing.Point(4, 22);
 			this.tabPage2.Name = "tabPage2";
 			this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage2.Size = new System.Drawing.Size(512, 304);
+			this.tabPage2.Size = new System.Drawing.Size(442, 304);
 			this.tabPage2.TabIndex = 1;
 			this.tabPage2.Text = "Cards";
 			this.tabPage2.UseVisualStyleBackColor = true;
@@ -1040,7 +1042,7 @@ namespace AuctionManager
 			this.tabPage3.Location = new System.Drawing.Point(4, 22);
 			this.tabPage3.Name = "tabPage3";
 			this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage3.Size = new System.Drawing.Size(512, 304);
+			this.tabPage3.Size = new System.Drawing.Size(442, 304);
 			this.tabPage3.TabIndex = 2;
 			this.tabPage3.Text = "Auctions";
 			this.tabPage3.UseVisualStyleBackColor = true;
@@ -1061,7 +1063,7 @@ namespace AuctionManager
 			this.tabPage4.Location = new System.Drawing.Point(4, 22);
 			this.tabPage4.Name = "tabPage4";
 			this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage4.Size = new System.Drawing.Size(512, 304);
+			this.tabPage4.Size = new System.Drawing.Size(442, 304);
 			this.tabPage4.TabIndex = 3;
 			this.tabPage4.Text = "Stock";
 			this.tabPage4.UseVisualStyleBackColor = true;
@@ -1082,7 +1084,7 @@ namespace AuctionManager
 			this.tabPage5.Location = new System.Drawing.Point(4, 22);
 			this.tabPage5.Name = "tabPage5";
 			this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage5.Size = new System.Drawing.Size(512, 304);
+			this.tabPage5.Size = new System.Drawing.Size(442, 304);
 			this.tabPage5.TabIndex = 4;
 			this.tabPage5.Text = "Webshop";
 			this.tabPage5.UseVisualStyleBackColor = true;
@@ -1095,7 +1097,7 @@ namespace AuctionManager
 			this.tabControl2.Location = new System.Drawing.Point(3, 3);
 			this.tabControl2.Name = "tabControl2";
 			this.tabControl2.SelectedIndex = 0;
-			this.tabControl2.Size = new System.Drawing.Size(506, 274);
+			this.tabControl2.Size = new System.Drawing.Size(436, 274);
 			this.tabControl2.TabIndex = 0;
 			// 
 			// tabPage10
@@ -1104,7 +1106,7 @@ namespace AuctionManager
 			this.tabPage10.Location = new System.Drawing.Point(4, 22);
 			this.tabPage10.Name = "tabPage10";
 			this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage10.Size = new System.Drawing.Size(498, 248);
+			this.tabPage10.Size = new System.Drawing.Size(428, 248);
 			this.tabPage10.TabIndex = 0;
 			this.tabPage10.Text = "Orders";
 			this.tabPage10.UseVisualStyleBackColor = true;
@@ -1125,7 +1127,7 @@ namespace AuctionManager
 			this.tabPage11.Location = new System.Drawing.Point(4, 22);
 			this.tabPage11.Name = "tabPage11";
 			this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage11.Size = new System.Drawing.Size(498, 248);
+			this.tabPage11.Size = new System.Drawing.Size(428, 248);
 			this.tabPage11.TabIndex = 1;
 			this.tabPage11.Text = "Products";
 			this.tabPage11.UseVisualStyleBackColor = true;
@@ -1146,7 +1148,7 @@ namespace AuctionManager
 			this.tabPage12.Location = new System.Drawing.Point(4, 22);
 			this.tabPage12.Name = "tabPage12";
 			this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage12.Size = new System.Drawing.Size(498, 248);
+			this.tabPage12.Size = new System.Drawing.Size(428, 248);
 			this.tabPage12.TabIndex = 2;
 			this.tabPage12.Text = "Customers";
 			this.tabPage12.UseVisualStyleBackColor = true;
@@ -1167,7 +1169,7 @@ namespace AuctionManager
 			this.tabPage9.Location = new System.Drawing.Point(4, 22);
 			this.tabPage9.Name = "tabPage9";
 			this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage9.Size = new System.Drawing.Size(512, 304);
+			this.tabPage9.Size = new System.Drawing.Size(442, 304);
 			this.tabPage9.TabIndex = 5;
 			this.tabPage9.Text = "Trade Me";
 			this.tabPage9.UseVisualStyleBackColor = true;
@@ -1180,7 +1182,7 @@ namespace AuctionManager
 			this.tabControl1.Location = new System.Drawing.Point(3, 3);
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.SelectedIndex = 0;
-			this.tabControl1.Size = new System.Drawing.Size(506, 274);
+			this.tabControl1.Size = new System.Drawing.Size(436, 274);
 			this.tabControl1.TabIndex = 0;
 			// 
 			// tabPage6
@@ -1189,7 +1191,7 @@ namespace AuctionManager
 			this.tabPage6.Location = new System.Drawing.Point(4, 22);
 			this.tabPage6.Name = "tabPage6";
 			this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage6.Size = new System.Drawing.Size(498, 248);
+			this.tabPage6.Size = new System.Drawing.Size(428, 248);
 			this.tabPage6.TabIndex = 0;
 			this.tabPage6.Text = "Current";
 			this.tabPage6.UseVisualStyleBackColor = true;
@@ -1210,7 +1212,7 @@ namespace AuctionManager
 			this.tabPage7.Location = new System.Drawing.Point(4, 22);
 			this.tabPage7.Name = "tabPage7";
 			this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage7.Size = new System.Drawing.Size(498, 248);
+			this.tabPage7.Size = new System.Drawing.Size(428, 248);
 			this.tabPage7.TabIndex = 1;
 			this.tabPage7.Text = "Sold";
 			this.tabPage7.UseVisualStyleBackColor = true;
@@ -1231,7 +1233,7 @@ namespace AuctionManager
 			this.tabPage8.Location = new System.Drawing.Point(4, 22);
 			this.tabPage8.Name = "tabPage8";
 			this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage8.Size = new System.Drawing.Size(498, 248);
+			this.tabPage8.Size = new System.Drawing.Size(428, 248);
 			this.tabPage8.TabIndex = 2;
 			this.tabPage8.Text = "Unsold";
 			this.tabPage8.UseVisualStyleBackColor = true;
@@ -1278,7 +1280,7 @@ namespace AuctionManager
 			this.groupBox6.Controls.Add(this.Button_PlaySoundQuestion);
 			this.groupBox6.Location = new System.Drawing.Point(8, 8);
 			this.groupBox6.Name = "groupBox6";
-			this.groupBox6.Size = new System.Drawing.Size(520, 230);
+			this.groupBox6.Size = new System.Drawing.Size(450, 247);
 			this.groupBox6.TabIndex = 0;
 			this.groupBox6.Text = "Play a sound when";
 			// 
@@ -1298,14 +1300,14 @@ namespace AuctionManager
 			this.TextBox_AuctionSoldSound.Enabled = false;
 			this.TextBox_AuctionSoldSound.Location = new System.Drawing.Point(30, 46);
 			this.TextBox_AuctionSoldSound.Name = "TextBox_AuctionSoldSound";
-			this.TextBox_AuctionSoldSound.Size = new System.Drawing.Size(330, 20);
+			this.TextBox_AuctionSoldSound.Size = new System.Drawing.Size(310, 20);
 			this.TextBox_AuctionSoldSound.TabIndex = 1;
 			this.TextBox_AuctionSoldSound.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// Button_ChooseAuctionSoldSound
 			// 
 			this.Button_ChooseAuctionSoldSound.Enabled = false;
-			this.Button_ChooseAuctionSoldSound.Location = new System.Drawing.Point(366, 46);
+			this.Button_ChooseAuctionSoldSound.Location = new System.Drawing.Point(346, 46);
 			this.Button_ChooseAuctionSoldSound.Name = "Button_ChooseAuctionSoldSound";
 			this.Button_ChooseAuctionSoldSound.Size = new System.Drawing.Size(30, 23);
 			this.Button_ChooseAuctionSoldSound.TabIndex = 2;
@@ -1315,7 +1317,7 @@ namespace AuctionManager
 			// 
 			// Button_PlaySoundAuctionSells
 			// 
-			this.Button_PlaySoundAuctionSells.Location = new System.Drawing.Point(402, 46);
+			this.Button_PlaySoundAuctionSells.Location = new System.Drawing.Point(382, 46);
 			this.Button_PlaySoundAuctionSells.Name = "Button_PlaySoundAuctionSells";
 			this.Button_PlaySoundAuctionSells.Size = new System.Drawing.Size(50, 23);
 			this.Button_PlaySoundAuctionSells.TabIndex = 3;
@@ -1339,14 +1341,14 @@ namespace AuctionManager
 			this.TextBox_NewFeedbackSound.Enabled = false;
 			this.TextBox_NewFeedbackSound.Location = new System.Drawing.Point(30, 102);
 			this.TextBox_NewFeedbackSound.Name = "TextBox_NewFeedbackSound";
-			this.TextBox_NewFeedbackSound.Size = new System.Drawing.Size(330, 20);
+			this.TextBox_NewFeedbackSound.Size = new System.Drawing.Size(310, 20);
 			this.TextBox_NewFeedbackSound.TabIndex = 5;
 			this.TextBox_NewFeedbackSound.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// Button_ChooseNewFeedbackSound
 			// 
 			this.Button_ChooseNewFeedbackSound.Enabled = false;
-			this.Button_ChooseNewFeedbackSound.Location = new System.Drawing.Point(366, 102);
+			this.Button_ChooseNewFeedbackSound.Location = new System.Drawing.Point(346, 102);
 			this.Button_ChooseNewFeedbackSound.Name = "Button_ChooseNewFeedbackSound";
 			this.Button_ChooseNewFeedbackSound.Size = new System.Drawing.Size(30, 23);
 			this.Button_ChooseNewFeedbackSound.TabIndex = 6;
@@ -1356,7 +1358,7 @@ namespace AuctionManager
 			// 
 			// Button_PlaySoundFeedbackReceived
 			// 
-			this.Button_PlaySoundFeedbackReceived.Location = new System.Drawing.Point(402, 102);
+			this.Button_PlaySoundFeedbackReceived.Location = new System.Drawing.Point(382, 102);
 			this.Button_PlaySoundFeedbackReceived.Name = "Button_PlaySoundFeedbackReceived";
 			this.Button_PlaySoundFeedbackReceived.Size = new System.Drawing.Size(50, 23);
 			this.Button_PlaySoundFeedbackReceived.TabIndex = 7;
@@ -1380,14 +1382,14 @@ namespace AuctionManager
 			this.TextBox_ReminderSound.Enabled = false;
 			this.TextBox_ReminderSound.Location = new System.Drawing.Point(30, 158);
 			this.TextBox_ReminderSound.Name = "TextBox_ReminderSound";
-			this.TextBox_ReminderSound.Size = new System.Drawing.Size(330, 20);
+			this.TextBox_ReminderSound.Size = new System.Drawing.Size(310, 20);
 			this.TextBox_ReminderSound.TabIndex = 9;
 			this.TextBox_ReminderSound.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// Button_ChooseReminderSound
 			// 
 			this.Button_ChooseReminderSound.Enabled = false;
-			this.Button_ChooseReminderSound.Location = new System.Drawing.Point(366, 158);
+			this.Button_ChooseReminderSound.Location = new System.Drawing.Point(346, 158);
 			this.Button_ChooseReminderSound.Name = "Button_ChooseReminderSound";
 			this.Button_ChooseReminderSound.Size = new System.Drawing.Size(30, 23);
 			this.Button_ChooseReminderSound.TabIndex = 10;
@@ -1397,7 +1399,7 @@ namespace AuctionManager
 			// 
 			// Button_PlaySoundReminder
 			// 
-			this.Button_PlaySoundReminder.Location = new System.Drawing.Point(402, 158);
+			this.Button_PlaySoundReminder.Location = new System.Drawing.Point(382, 158);
 			this.Button_PlaySoundReminder.Name = "Button_PlaySoundReminder";
 			this.Button_PlaySoundReminder.Size = new System.Drawing.Size(50, 23);
 			this.Button_PlaySoundReminder.TabIndex = 11;
@@ -1421,14 +1423,14 @@ namespace AuctionManager
 			this.TextBox_QuestionSound.Enabled = false;
 			this.TextBox_QuestionSound.Location = new System.Drawing.Point(30, 214);
 			this.TextBox_QuestionSound.Name = "TextBox_QuestionSound";
-			this.TextBox_QuestionSound.Size = new System.Drawing.Size(330, 20);
+			this.TextBox_QuestionSound.Size = new System.Drawing.Size(310, 20);
 			this.TextBox_QuestionSound.TabIndex = 13;
 			this.TextBox_QuestionSound.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// Button_ChooseQuestionSound
 			// 
 			this.Button_ChooseQuestionSound.Enabled = false;
-			this.Button_ChooseQuestionSound.Location = new System.Drawing.Point(366, 214);
+			this.Button_ChooseQuestionSound.Location = new System.Drawing.Point(346, 214);
 			this.Button_ChooseQuestionSound.Name = "Button_ChooseQuestionSound";
 			this.Button_ChooseQuestionSound.Size = new System.Drawing.Size(30, 23);
 			this.Button_ChooseQuestionSound.TabIndex = 14;
@@ -1438,7 +1440,7 @@ namespace AuctionManager
 			// 
 			// Button_PlaySoundQuestion
 			// 
-			this.Button_PlaySoundQuestion.Location = new System.Drawing.Point(402, 214);
+			this.Button_PlaySoundQuestion.Location = new System.Drawing.Point(382, 214);
 			this.Button_PlaySoundQuestion.Name = "Button_PlaySoundQuestion";
 			this.Button_PlaySoundQuestion.Size = new System.Drawing.Size(50, 23);
 			this.Button_PlaySoundQuestion.TabIndex = 15;
@@ -1449,9 +1451,9 @@ namespace AuctionManager
 			// groupBox7
 			// 
 			this.groupBox7.Controls.Add(this.CheckBox_AlertBalloonTips);
-			this.groupBox7.Location = new System.Drawing.Point(8, 245);
+			this.groupBox7.Location = new System.Drawing.Point(8, 262);
 			this.groupBox7.Name = "groupBox7";
-			this.groupBox7.Size = new System.Drawing.Size(520, 32);
+			this.groupBox7.Size = new System.Drawing.Size(450, 49);
 			this.groupBox7.TabIndex = 1;
 			this.groupBox7.Text = "Alerts";
 			// 
@@ -1494,7 +1496,7 @@ namespace AuctionManager
 			this.groupBox8.Controls.Add(this.label8);
 			this.groupBox8.Location = new System.Drawing.Point(8, 8);
 			this.groupBox8.Name = "groupBox8";
-			this.groupBox8.Size = new System.Drawing.Size(520, 33);
+			this.groupBox8.Size = new System.Drawing.Size(450, 50);
 			this.groupBox8.TabIndex = 0;
 			this.groupBox8.Text = "Downloading";
 			// 
@@ -1554,7 +1556,7 @@ namespace AuctionManager
 			this.groupBox9.Controls.Add(this.CheckBox_EmailSSL);
 			this.groupBox9.Location = new System.Drawing.Point(8, 8);
 			this.groupBox9.Name = "groupBox9";
-			this.groupBox9.Size = new System.Drawing.Size(520, 113);
+			this.groupBox9.Size = new System.Drawing.Size(450, 130);
 			this.groupBox9.TabIndex = 0;
 			this.groupBox9.Text = "Outgoing mail server (SMTP)";
 			// 
@@ -1645,9 +1647,9 @@ namespace AuctionManager
 			this.groupBox10.Controls.Add(this.TextBox_EmailName);
 			this.groupBox10.Controls.Add(this.label14);
 			this.groupBox10.Controls.Add(this.TextBox_EmailAddress);
-			this.groupBox10.Location = new System.Drawing.Point(8, 128);
+			this.groupBox10.Location = new System.Drawing.Point(8, 145);
 			this.groupBox10.Name = "groupBox10";
-			this.groupBox10.Size = new System.Drawing.Size(520, 60);
+			this.groupBox10.Size = new System.Drawing.Size(450, 77);
 			this.groupBox10.TabIndex = 1;
 			this.groupBox10.Text = "Sender";
 			// 
@@ -1691,9 +1693,9 @@ namespace AuctionManager
 			this.groupBox11.Controls.Add(this.CheckBox_AutoSendReminderEmails);
 			this.groupBox11.Controls.Add(this.TextBox_ReminderEmailDays);
 			this.groupBox11.Controls.Add(this.label15);
-			this.groupBox11.Location = new System.Drawing.Point(8, 195);
+			this.groupBox11.Location = new System.Drawing.Point(8, 229);
 			this.groupBox11.Name = "groupBox11";
-			this.groupBox11.Size = new System.Drawing.Size(520, 59);
+			this.groupBox11.Size = new System.Drawing.Size(450, 76);
 			this.groupBox11.TabIndex = 2;
 			this.groupBox11.Text = "Automatic emails";
 			// 
@@ -1759,7 +1761,7 @@ namespace AuctionManager
 			this.groupBox30.Controls.Add(this.panel9);
 			this.groupBox30.Location = new System.Drawing.Point(8, 8);
 			this.groupBox30.Name = "groupBox30";
-			this.groupBox30.Size = new System.Drawing.Size(520, 386);
+			this.groupBox30.Size = new System.Drawing.Size(450, 403);
 			this.groupBox30.TabIndex = 0;
 			this.groupBox30.Text = "Text at the start and end of every email";
 			// 
@@ -1779,7 +1781,7 @@ namespace AuctionManager
 			this.TextBox_EmailStart.Multiline = true;
 			this.TextBox_EmailStart.Name = "TextBox_EmailStart";
 			this.TextBox_EmailStart.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.TextBox_EmailStart.Size = new System.Drawing.Size(490, 70);
+			this.TextBox_EmailStart.Size = new System.Drawing.Size(430, 70);
 			this.TextBox_EmailStart.TabIndex = 1;
 			this.TextBox_EmailStart.TextChanged += new System.EventHandler(this.EmailStart_TextChanged);
 			// 
@@ -1799,7 +1801,7 @@ namespace AuctionManager
 			this.TextBox_EmailEnd.Multiline = true;
 			this.TextBox_EmailEnd.Name = "TextBox_EmailEnd";
 			this.TextBox_EmailEnd.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.TextBox_EmailEnd.Size = new System.Drawing.Size(490, 70);
+			this.TextBox_EmailEnd.Size = new System.Drawing.Size(430, 70);
 			this.TextBox_EmailEnd.TabIndex = 3;
 			this.TextBox_EmailEnd.TextChanged += new System.EventHandler(this.EmailStart_TextChanged);
 			// 
@@ -1818,7 +1820,7 @@ namespace AuctionManager
 			this.panel9.Controls.Add(this.webBrowser_EmailStart);
 			this.panel9.Location = new System.Drawing.Point(10, 243);
 			this.panel9.Name = "panel9";
-			this.panel9.Size = new System.Drawing.Size(490, 150);
+			this.panel9.Size = new System.Drawing.Size(430, 150);
 			this.panel9.TabIndex = 5;
 			// 
 			// webBrowser_EmailStart
@@ -1827,7 +1829,7 @@ namespace AuctionManager
 			this.webBrowser_EmailStart.Location = new System.Drawing.Point(0, 0);
 			this.webBrowser_EmailStart.MinimumSize = new System.Drawing.Size(20, 20);
 			this.webBrowser_EmailStart.Name = "webBrowser_EmailStart";
-			this.webBrowser_EmailStart.Size = new System.Drawing.Size(488, 148);
+			this.webBrowser_EmailStart.Size = new System.Drawing.Size(428, 148);
 			this.webBrowser_EmailStart.TabIndex = 0;
 			// 
 			// tabPageSales
@@ -1854,7 +1856,7 @@ namespace AuctionManager
 			this.groupBox12.Controls.Add(this.Button_SaleSourceDelete);
 			this.groupBox12.Location = new System.Drawing.Point(8, 8);
 			this.groupBox12.Name = "groupBox12";
-			this.groupBox12.Size = new System.Drawing.Size(520, 108);
+			this.groupBox12.Size = new System.Drawing.Size(450, 125);
 			this.groupBox12.TabIndex = 0;
 			this.groupBox12.Text = "Sale sources";
 			// 
@@ -1881,7 +1883,7 @@ namespace AuctionManager
 			this.TextBox_SaleSourceLabel.Enabled = false;
 			this.TextBox_SaleSourceLabel.Location = new System.Drawing.Point(231, 20);
 			this.TextBox_SaleSourceLabel.Name = "TextBox_SaleSourceLabel";
-			this.TextBox_SaleSourceLabel.Size = new System.Drawing.Size(200, 20);
+			this.TextBox_SaleSourceLabel.Size = new System.Drawing.Size(190, 20);
 			this.TextBox_SaleSourceLabel.TabIndex = 2;
 			this.TextBox_SaleSourceLabel.TextChanged += new System.EventHandler(this.TextBox_SaleSourceLabel_TextChanged);
 			// 
@@ -1930,9 +1932,9 @@ namespace AuctionManager
 			this.groupBox13.Controls.Add(this.TextBox_SaleColourShipped);
 			this.groupBox13.Controls.Add(this.Button_SaleColourShipped);
 			this.groupBox13.Controls.Add(this.Button_SaleColourShippedDefault);
-			this.groupBox13.Location = new System.Drawing.Point(8, 123);
+			this.groupBox13.Location = new System.Drawing.Point(8, 140);
 			this.groupBox13.Name = "groupBox13";
-			this.groupBox13.Size = new System.Drawing.Size(520, 96);
+			this.groupBox13.Size = new System.Drawing.Size(450, 113);
 			this.groupBox13.TabIndex = 1;
 			this.groupBox13.Text = "Colours in the sales table";
 			// 
@@ -2064,9 +2066,9 @@ namespace AuctionManager
 			this.groupBox14.Controls.Add(this.label21);
 			this.groupBox14.Controls.Add(this.TextBox_SaleAutoTMBuyNowParts);
 			this.groupBox14.Controls.Add(this.Button_SaleAutoTMBuyNowAddPart);
-			this.groupBox14.Location = new System.Drawing.Point(8, 226);
+			this.groupBox14.Location = new System.Drawing.Point(8, 260);
 			this.groupBox14.Name = "groupBox14";
-			this.groupBox14.Size = new System.Drawing.Size(520, 119);
+			this.groupBox14.Size = new System.Drawing.Size(450, 136);
 			this.groupBox14.TabIndex = 2;
 			this.groupBox14.Text = "Sales added automatically";
 			// 
@@ -2105,14 +2107,14 @@ namespace AuctionManager
 			this.TextBox_SaleAutoWebshopParts.Enabled = false;
 			this.TextBox_SaleAutoWebshopParts.Location = new System.Drawing.Point(126, 47);
 			this.TextBox_SaleAutoWebshopParts.Name = "TextBox_SaleAutoWebshopParts";
-			this.TextBox_SaleAutoWebshopParts.Size = new System.Drawing.Size(250, 20);
+			this.TextBox_SaleAutoWebshopParts.Size = new System.Drawing.Size(220, 20);
 			this.TextBox_SaleAutoWebshopParts.TabIndex = 3;
 			this.TextBox_SaleAutoWebshopParts.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// Button_SaleAutoWebshopAddPart
 			// 
 			this.Button_SaleAutoWebshopAddPart.Enabled = false;
-			this.Button_SaleAutoWebshopAddPart.Location = new System.Drawing.Point(382, 47);
+			this.Button_SaleAutoWebshopAddPart.Location = new System.Drawing.Point(352, 47);
 			this.Button_SaleAutoWebshopAddPart.Name = "Button_SaleAutoWebshopAddPart";
 			this.Button_SaleAutoWebshopAddPart.Size = new System.Drawing.Size(77, 23);
 			this.Button_SaleAutoWebshopAddPart.TabIndex = 4;
@@ -2145,14 +2147,14 @@ namespace AuctionManager
 			this.TextBox_SaleAutoTMBuyNowParts.Enabled = false;
 			this.TextBox_SaleAutoTMBuyNowParts.Location = new System.Drawing.Point(126, 103);
 			this.TextBox_SaleAutoTMBuyNowParts.Name = "TextBox_SaleAutoTMBuyNowParts";
-			this.TextBox_SaleAutoTMBuyNowParts.Size = new System.Drawing.Size(250, 20);
+			this.TextBox_SaleAutoTMBuyNowParts.Size = new System.Drawing.Size(220, 20);
 			this.TextBox_SaleAutoTMBuyNowParts.TabIndex = 7;
 			this.TextBox_SaleAutoTMBuyNowParts.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// Button_SaleAutoTMBuyNowAddPart
 			// 
 			this.Button_SaleAutoTMBuyNowAddPart.Enabled = false;
-			this.Button_SaleAutoTMBuyNowAddPart.Location = new System.Drawing.Point(382, 103);
+			this.Button_SaleAutoTMBuyNowAddPart.Location = new System.Drawing.Point(352, 103);
 			this.Button_SaleAutoTMBuyNowAddPart.Name = "Button_SaleAutoTMBuyNowAddPart";
 			this.Button_SaleAutoTMBuyNowAddPart.Size = new System.Drawing.Size(77, 23);
 			this.Button_SaleAutoTMBuyNowAddPart.TabIndex = 8;
@@ -2169,9 +2171,9 @@ namespace AuctionManager
 			this.groupBox15.Controls.Add(this.CheckBox_AutoCombineSoldAuctions);
 			this.groupBox15.Controls.Add(this.CheckBox_AutoCompleteSales);
 			this.groupBox15.Controls.Add(this.LinkLabel_EditDeliveredSearchTerms);
-			this.groupBox15.Location = new System.Drawing.Point(8, 352);
+			this.groupBox15.Location = new System.Drawing.Point(8, 403);
 			this.groupBox15.Name = "groupBox15";
-			this.groupBox15.Size = new System.Drawing.Size(520, 136);
+			this.groupBox15.Size = new System.Drawing.Size(450, 153);
 			this.groupBox15.TabIndex = 3;
 			this.groupBox15.Text = "Other";
 			// 
@@ -2269,7 +2271,7 @@ namespace AuctionManager
 			this.groupBox16.Controls.Add(this.CheckBox_CardShowNewAddresses);
 			this.groupBox16.Location = new System.Drawing.Point(8, 8);
 			this.groupBox16.Name = "groupBox16";
-			this.groupBox16.Size = new System.Drawing.Size(520, 62);
+			this.groupBox16.Size = new System.Drawing.Size(450, 79);
 			this.groupBox16.TabIndex = 0;
 			this.groupBox16.Text = "New cards";
 			// 
@@ -2323,7 +2325,7 @@ namespace AuctionManager
 			this.groupBox17.Controls.Add(this.TextBox_AuctionText);
 			this.groupBox17.Location = new System.Drawing.Point(8, 8);
 			this.groupBox17.Name = "groupBox17";
-			this.groupBox17.Size = new System.Drawing.Size(520, 99);
+			this.groupBox17.Size = new System.Drawing.Size(450, 116);
 			this.groupBox17.TabIndex = 0;
 			this.groupBox17.Text = "Auction text";
 			// 
@@ -2345,7 +2347,7 @@ namespace AuctionManager
 			this.TextBox_AuctionText.Multiline = true;
 			this.TextBox_AuctionText.Name = "TextBox_AuctionText";
 			this.TextBox_AuctionText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.TextBox_AuctionText.Size = new System.Drawing.Size(490, 60);
+			this.TextBox_AuctionText.Size = new System.Drawing.Size(430, 60);
 			this.TextBox_AuctionText.TabIndex = 1;
 			this.TextBox_AuctionText.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -2359,9 +2361,9 @@ namespace AuctionManager
 			this.groupBox18.Controls.Add(this.TextBox_AuctionsColourCannotLoad);
 			this.groupBox18.Controls.Add(this.Button_AuctionsColourCannotLoad);
 			this.groupBox18.Controls.Add(this.Button_AuctionsColourCannotLoadDefault);
-			this.groupBox18.Location = new System.Drawing.Point(8, 114);
+			this.groupBox18.Location = new System.Drawing.Point(8, 131);
 			this.groupBox18.Name = "groupBox18";
-			this.groupBox18.Size = new System.Drawing.Size(520, 66);
+			this.groupBox18.Size = new System.Drawing.Size(450, 83);
 			this.groupBox18.TabIndex = 1;
 			this.groupBox18.Text = "Colours in the auctions table";
 			// 
@@ -2453,9 +2455,9 @@ namespace AuctionManager
 			this.groupBox19.Controls.Add(this.CheckBox_UpdateScheduleIfSkipped);
 			this.groupBox19.Controls.Add(this.label24);
 			this.groupBox19.Controls.Add(this.Panel_MaxFreeListings);
-			this.groupBox19.Location = new System.Drawing.Point(8, 187);
+			this.groupBox19.Location = new System.Drawing.Point(8, 221);
 			this.groupBox19.Name = "groupBox19";
-			this.groupBox19.Size = new System.Drawing.Size(520, 212);
+			this.groupBox19.Size = new System.Drawing.Size(450, 229);
 			this.groupBox19.TabIndex = 2;
 			this.groupBox19.Text = "Schedules";
 			// 
@@ -2542,7 +2544,7 @@ namespace AuctionManager
 			this.Panel_MaxFreeListings.Enabled = false;
 			this.Panel_MaxFreeListings.Location = new System.Drawing.Point(50, 148);
 			this.Panel_MaxFreeListings.Name = "Panel_MaxFreeListings";
-			this.Panel_MaxFreeListings.Size = new System.Drawing.Size(400, 71);
+			this.Panel_MaxFreeListings.Size = new System.Drawing.Size(380, 71);
 			this.Panel_MaxFreeListings.TabIndex = 7;
 			// 
 			// RadioButton_MaxFreeListings1
@@ -2588,9 +2590,9 @@ namespace AuctionManager
 			this.groupBox20.Controls.Add(this.TextBox_SchedulerUsername);
 			this.groupBox20.Controls.Add(this.label26);
 			this.groupBox20.Controls.Add(this.TextBox_SchedulerPassword);
-			this.groupBox20.Location = new System.Drawing.Point(8, 406);
+			this.groupBox20.Location = new System.Drawing.Point(8, 457);
 			this.groupBox20.Name = "groupBox20";
-			this.groupBox20.Size = new System.Drawing.Size(520, 113);
+			this.groupBox20.Size = new System.Drawing.Size(450, 130);
 			this.groupBox20.TabIndex = 3;
 			this.groupBox20.Text = "Automation";
 			// 
@@ -2623,7 +2625,7 @@ namespace AuctionManager
 			this.ComboBox_AutoPlaceFeedback.FormattingEnabled = true;
 			this.ComboBox_AutoPlaceFeedback.Location = new System.Drawing.Point(202, 46);
 			this.ComboBox_AutoPlaceFeedback.Name = "ComboBox_AutoPlaceFeedback";
-			this.ComboBox_AutoPlaceFeedback.Size = new System.Drawing.Size(280, 21);
+			this.ComboBox_AutoPlaceFeedback.Size = new System.Drawing.Size(230, 21);
 			this.ComboBox_AutoPlaceFeedback.TabIndex = 2;
 			this.ComboBox_AutoPlaceFeedback.SelectedIndexChanged += new System.EventHandler(this.ComboBox_AutoPlaceFeedback_SelectedIndexChanged);
 			// 
@@ -2652,14 +2654,14 @@ namespace AuctionManager
 			this.TextBox_SchedulerUsername.Enabled = false;
 			this.TextBox_SchedulerUsername.Location = new System.Drawing.Point(92, 100);
 			this.TextBox_SchedulerUsername.Name = "TextBox_SchedulerUsername";
-			this.TextBox_SchedulerUsername.Size = new System.Drawing.Size(150, 20);
+			this.TextBox_SchedulerUsername.Size = new System.Drawing.Size(130, 20);
 			this.TextBox_SchedulerUsername.TabIndex = 5;
 			this.TextBox_SchedulerUsername.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
 			// label26
 			// 
 			this.label26.AutoSize = true;
-			this.label26.Location = new System.Drawing.Point(248, 103);
+			this.label26.Location = new System.Drawing.Point(228, 103);
 			this.label26.Name = "label26";
 			this.label26.Size = new System.Drawing.Size(56, 13);
 			this.label26.TabIndex = 6;
@@ -2668,9 +2670,9 @@ namespace AuctionManager
 			// TextBox_SchedulerPassword
 			// 
 			this.TextBox_SchedulerPassword.Enabled = false;
-			this.TextBox_SchedulerPassword.Location = new System.Drawing.Point(310, 100);
+			this.TextBox_SchedulerPassword.Location = new System.Drawing.Point(290, 100);
 			this.TextBox_SchedulerPassword.Name = "TextBox_SchedulerPassword";
-			this.TextBox_SchedulerPassword.Size = new System.Drawing.Size(150, 20);
+			this.TextBox_SchedulerPassword.Size = new System.Drawing.Size(130, 20);
 			this.TextBox_SchedulerPassword.TabIndex = 7;
 			this.TextBox_SchedulerPassword.UseSystemPasswordChar = true;
 			this.TextBox_SchedulerPassword.TextChanged += new System.EventHandler(this.TextChanged);
@@ -2699,7 +2701,7 @@ namespace AuctionManager
 			this.groupBox21.Controls.Add(this.CheckBox_TrademeStartupLogin);
 			this.groupBox21.Location = new System.Drawing.Point(8, 8);
 			this.groupBox21.Name = "groupBox21";
-			this.groupBox21.Size = new System.Drawing.Size(520, 109);
+			this.groupBox21.Size = new System.Drawing.Size(450, 126);
 			this.groupBox21.TabIndex = 0;
 			this.groupBox21.Text = "Trade Me account";
 			// 
@@ -2768,9 +2770,9 @@ namespace AuctionManager
 			this.groupBox22.Controls.Add(this.CheckBox_TrademeCleanUnsold);
 			this.groupBox22.Controls.Add(this.CheckBox_TrademeWarnBalance);
 			this.groupBox22.Controls.Add(this.TextBox_TrademeWarnBalance);
-			this.groupBox22.Location = new System.Drawing.Point(8, 124);
+			this.groupBox22.Location = new System.Drawing.Point(8, 141);
 			this.groupBox22.Name = "groupBox22";
-			this.groupBox22.Size = new System.Drawing.Size(520, 113);
+			this.groupBox22.Size = new System.Drawing.Size(450, 130);
 			this.groupBox22.TabIndex = 1;
 			this.groupBox22.Text = "Updating";
 			// 
@@ -2866,9 +2868,9 @@ namespace AuctionManager
 			// 
 			this.groupBox23.Controls.Add(this.RadioButton_TrademeOfferReserve);
 			this.groupBox23.Controls.Add(this.RadioButton_TrademeOfferFixed);
-			this.groupBox23.Location = new System.Drawing.Point(8, 244);
+			this.groupBox23.Location = new System.Drawing.Point(8, 278);
 			this.groupBox23.Name = "groupBox23";
-			this.groupBox23.Size = new System.Drawing.Size(520, 58);
+			this.groupBox23.Size = new System.Drawing.Size(450, 75);
 			this.groupBox23.TabIndex = 2;
 			this.groupBox23.Text = "Fixed price offers";
 			// 
@@ -2920,9 +2922,9 @@ namespace AuctionManager
 			this.groupBox24.Controls.Add(this.TextBox_TrademeColourUnsoldExpired);
 			this.groupBox24.Controls.Add(this.Button_TrademeColourUnsoldExpired);
 			this.groupBox24.Controls.Add(this.Button_TrademeColourUnsoldExpiredDefault);
-			this.groupBox24.Location = new System.Drawing.Point(8, 309);
+			this.groupBox24.Location = new System.Drawing.Point(8, 360);
 			this.groupBox24.Name = "groupBox24";
-			this.groupBox24.Size = new System.Drawing.Size(520, 186);
+			this.groupBox24.Size = new System.Drawing.Size(450, 203);
 			this.groupBox24.TabIndex = 3;
 			this.groupBox24.Text = "Colours in the Trade Me tables";
 			// 
@@ -3194,7 +3196,7 @@ namespace AuctionManager
 			this.Panel_WebshopEnabled.Enabled = false;
 			this.Panel_WebshopEnabled.Location = new System.Drawing.Point(8, 34);
 			this.Panel_WebshopEnabled.Name = "Panel_WebshopEnabled";
-			this.Panel_WebshopEnabled.Size = new System.Drawing.Size(520, 671);
+			this.Panel_WebshopEnabled.Size = new System.Drawing.Size(450, 773);
 			this.Panel_WebshopEnabled.TabIndex = 1;
 			// 
 			// GroupBox_WebShop
@@ -3211,7 +3213,7 @@ namespace AuctionManager
 			this.GroupBox_WebShop.Controls.Add(this.TextBox_WebShopPreviewCSSFile);
 			this.GroupBox_WebShop.Location = new System.Drawing.Point(0, 0);
 			this.GroupBox_WebShop.Name = "GroupBox_WebShop";
-			this.GroupBox_WebShop.Size = new System.Drawing.Size(520, 141);
+			this.GroupBox_WebShop.Size = new System.Drawing.Size(450, 158);
 			this.GroupBox_WebShop.TabIndex = 0;
 			this.GroupBox_WebShop.Text = "Webshop";
 			// 
@@ -3297,7 +3299,7 @@ namespace AuctionManager
 			// 
 			this.TextBox_WebShopPreviewCSSFile.Location = new System.Drawing.Point(148, 128);
 			this.TextBox_WebShopPreviewCSSFile.Name = "TextBox_WebShopPreviewCSSFile";
-			this.TextBox_WebShopPreviewCSSFile.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_WebShopPreviewCSSFile.Size = new System.Drawing.Size(290, 20);
 			this.TextBox_WebShopPreviewCSSFile.TabIndex = 9;
 			this.TextBox_WebShopPreviewCSSFile.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -3311,9 +3313,9 @@ namespace AuctionManager
 			this.GroupBox_WebShop2.Controls.Add(this.TextBox_WebShopOscomUsername);
 			this.GroupBox_WebShop2.Controls.Add(this.label39);
 			this.GroupBox_WebShop2.Controls.Add(this.TextBox_WebShopOscomPassword);
-			this.GroupBox_WebShop2.Location = new System.Drawing.Point(0, 148);
+			this.GroupBox_WebShop2.Location = new System.Drawing.Point(0, 165);
 			this.GroupBox_WebShop2.Name = "GroupBox_WebShop2";
-			this.GroupBox_WebShop2.Size = new System.Drawing.Size(520, 114);
+			this.GroupBox_WebShop2.Size = new System.Drawing.Size(450, 131);
 			this.GroupBox_WebShop2.TabIndex = 1;
 			this.GroupBox_WebShop2.Text = "Webshop database (MySQL)";
 			// 
@@ -3397,9 +3399,9 @@ namespace AuctionManager
 			this.groupBox25.Controls.Add(this.CheckBox_WebshopUpdate);
 			this.groupBox25.Controls.Add(this.TextBox_WebshopInterval);
 			this.groupBox25.Controls.Add(this.label44);
-			this.groupBox25.Location = new System.Drawing.Point(0, 269);
+			this.groupBox25.Location = new System.Drawing.Point(0, 303);
 			this.groupBox25.Name = "groupBox25";
-			this.groupBox25.Size = new System.Drawing.Size(520, 87);
+			this.groupBox25.Size = new System.Drawing.Size(450, 104);
 			this.groupBox25.TabIndex = 2;
 			this.groupBox25.Text = "Downloading";
 			// 
@@ -3491,9 +3493,9 @@ namespace AuctionManager
 			this.groupBox26.Controls.Add(this.CheckBox_WebShopManageProductQuantities);
 			this.groupBox26.Controls.Add(this.Panel_WebshopProductQuantities);
 			this.groupBox26.Controls.Add(this.CheckBox_WebshopProductSlaveLocal);
-			this.groupBox26.Location = new System.Drawing.Point(0, 363);
+			this.groupBox26.Location = new System.Drawing.Point(0, 414);
 			this.groupBox26.Name = "groupBox26";
-			this.groupBox26.Size = new System.Drawing.Size(520, 112);
+			this.groupBox26.Size = new System.Drawing.Size(450, 129);
 			this.groupBox26.TabIndex = 3;
 			this.groupBox26.Text = "Product quantities";
 			// 
@@ -3585,9 +3587,9 @@ namespace AuctionManager
 			this.groupBox27.Controls.Add(this.CheckBox_WebshopUpdateOrderStatus);
 			this.groupBox27.Controls.Add(this.CheckBox_WebshopSetSaleStatus);
 			this.groupBox27.Controls.Add(this.Panel_WebshopOrderStatus);
-			this.groupBox27.Location = new System.Drawing.Point(0, 482);
+			this.groupBox27.Location = new System.Drawing.Point(0, 550);
 			this.groupBox27.Name = "groupBox27";
-			this.groupBox27.Size = new System.Drawing.Size(520, 86);
+			this.groupBox27.Size = new System.Drawing.Size(450, 103);
 			this.groupBox27.TabIndex = 4;
 			this.groupBox27.Text = "Order status";
 			// 
@@ -3622,7 +3624,7 @@ namespace AuctionManager
 			this.Panel_WebshopOrderStatus.Enabled = false;
 			this.Panel_WebshopOrderStatus.Location = new System.Drawing.Point(30, 72);
 			this.Panel_WebshopOrderStatus.Name = "Panel_WebshopOrderStatus";
-			this.Panel_WebshopOrderStatus.Size = new System.Drawing.Size(440, 21);
+			this.Panel_WebshopOrderStatus.Size = new System.Drawing.Size(410, 21);
 			this.Panel_WebshopOrderStatus.TabIndex = 2;
 			// 
 			// label46
@@ -3646,14 +3648,14 @@ namespace AuctionManager
 				"Cancelled"});
 			this.ComboBox_WebshopSaleStatus.Location = new System.Drawing.Point(79, 0);
 			this.ComboBox_WebshopSaleStatus.Name = "ComboBox_WebshopSaleStatus";
-			this.ComboBox_WebshopSaleStatus.Size = new System.Drawing.Size(130, 21);
+			this.ComboBox_WebshopSaleStatus.Size = new System.Drawing.Size(120, 21);
 			this.ComboBox_WebshopSaleStatus.TabIndex = 1;
 			this.ComboBox_WebshopSaleStatus.SelectedIndexChanged += new System.EventHandler(this.ComboBox_WebshopSaleStatus_SelectedIndexChanged);
 			// 
 			// label47
 			// 
 			this.label47.AutoSize = true;
-			this.label47.Location = new System.Drawing.Point(215, 3);
+			this.label47.Location = new System.Drawing.Point(205, 3);
 			this.label47.Name = "label47";
 			this.label47.Size = new System.Drawing.Size(78, 13);
 			this.label47.TabIndex = 2;
@@ -3663,9 +3665,9 @@ namespace AuctionManager
 			// 
 			this.ComboBox_WebshopOrderStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.ComboBox_WebshopOrderStatus.FormattingEnabled = true;
-			this.ComboBox_WebshopOrderStatus.Location = new System.Drawing.Point(299, 0);
+			this.ComboBox_WebshopOrderStatus.Location = new System.Drawing.Point(289, 0);
 			this.ComboBox_WebshopOrderStatus.Name = "ComboBox_WebshopOrderStatus";
-			this.ComboBox_WebshopOrderStatus.Size = new System.Drawing.Size(130, 21);
+			this.ComboBox_WebshopOrderStatus.Size = new System.Drawing.Size(120, 21);
 			this.ComboBox_WebshopOrderStatus.TabIndex = 3;
 			this.ComboBox_WebshopOrderStatus.SelectedIndexChanged += new System.EventHandler(this.ComboBox_WebshopOrderStatus_SelectedIndexChanged);
 			// 
@@ -3683,9 +3685,9 @@ namespace AuctionManager
 			this.groupBox28.Controls.Add(this.TextBox_WebshopColourDelivered);
 			this.groupBox28.Controls.Add(this.Button_WebshopColourDelivered);
 			this.groupBox28.Controls.Add(this.Button_WebshopColourDeliveredDefault);
-			this.groupBox28.Location = new System.Drawing.Point(0, 575);
+			this.groupBox28.Location = new System.Drawing.Point(0, 660);
 			this.groupBox28.Name = "groupBox28";
-			this.groupBox28.Size = new System.Drawing.Size(520, 96);
+			this.groupBox28.Size = new System.Drawing.Size(450, 113);
 			this.groupBox28.TabIndex = 5;
 			this.groupBox28.Text = "Colours in the webshop tables";
 			// 
@@ -3839,7 +3841,7 @@ namespace AuctionManager
 			this.groupBox29.Controls.Add(this.RadioButton_ShippingMethodDefault);
 			this.groupBox29.Location = new System.Drawing.Point(8, 8);
 			this.groupBox29.Name = "groupBox29";
-			this.groupBox29.Size = new System.Drawing.Size(520, 383);
+			this.groupBox29.Size = new System.Drawing.Size(450, 400);
 			this.groupBox29.TabIndex = 0;
 			this.groupBox29.Text = "Shipping methods";
 			// 
@@ -3886,7 +3888,7 @@ namespace AuctionManager
 			this.TextBox_ShippingMethodLabel.Enabled = false;
 			this.TextBox_ShippingMethodLabel.Location = new System.Drawing.Point(182, 43);
 			this.TextBox_ShippingMethodLabel.Name = "TextBox_ShippingMethodLabel";
-			this.TextBox_ShippingMethodLabel.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_ShippingMethodLabel.Size = new System.Drawing.Size(250, 20);
 			this.TextBox_ShippingMethodLabel.TabIndex = 4;
 			this.TextBox_ShippingMethodLabel.TextChanged += new System.EventHandler(this.TextBox_ShippingMethodLabel_TextChanged);
 			// 
@@ -3906,7 +3908,7 @@ namespace AuctionManager
 			this.ComboBox_ShippingMethodEmailTemplate.FormattingEnabled = true;
 			this.ComboBox_ShippingMethodEmailTemplate.Location = new System.Drawing.Point(182, 93);
 			this.ComboBox_ShippingMethodEmailTemplate.Name = "ComboBox_ShippingMethodEmailTemplate";
-			this.ComboBox_ShippingMethodEmailTemplate.Size = new System.Drawing.Size(300, 21);
+			this.ComboBox_ShippingMethodEmailTemplate.Size = new System.Drawing.Size(250, 21);
 			this.ComboBox_ShippingMethodEmailTemplate.TabIndex = 6;
 			this.ComboBox_ShippingMethodEmailTemplate.SelectedIndexChanged += new System.EventHandler(this.ComboBox_ShippingMethodEmailTemplate_SelectedIndexChanged);
 			// 
@@ -3924,7 +3926,7 @@ namespace AuctionManager
 			this.TextBox_ShippingMethodTrackingURL.Enabled = false;
 			this.TextBox_ShippingMethodTrackingURL.Location = new System.Drawing.Point(182, 144);
 			this.TextBox_ShippingMethodTrackingURL.Name = "TextBox_ShippingMethodTrackingURL";
-			this.TextBox_ShippingMethodTrackingURL.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_ShippingMethodTrackingURL.Size = new System.Drawing.Size(250, 20);
 			this.TextBox_ShippingMethodTrackingURL.TabIndex = 8;
 			this.TextBox_ShippingMethodTrackingURL.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -3942,7 +3944,7 @@ namespace AuctionManager
 			this.TextBox_ShippingMethodTrackingPrefix.Enabled = false;
 			this.TextBox_ShippingMethodTrackingPrefix.Location = new System.Drawing.Point(182, 194);
 			this.TextBox_ShippingMethodTrackingPrefix.Name = "TextBox_ShippingMethodTrackingPrefix";
-			this.TextBox_ShippingMethodTrackingPrefix.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_ShippingMethodTrackingPrefix.Size = new System.Drawing.Size(250, 20);
 			this.TextBox_ShippingMethodTrackingPrefix.TabIndex = 10;
 			this.TextBox_ShippingMethodTrackingPrefix.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -3960,7 +3962,7 @@ namespace AuctionManager
 			this.TextBox_ShippingMethodDeliveredTerm.Enabled = false;
 			this.TextBox_ShippingMethodDeliveredTerm.Location = new System.Drawing.Point(182, 244);
 			this.TextBox_ShippingMethodDeliveredTerm.Name = "TextBox_ShippingMethodDeliveredTerm";
-			this.TextBox_ShippingMethodDeliveredTerm.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_ShippingMethodDeliveredTerm.Size = new System.Drawing.Size(250, 20);
 			this.TextBox_ShippingMethodDeliveredTerm.TabIndex = 12;
 			this.TextBox_ShippingMethodDeliveredTerm.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -3978,7 +3980,7 @@ namespace AuctionManager
 			this.TextBox_ShippingMethodWebshopSearchText.Enabled = false;
 			this.TextBox_ShippingMethodWebshopSearchText.Location = new System.Drawing.Point(182, 294);
 			this.TextBox_ShippingMethodWebshopSearchText.Name = "TextBox_ShippingMethodWebshopSearchText";
-			this.TextBox_ShippingMethodWebshopSearchText.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_ShippingMethodWebshopSearchText.Size = new System.Drawing.Size(250, 20);
 			this.TextBox_ShippingMethodWebshopSearchText.TabIndex = 14;
 			this.TextBox_ShippingMethodWebshopSearchText.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -3996,7 +3998,7 @@ namespace AuctionManager
 			this.TextBox_ShippingMethodMYOBField.Enabled = false;
 			this.TextBox_ShippingMethodMYOBField.Location = new System.Drawing.Point(182, 344);
 			this.TextBox_ShippingMethodMYOBField.Name = "TextBox_ShippingMethodMYOBField";
-			this.TextBox_ShippingMethodMYOBField.Size = new System.Drawing.Size(300, 20);
+			this.TextBox_ShippingMethodMYOBField.Size = new System.Drawing.Size(250, 20);
 			this.TextBox_ShippingMethodMYOBField.TabIndex = 16;
 			this.TextBox_ShippingMethodMYOBField.TextChanged += new System.EventHandler(this.TextChanged);
 			// 
@@ -4037,7 +4039,7 @@ namespace AuctionManager
 			this.groupBox31.Controls.Add(this.GroupBox_Label);
 			this.groupBox31.Location = new System.Drawing.Point(8, 8);
 			this.groupBox31.Name = "groupBox31";
-			this.groupBox31.Size = new System.Drawing.Size(520, 163);
+			this.groupBox31.Size = new System.Drawing.Size(450, 180);
 			this.groupBox31.TabIndex = 0;
 			this.groupBox31.Text = "Label sheet";
 			// 
@@ -4090,9 +4092,9 @@ namespace AuctionManager
 			this.CheckBox_LabelReversePrinting.AutoSize = true;
 			this.CheckBox_LabelReversePrinting.Location = new System.Drawing.Point(10, 126);
 			this.CheckBox_LabelReversePrinting.Name = "CheckBox_LabelReversePrinting";
-			this.CheckBox_LabelReversePrinting.Size = new System.Drawing.Size(147, 17);
+			this.CheckBox_LabelReversePrinting.Size = new System.Drawing.Size(96, 17);
 			this.CheckBox_LabelReversePrinting.TabIndex = 4;
-			this.CheckBox_LabelReversePrinting.Text = "Print in reverse order";
+			this.CheckBox_LabelReversePrinting.Text = "Reverse order";
 			this.CheckBox_LabelReversePrinting.UseVisualStyleBackColor = true;
 			this.CheckBox_LabelReversePrinting.CheckedChanged += new System.EventHandler(this.CheckBox_LabelReversePrinting_CheckedChanged);
 			// 
@@ -4117,7 +4119,7 @@ namespace AuctionManager
 			// GroupBox_Label
 			// 
 			this.GroupBox_Label.Controls.Add(this.PictureBox_Labels);
-			this.GroupBox_Label.Location = new System.Drawing.Point(206, 20);
+			this.GroupBox_Label.Location = new System.Drawing.Point(156, 20);
 			this.GroupBox_Label.Name = "GroupBox_Label";
 			this.GroupBox_Label.Size = new System.Drawing.Size(280, 118);
 			this.GroupBox_Label.TabIndex = 7;
@@ -4146,9 +4148,9 @@ namespace AuctionManager
 			this.groupBox32.Controls.Add(this.TextBox_LabelMarginLeft);
 			this.groupBox32.Controls.Add(this.label59);
 			this.groupBox32.Controls.Add(this.TextBox_LabelMarginRight);
-			this.groupBox32.Location = new System.Drawing.Point(8, 178);
+			this.groupBox32.Location = new System.Drawing.Point(8, 195);
 			this.groupBox32.Name = "groupBox32";
-			this.groupBox32.Size = new System.Drawing.Size(520, 33);
+			this.groupBox32.Size = new System.Drawing.Size(450, 50);
 			this.groupBox32.TabIndex = 1;
 			this.groupBox32.Text = "Margins (mm)";
 			// 
@@ -4232,9 +4234,9 @@ namespace AuctionManager
 			this.groupBox34.Controls.Add(this.Button_LabelFont);
 			this.groupBox34.Controls.Add(this.label61);
 			this.groupBox34.Controls.Add(this.ComboBox_LabelLines);
-			this.groupBox34.Location = new System.Drawing.Point(8, 218);
+			this.groupBox34.Location = new System.Drawing.Point(8, 252);
 			this.groupBox34.Name = "groupBox34";
-			this.groupBox34.Size = new System.Drawing.Size(520, 93);
+			this.groupBox34.Size = new System.Drawing.Size(450, 110);
 			this.groupBox34.TabIndex = 2;
 			this.groupBox34.Text = "Label text";
 			// 
@@ -4323,7 +4325,7 @@ namespace AuctionManager
 			this.groupBox33.Controls.Add(this.Button_MYOBTestConnection);
 			this.groupBox33.Location = new System.Drawing.Point(8, 8);
 			this.groupBox33.Name = "groupBox33";
-			this.groupBox33.Size = new System.Drawing.Size(520, 120);
+			this.groupBox33.Size = new System.Drawing.Size(450, 137);
 			this.groupBox33.TabIndex = 0;
 			this.groupBox33.Text = "MYOB data file";
 			// 
@@ -4422,9 +4424,9 @@ namespace AuctionManager
 			this.groupBox35.Controls.Add(this.label67);
 			this.groupBox35.Controls.Add(this.TextBox_MYOBCommentFormat);
 			this.groupBox35.Controls.Add(this.Label_MYOBCommentFormatExample);
-			this.groupBox35.Location = new System.Drawing.Point(8, 135);
+			this.groupBox35.Location = new System.Drawing.Point(8, 152);
 			this.groupBox35.Name = "groupBox35";
-			this.groupBox35.Size = new System.Drawing.Size(520, 113);
+			this.groupBox35.Size = new System.Drawing.Size(450, 130);
 			this.groupBox35.TabIndex = 1;
 			this.groupBox35.Text = "Export";
 			// 
@@ -4452,15 +4454,15 @@ namespace AuctionManager
 			// 
 			this.TextBox_MYOBInvoiceFormat.Location = new System.Drawing.Point(148, 46);
 			this.TextBox_MYOBInvoiceFormat.Name = "TextBox_MYOBInvoiceFormat";
-			this.TextBox_MYOBInvoiceFormat.Size = new System.Drawing.Size(180, 20);
+			this.TextBox_MYOBInvoiceFormat.Size = new System.Drawing.Size(150, 20);
 			this.TextBox_MYOBInvoiceFormat.TabIndex = 2;
 			this.TextBox_MYOBInvoiceFormat.TextChanged += new System.EventHandler(this.TextBox_MYOBInvoiceFormat_TextChanged);
 			// 
 			// Label_MYOBInvoiceFormatExample
 			// 
-			this.Label_MYOBInvoiceFormatExample.Location = new System.Drawing.Point(334, 49);
+			this.Label_MYOBInvoiceFormatExample.Location = new System.Drawing.Point(304, 49);
 			this.Label_MYOBInvoiceFormatExample.Name = "Label_MYOBInvoiceFormatExample";
-			this.Label_MYOBInvoiceFormatExample.Size = new System.Drawing.Size(170, 13);
+			this.Label_MYOBInvoiceFormatExample.Size = new System.Drawing.Size(120, 13);
 			this.Label_MYOBInvoiceFormatExample.TabIndex = 3;
 			this.Label_MYOBInvoiceFormatExample.Text = "";
 			// 
@@ -4477,15 +4479,15 @@ namespace AuctionManager
 			// 
 			this.TextBox_MYOBCardIDFormat.Location = new System.Drawing.Point(145, 73);
 			this.TextBox_MYOBCardIDFormat.Name = "TextBox_MYOBCardIDFormat";
-			this.TextBox_MYOBCardIDFormat.Size = new System.Drawing.Size(180, 20);
+			this.TextBox_MYOBCardIDFormat.Size = new System.Drawing.Size(150, 20);
 			this.TextBox_MYOBCardIDFormat.TabIndex = 5;
 			this.TextBox_MYOBCardIDFormat.TextChanged += new System.EventHandler(this.TextBox_MYOBCardIDFormat_TextChanged);
 			// 
 			// Label_MYOBCardIDFormatExample
 			// 
-			this.Label_MYOBCardIDFormatExample.Location = new System.Drawing.Point(331, 76);
+			this.Label_MYOBCardIDFormatExample.Location = new System.Drawing.Point(301, 76);
 			this.Label_MYOBCardIDFormatExample.Name = "Label_MYOBCardIDFormatExample";
-			this.Label_MYOBCardIDFormatExample.Size = new System.Drawing.Size(170, 13);
+			this.Label_MYOBCardIDFormatExample.Size = new System.Drawing.Size(120, 13);
 			this.Label_MYOBCardIDFormatExample.TabIndex = 6;
 			this.Label_MYOBCardIDFormatExample.Text = "";
 			// 
@@ -4503,15 +4505,15 @@ namespace AuctionManager
 			this.TextBox_MYOBCommentFormat.ContextMenuStrip = this.emailContextMenu;
 			this.TextBox_MYOBCommentFormat.Location = new System.Drawing.Point(137, 100);
 			this.TextBox_MYOBCommentFormat.Name = "TextBox_MYOBCommentFormat";
-			this.TextBox_MYOBCommentFormat.Size = new System.Drawing.Size(180, 20);
+			this.TextBox_MYOBCommentFormat.Size = new System.Drawing.Size(150, 20);
 			this.TextBox_MYOBCommentFormat.TabIndex = 8;
 			this.TextBox_MYOBCommentFormat.TextChanged += new System.EventHandler(this.TextBox_MYOBCommentFormat_TextChanged);
 			// 
 			// Label_MYOBCommentFormatExample
 			// 
-			this.Label_MYOBCommentFormatExample.Location = new System.Drawing.Point(323, 103);
+			this.Label_MYOBCommentFormatExample.Location = new System.Drawing.Point(293, 103);
 			this.Label_MYOBCommentFormatExample.Name = "Label_MYOBCommentFormatExample";
-			this.Label_MYOBCommentFormatExample.Size = new System.Drawing.Size(170, 13);
+			this.Label_MYOBCommentFormatExample.Size = new System.Drawing.Size(120, 13);
 			this.Label_MYOBCommentFormatExample.TabIndex = 9;
 			this.Label_MYOBCommentFormatExample.Text = "";
 			// 
@@ -4521,9 +4523,9 @@ namespace AuctionManager
 			this.groupBox36.Controls.Add(this.TextBox_MYOBGSTCode);
 			this.groupBox36.Controls.Add(this.label69);
 			this.groupBox36.Controls.Add(this.TextBox_MYOBNonGSTCode);
-			this.groupBox36.Location = new System.Drawing.Point(8, 255);
+			this.groupBox36.Location = new System.Drawing.Point(8, 289);
 			this.groupBox36.Name = "groupBox36";
-			this.groupBox36.Size = new System.Drawing.Size(520, 60);
+			this.groupBox36.Size = new System.Drawing.Size(450, 77);
 			this.groupBox36.TabIndex = 2;
 			this.groupBox36.Text = "Tax codes";
 			// 
@@ -4610,7 +4612,7 @@ namespace AuctionManager
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.Button_Cancel;
-			this.ClientSize = new System.Drawing.Size(714, 560);
+			this.ClientSize = new System.Drawing.Size(724, 560);
 			this.Controls.Add(this.Panel_Main);
 			this.Controls.Add(this.panel2);
 			this.Controls.Add(this.tabControl);
