@@ -76,12 +76,18 @@ namespace AuctionManager.Tests
             control<Button>(dialog, "Button_SaleColourPendingDefault").PerformClick();
         }
 
-        [Fact]
-        public void Ok_keeps_the_changed_text_box_check_box_and_colour_in_the_options()
+        static Options old_options()
         {
             var options = new Options();
             options.email.host = "mail.old.example";
             options.sales.colour_pending = Color.Red;
+            return options;
+        }
+
+        [Fact]
+        public void Ok_keeps_the_changed_text_box_check_box_and_colour_in_the_options()
+        {
+            var options = old_options();
 
             var result = run_dialog(options, "Button_OK", change_three_settings);
 
@@ -94,9 +100,7 @@ namespace AuctionManager.Tests
         [Fact]
         public void Cancel_after_changes_leaves_the_options_as_they_were()
         {
-            var options = new Options();
-            options.email.host = "mail.old.example";
-            options.sales.colour_pending = Color.Red;
+            var options = old_options();
 
             var result = run_dialog(options, "Button_Cancel", change_three_settings);
 
