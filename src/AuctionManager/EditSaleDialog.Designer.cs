@@ -246,7 +246,7 @@ namespace AuctionManager
 			this.Column_PartNumber.ReadOnly = true;
 			this.Column_PartNumber.Width = 110;
 			this.Column_Description.HeaderText = "Description";
-			this.Column_Description.Width = 250;
+			this.Column_Description.Width = 285;
 			this.Column_Quantity.HeaderText = "Quantity";
 			this.Column_Quantity.Width = 60;
 			this.Column_Price.HeaderText = "Price";
