@@ -296,6 +296,9 @@ namespace AuctionManager
 			DataRow[] orders, status;
 			string comment;
 
+			if (TextBox_Number.Text.Trim().Length == 0)
+				return;
+
 			status = webshop_order_status.Select("SaleStatusID = " + ComboBox_Status.SelectedIndex);
 			orders = webshop_orders.Select("ID IN (" + TextBox_Number.Text.Replace(" ", "").Replace("&", ",") + ")");
 			if (status.Length == 0 || orders.Length == 0)
