@@ -146,6 +146,7 @@ namespace AuctionManager
 			this.panel_Edit.Controls.Add(this.GroupBox_Template);
 			this.panel_Edit.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panel_Edit.Padding = new System.Windows.Forms.Padding(4, 8, 8, 4);
+			this.panel_Edit.Size = new System.Drawing.Size(480, 406);
 			this.panel_Edit.Name = "panel_Edit";
 			// 
 			// GroupBox_Template
@@ -163,6 +164,7 @@ namespace AuctionManager
 			this.GroupBox_Template.Controls.Add(this.MenuStrip_Insert);
 			this.GroupBox_Template.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.GroupBox_Template.Enabled = false;
+			this.GroupBox_Template.Size = new System.Drawing.Size(468, 394);
 			this.GroupBox_Template.TabStop = false;
 			this.GroupBox_Template.Text = "Template";
 			this.GroupBox_Template.Name = "GroupBox_Template";
@@ -184,7 +186,7 @@ namespace AuctionManager
 			// TextBox_Label
 			// 
 			this.TextBox_Label.Location = new System.Drawing.Point(72, 41);
-			this.TextBox_Label.Size = new System.Drawing.Size(376, 20);
+			this.TextBox_Label.Size = new System.Drawing.Size(384, 20);
 			this.TextBox_Label.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.TextBox_Label.TextChanged += new System.EventHandler(this.TemplateTextChanged);
 			this.TextBox_Label.Name = "TextBox_Label";
@@ -199,7 +201,7 @@ namespace AuctionManager
 			// TextBox_Subject
 			// 
 			this.TextBox_Subject.Location = new System.Drawing.Point(72, 67);
-			this.TextBox_Subject.Size = new System.Drawing.Size(376, 20);
+			this.TextBox_Subject.Size = new System.Drawing.Size(384, 20);
 			this.TextBox_Subject.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.TextBox_Subject.TextChanged += new System.EventHandler(this.TemplateTextChanged);
 			this.TextBox_Subject.Name = "TextBox_Subject";
@@ -214,7 +216,7 @@ namespace AuctionManager
 			// TextBox_ToName
 			// 
 			this.TextBox_ToName.Location = new System.Drawing.Point(72, 93);
-			this.TextBox_ToName.Size = new System.Drawing.Size(376, 20);
+			this.TextBox_ToName.Size = new System.Drawing.Size(384, 20);
 			this.TextBox_ToName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.TextBox_ToName.TextChanged += new System.EventHandler(this.TemplateTextChanged);
 			this.TextBox_ToName.Name = "TextBox_ToName";
@@ -229,7 +231,7 @@ namespace AuctionManager
 			// TextBox_ToEmail
 			// 
 			this.TextBox_ToEmail.Location = new System.Drawing.Point(72, 119);
-			this.TextBox_ToEmail.Size = new System.Drawing.Size(376, 20);
+			this.TextBox_ToEmail.Size = new System.Drawing.Size(384, 20);
 			this.TextBox_ToEmail.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.TextBox_ToEmail.TextChanged += new System.EventHandler(this.TemplateTextChanged);
 			this.TextBox_ToEmail.Name = "TextBox_ToEmail";
@@ -244,7 +246,7 @@ namespace AuctionManager
 			// TextBox_Body
 			// 
 			this.TextBox_Body.Location = new System.Drawing.Point(72, 145);
-			this.TextBox_Body.Size = new System.Drawing.Size(376, 235);
+			this.TextBox_Body.Size = new System.Drawing.Size(384, 235);
 			this.TextBox_Body.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.TextBox_Body.AcceptsReturn = true;
 			this.TextBox_Body.Multiline = true;
