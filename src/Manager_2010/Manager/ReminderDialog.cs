@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -101,6 +102,7 @@ namespace AuctionManager
             this.Button_ChooseSale.TabIndex = 10;
             this.Button_ChooseSale.Text = "Choose Sale";
             this.Button_ChooseSale.UseVisualStyleBackColor = true;
+            this.Button_ChooseSale.Click += new System.EventHandler(this.Button_ChooseSale_Click);
             // 
             // panel2
             // 
@@ -294,6 +296,7 @@ namespace AuctionManager
             this.Button_ChoosePart.TabIndex = 11;
             this.Button_ChoosePart.Text = "Choose Part";
             this.Button_ChoosePart.UseVisualStyleBackColor = true;
+            this.Button_ChoosePart.Click += new System.EventHandler(this.Button_ChoosePart_Click);
             // 
             // Button_ChooseAuction
             // 
@@ -303,6 +306,7 @@ namespace AuctionManager
             this.Button_ChooseAuction.TabIndex = 12;
             this.Button_ChooseAuction.Text = "Choose Auction";
             this.Button_ChooseAuction.UseVisualStyleBackColor = true;
+            this.Button_ChooseAuction.Click += new System.EventHandler(this.Button_ChooseAuction_Click);
             // 
             // panel4
             // 
@@ -410,6 +414,7 @@ namespace AuctionManager
       sale_id = reminder.SaleID;
       part_id = reminder.PartID;
       auction_id = reminder.AuctionID;
+      update_link_info();
 
       if (editing)
       {
@@ -511,6 +516,99 @@ namespace AuctionManager
     {
       TextBox_RescheduleQuantity.Enabled = CheckBox_Reschedule.Checked;
       ComboBox_RescheduleType.Enabled = CheckBox_Reschedule.Checked;
+    }
+
+    // The sale, part and auction tables are those of the data set the reminder belongs to
+    private databaseDataSet database
+    {
+      get { return (databaseDataSet)reminder.Table.DataSet; }
+    }
+
+    private void update_link_info()
+    {
+      string links = "";
+      DataRow[] rows;
+
+      rows = database.Sales.Select("ID = " + sale_id);
+      if (rows.Length > 0) links += ", sale " + rows[0]["Number"];
+      rows = database.Stock.Select("ID = " + part_id);
+      if (rows.Length > 0) links += ", part " + rows[0]["PartNumber"];
+      rows = database.Auctions.Select("ID = " + auction_id);
+      if (rows.Length > 0) links += ", auction '" + rows[0]["Title"] + "'";
+
+      if (links.Length == 0)
+        Label_LinkInfo.Text = "This reminder is not linked to anything.";
+      else
+        Label_LinkInfo.Text = "This reminder is linked to" + links.Substring(1) + ".";
+    }
+
+    // Lets the user pick one of the rows from a list; returns its ID, or the current one when cancelled
+    private int choose_row(string title, DataRow[] rows, string[] texts, int current_id)
+    {
+      TextInputDialog dialog = new TextInputDialog();
+
+      dialog.Text = title;
+      dialog.Label.Text = "Link the reminder to:";
+      dialog.show_text = false;
+      dialog.show_combo = true;
+      for (int i = 0; i < rows.Length; i++)
+      {
+        dialog.ComboBox_List.Items.Add(texts[i]);
+        if ((int)rows[i]["ID"] == current_id) dialog.ComboBox_List.SelectedIndex = i;
+      }
+
+      if (dialog.ShowDialog() == DialogResult.OK && dialog.combo_index >= 0)
+      {
+        changed = true;
+        return (int)rows[dialog.combo_index]["ID"];
+      }
+      return current_id;
+    }
+
+    private void Button_ChooseSale_Click(object sender, EventArgs e)
+    {
+      DataRow[] sales = database.Sales.Select("", "Date DESC");
+      string[] texts = new string[sales.Length];
+      DataRow[] cards;
+
+      for (int i = 0; i < sales.Length; i++)
+      {
+        cards = database.Cards.Select("ID = " + sales[i]["CardID"]);
+        texts[i] = sales[i]["Number"] + " - " + ((DateTime)sales[i]["Date"]).ToShortDateString()
+          + (cards.Length > 0 ? " - " + cards[0]["FirstName"] + " " + cards[0]["LastName"] : "");
+      }
+
+      sale_id = choose_row("Choose Sale", sales, texts, sale_id);
+      update_link_info();
+    }
+
+    private void Button_ChoosePart_Click(object sender, EventArgs e)
+    {
+      SelectPartDialog dialog = new SelectPartDialog();
+
+      dialog.parts = database.Stock;
+      dialog.options = options;
+      dialog.selected_id = part_id;
+      if (dialog.ShowDialog() == DialogResult.OK && dialog.selected_id >= 0)
+      {
+        part_id = dialog.selected_id;
+        changed = true;
+        update_link_info();
+      }
+    }
+
+    private void Button_ChooseAuction_Click(object sender, EventArgs e)
+    {
+      DataRow[] auctions = database.Auctions.Select("", "Title ASC");
+      string[] texts = new string[auctions.Length];
+
+      for (int i = 0; i < auctions.Length; i++)
+      {
+        texts[i] = auctions[i]["Title"] + " (" + auctions[i]["PartNumber"] + ")";
+      }
+
+      auction_id = choose_row("Choose Auction", auctions, texts, auction_id);
+      update_link_info();
     }
 
     private void CheckBox_Priority_CheckedChanged(object sender, EventArgs e)
