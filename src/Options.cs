@@ -14,6 +14,8 @@ public class GeneralOptions
     public String export_directory;
     public String import_directory;
     public String browser_homepage;
+    public String bank_account_details;    // Information > Bank Account Details
+    public String address_details;         // Information > My Address Details
 
     public bool database_loaded;
     public bool safe_shutdown;
@@ -66,6 +68,8 @@ public class GeneralOptions
         this.export_directory = "";
         this.import_directory = "";
         this.browser_homepage = "http://www.trademe.co.nz";
+        this.bank_account_details = "";
+        this.address_details = "";
 
         this.ddb_backup_enable = true;
         this.ddb_backup_days = 7;
