@@ -283,8 +283,8 @@ namespace AuctionManager
 			col.Visible = false;
 			TransactionsTable.Columns.Add(col);
 
-			this.TransactionsTable.DataMember = "Transactions";
 			this.TransactionsTable.DataSource = this.tablesDataSet;
+			this.TransactionsTable.DataMember = "Transactions";
 
 			this.TransactionsTable.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 			this.TransactionsTable.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;
