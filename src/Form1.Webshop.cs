@@ -121,7 +121,7 @@ namespace AuctionManager
 
                 product["PartNumber"] = "" + remote[i]["products_model"];
                 product["Quantity"] = Convert.ToInt32(remote[i]["products_quantity"]);
-                product["Weight"] = Misc.Ddb.GetDouble(remote[i]["products_weight"], 0);
+                product["Weight"] = Convert.ToDouble(remote[i]["products_weight"]);
                 product["Price"] = price_with_tax(remote[i]["products_price"], options.general.tax_rate);
                 product["Price2"] = price_with_tax(remote[i]["products_price1"], options.general.tax_rate);
                 product["Break2"] = Misc.Ddb.GetInt(remote[i]["products_price1_qty"], 0);
@@ -261,7 +261,7 @@ namespace AuctionManager
                         order_product = databaseDataSet.WebshopOrderProducts.NewRow();
                         order_product["OrderID"] = id;
                         order_product["ProductID"] = Convert.ToInt32(products[j]["products_id"]);
-                        order_product["Price"] = price_with_tax(products[j]["final_price"], Misc.Ddb.GetDouble(products[j]["products_tax"], 0));
+                        order_product["Price"] = price_with_tax(products[j]["final_price"], Convert.ToDouble(products[j]["products_tax"]));
                         order_product["Quantity"] = Convert.ToInt32(products[j]["products_quantity"]);
                         order_product["Options"] = product_options;
                         databaseDataSet.WebshopOrderProducts.Rows.Add(order_product);
