@@ -11,6 +11,11 @@ namespace Misc
             return "#" + value.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
         }
 
+        public static string DateTime(int month, int day, int year, int hour, int minute, int second)
+        {
+            return DateTime(new System.DateTime(year, month, day, hour, minute, second));
+        }
+
         // a date as SQL servers read it: "yyyy-MM-dd HH:mm:ss"
         public static string SqlDateTime(System.DateTime value)
         {

@@ -626,44 +626,44 @@ namespace AuctionManager
 			suppliers_page.PurchaseOrdersTable.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 			suppliers_page.PurchaseOrdersTable.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;
 
-			trademe_page.CurrentTMAuctionsTable.DataMember = "CurrentTMAuctions";
 			trademe_page.CurrentTMAuctionsTable.DataSource = tablesDataSet;
+			trademe_page.CurrentTMAuctionsTable.DataMember = "CurrentTMAuctions";
 			
-			trademe_page.SoldTMAuctionsTable.DataMember = "SoldTMAuctions";
 			trademe_page.SoldTMAuctionsTable.DataSource = tablesDataSet;
+			trademe_page.SoldTMAuctionsTable.DataMember = "SoldTMAuctions";
 			
-			trademe_page.UnsoldTMAuctionsTable.DataMember = "UnsoldTMAuctions";
 			trademe_page.UnsoldTMAuctionsTable.DataSource = tablesDataSet;
+			trademe_page.UnsoldTMAuctionsTable.DataMember = "UnsoldTMAuctions";
 			
-			sales_page.SalesTable.DataMember = "Sales";
 			sales_page.SalesTable.DataSource = tablesDataSet;
+			sales_page.SalesTable.DataMember = "Sales";
 			
-			cards_page.CardsTable.DataMember = "Cards";
 			cards_page.CardsTable.DataSource = tablesDataSet;
+			cards_page.CardsTable.DataMember = "Cards";
 
-			auctions_page.AuctionsTable.DataMember = "Auctions";
 			auctions_page.AuctionsTable.DataSource = tablesDataSet;
+			auctions_page.AuctionsTable.DataMember = "Auctions";
 			
-			stock_page.StockTable.DataMember = "Stock";
 			stock_page.StockTable.DataSource = tablesDataSet;
+			stock_page.StockTable.DataMember = "Stock";
 			
-			webshop_page.WebShopOrdersTable.DataMember = "WebShopOrders";
 			webshop_page.WebShopOrdersTable.DataSource = tablesDataSet;
+			webshop_page.WebShopOrdersTable.DataMember = "WebShopOrders";
 			
-			webshop_page.WebShopProductsTable.DataMember = "WebShopProducts";
 			webshop_page.WebShopProductsTable.DataSource = tablesDataSet;
+			webshop_page.WebShopProductsTable.DataMember = "WebShopProducts";
 			
-			webshop_page.WebShopCustomersTable.DataMember = "WebShopCustomers";
 			webshop_page.WebShopCustomersTable.DataSource = tablesDataSet;
+			webshop_page.WebShopCustomersTable.DataMember = "WebShopCustomers";
 	
-			dashboard_page.StockAlertTable.DataMember = "StockAlert";
 			dashboard_page.StockAlertTable.DataSource = tablesDataSet;
+			dashboard_page.StockAlertTable.DataMember = "StockAlert";
 
-			suppliers_page.SuppliersTable.DataMember = "Suppliers";
 			suppliers_page.SuppliersTable.DataSource = tablesDataSet;
+			suppliers_page.SuppliersTable.DataMember = "Suppliers";
 			
-			suppliers_page.PurchaseOrdersTable.DataMember = "PurchaseOrders";
 			suppliers_page.PurchaseOrdersTable.DataSource = tablesDataSet;
+			suppliers_page.PurchaseOrdersTable.DataMember = "PurchaseOrders";
 		}
 	}
 }

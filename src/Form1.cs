@@ -113,13 +113,6 @@ namespace AuctionManager
 
         bool hidden_browser_loading;
 
-        delegate void statusDelegate(StatusPanel sp);
-        delegate void stringDelegate(string s);
-        delegate void voidDelegate();
-        delegate HtmlDocument rdocumentDelegate();
-        delegate string rstringDelegate();
-        delegate void eventDelegate(object sender, EventArgs e);
-
         Form1.statusDelegate UpdateStatusBarDelegate;
         Form1.statusDelegate UpdateQueStatusDelegate;
         Form1.stringDelegate navigateDelegate;

@@ -20,6 +20,6 @@ class PurchaseOrdersTableColumns : TableColumns {
     column(i_exchange_rate, "Exchange Rate", 2, 80);
     column(i_total, "Total", 3, 80);
     column(i_note, "Note", 2, 250);
-    column(i_id, "ID", 1, 10);
+    column(i_id, "ID", 1, 26);
   }
 };

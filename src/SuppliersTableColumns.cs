@@ -16,6 +16,6 @@ class SuppliersTableColumns : TableColumns {
     column(i_address, "Address", 2, 250);
     column(i_currency, "Currency", 2, 70);
     column(i_note, "Note", 2, 250);
-    column(i_id, "ID", 1, 10);
+    column(i_id, "ID", 1, 26);
   }
 };

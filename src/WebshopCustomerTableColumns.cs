@@ -29,6 +29,6 @@ class WebshopCustomerTableColumns : TableColumns {
     column(i_post_code, "Post Code", 2, 60);
     column(i_country, "Country", 2, 90);
     column(i_newsletter, "Newsletter", 0, 60);
-    column(i_id, "ID", 1, 10);
+    column(i_id, "ID", 1, 26);
   }
 };

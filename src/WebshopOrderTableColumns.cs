@@ -22,7 +22,7 @@ class WebshopOrderTableColumns : TableColumns {
     column(i_total, "Total", 3, 80);
     column(i_payment, "Payment Method", 2, 120);
     column(i_status, "Status", 2, 100);
-    column(i_sale_id, "Sale ID", 1, 10);
-    column(i_id, "ID", 1, 10);
+    column(i_sale_id, "Sale ID", 1, 26);
+    column(i_id, "ID", 1, 26);
   }
 };

@@ -31,6 +31,6 @@ class WebshopProductTableColumns : TableColumns {
     column(i_viewed, "Viewed", 1, 50);
     column(i_active, "Active", 0, 50);
     column(i_matched, "Matched", 0, 50);
-    column(i_id, "ID", 1, 10);
+    column(i_id, "ID", 1, 26);
   }
 };

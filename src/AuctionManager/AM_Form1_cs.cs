@@ -11,7 +11,6 @@ using System.Web;
 using System.Web.Services;
 using System.Security.Cryptography;
 using Microsoft;
-using Microsoft.VisualC;
 using CustomControls;
 using ICSharpCode.SharpZipLib.Zip;
 using MySql.Data.MySqlClient;
@@ -24,7 +23,6 @@ namespace AuctionManager {
     #region Form/General
 
     [PermissionSetAttribute(SecurityAction.Demand, Name = "FullTrust")]
-    [System.Runtime.InteropServices.ComVisible(true)]
     public partial class Form1 : System.Windows.Forms.Form {
         /// <summary>
         /// Checks if there is a connection to the internet

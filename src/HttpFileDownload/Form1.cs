@@ -24,10 +24,6 @@ namespace AuctionManager
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        public delegate void statusDelegate(string text, int progress);
-        public delegate void stringDelegate(string text);
-        public delegate HtmlDocument rdocumentDelegate();
-        public delegate string rstringDelegate();
 
 
         #region Form Event Handlers

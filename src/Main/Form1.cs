@@ -13,7 +13,6 @@ using System.Web;
 using Microsoft.Win32;
 using System.Security.AccessControl;
 using System.Management;
-using DatabaseType = common.DatabaseType;
 
 using CustomControls;
 

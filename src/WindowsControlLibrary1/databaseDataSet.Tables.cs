@@ -1408,6 +1408,7 @@ namespace AuctionManager {
             private DataColumn columnCost;
             private DataColumn columnShippingMethodID;
             private DataColumn columnDeleted;
+            private DataColumn columnTimeDeleted;
 
             [System.Diagnostics.DebuggerNonUserCode()]
             public TMShippingOptionsDataTable() {
@@ -1487,6 +1488,7 @@ namespace AuctionManager {
                 this.columnCost = base.Columns["Cost"];
                 this.columnShippingMethodID = base.Columns["ShippingMethodID"];
                 this.columnDeleted = base.Columns["Deleted"];
+                this.columnTimeDeleted = base.Columns["TimeDeleted"];
             }
 
             [System.Diagnostics.DebuggerNonUserCode()]
@@ -1501,6 +1503,8 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnShippingMethodID);
                 this.columnDeleted = new DataColumn("Deleted", typeof(bool), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDeleted);
+                this.columnTimeDeleted = new DataColumn("TimeDeleted", typeof(System.DateTime), null, System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTimeDeleted);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
@@ -4302,7 +4306,6 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnLabel);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
-                this.columnID.AutoIncrement = true;
                 this.columnID.AllowDBNull = false;
                 this.columnID.Unique = true;
                 this.columnLabel.MaxLength = 255;

@@ -283,8 +283,19 @@ namespace Mono.WebKit
 
         public void Go(string url) => navigate(url, null);
         public void Go(string url, LoadFlags flags) => navigate(url, null);
-        public void Reload() => navigate(url, null);
-        public void Reload(ReloadOption option) => navigate(url, null);
+        // Mono's WebBrowser reloads whenever the control is enabled or disabled (a modal dialog opening);
+        // a page written in place (about:) has nothing to fetch again and keeps what was written.
+        public void Reload() => reload();
+        public void Reload(ReloadOption option) => reload();
+
+        void reload()
+        {
+            if (!url.StartsWith("about:"))
+            {
+                navigate(url, null);
+            }
+        }
+
         public void Home() => navigate("about:blank", null);
         public void Stop() => Interlocked.Increment(ref loads);
 

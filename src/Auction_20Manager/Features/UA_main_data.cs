@@ -152,7 +152,7 @@ class CurrentAuctionTableColumns : IDisposable {
     default_width[i_fees] = 80;
     default_width[i_date] = 100;
     default_width[i_questions] = 70;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
 
     private void fixed_cleanup() {
@@ -330,7 +330,7 @@ class SoldAuctionTableColumns : IDisposable {
     default_width[i_on_website] = 50;
     default_width[i_offered] = 100;
     default_width[i_processed] = 80;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
 
     private void fixed_cleanup() {
@@ -445,7 +445,7 @@ class UnsoldAuctionTableColumns : IDisposable {
     default_width[i_haswatchers] = 60;
     default_width[i_topbid] = 85;
     default_width[i_status] = 100;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
 
     private void fixed_cleanup() {
@@ -569,7 +569,7 @@ class SaleTableColumns : System.IDisposable {
     default_width[i_flag] = 30;
     default_width[i_source] = 90;
     default_width[i_shipping] = 100;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
 
     private void fixed_cleanup() {
@@ -743,7 +743,7 @@ class CardTableColumns : IDisposable {
     default_width[i_city] = 90;
     default_width[i_rural] = 35;
     default_width[i_note] = 200;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
     private void fixed_cleanup() {
     }
@@ -855,7 +855,7 @@ class AuctionTableColumns : IDisposable {
     default_width[i_stock] = 50;
     default_width[i_stockmin] = 50;
     default_width[i_images] = 45;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
     private void fixed_cleanup() {
     }
@@ -987,7 +987,7 @@ class StockTableColumns : IDisposable {
     default_width[i_avg_profit] = 80;
     default_width[i_avg_profit_percent] = 100;
     default_width[i_total_value] = 100;
-    default_width[i_id] = 10;
+    default_width[i_id] = 26;
   }
 
     private void fixed_cleanup() {

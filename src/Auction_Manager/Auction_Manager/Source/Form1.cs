@@ -9,13 +9,10 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
-using CA = AuctionManager.CLASSES.CAuction;
-using CS = AuctionManager.CLASSES.CSiteManager;
-using Launcher = Amrc.Windows.Forms.Launcher;
 
 namespace AuctionManager
 {
-    [PermissionSet(SecurityAction.Demand, Name = "FullTrust"), ComVisible(true)]
+    [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class Form1 : Form
     {
 		// Internal Methods.

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CustomControls;
+using Xunit;
+
+namespace AuctionManager.Tests
+{
+    // The program as Module1.Main starts it: Form1 created and shown, its Load setting up the window and loading the last profile.
+    public class Form1Tests : IDisposable
+    {
+        private const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "am-user-" + Guid.NewGuid().ToString("N"));
+        private readonly string ini = Application.StartupPath + "\\" + "auction_manager.ini";
+        private readonly List<string> messages = new List<string>();
+        private readonly Timer answerer = new Timer { Interval = 50 };
+        private bool cancel_wizard;
+        private int wizards;
+
+        public Form1Tests()
+        {
+            File.Delete(ini);
+            answerer.Tick += answer_dialogs;
+            answerer.Start();
+        }
+
+        public void Dispose()
+        {
+            answerer.Dispose();
+            File.Delete(ini);
+        }
+
+        private static object get(object target, string name) => target.GetType().GetField(name, any).GetValue(target);
+
+        private static object call(object target, string name, params object[] args) =>
+            target.GetType().GetMethod(name, any, null, args.Select(a => a is DataTable ? typeof(DataTable) : a.GetType()).ToArray(), null).Invoke(target, args);
+
+        private static Delegate status(Form1 form) =>
+            Delegate.CreateDelegate(typeof(Form1).GetNestedType("statusDelegate", BindingFlags.NonPublic), form, "UpdateStatusBar");
+
+        // Answers what the program opens: the new profile wizard (a profile named "Test Shop" in the new user folder),
+        // and message boxes with Yes or OK (No to a backup).
+        private void answer_dialogs(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+            {
+                if (form is GettingStartedWizard)
+                {
+                    wizards++;
+                    if (cancel_wizard)
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    ((TextBox)get(form, "TextBox_ProfileName")).Text = "Test Shop";
+                    ((TextBox)get(form, "TextBox_ProfileFolder")).Text = folder;
+                    for (int page = 0; page < 3; page++)
+                        form.GetType().GetMethod("Button_Next_Click", any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    continue;
+                }
+                Control[] controls = form.Controls.Cast<Control>().ToArray();
+                string text = string.Join(" ", controls.OfType<Label>().Select(l => l.Text)) + form.GetType().GetField("msgbox_text", any)?.GetValue(form);
+                messages.Add(text);
+                string[] answers = text.Contains("back up") ? new[] { "No" } : new[] { "Yes", "OK" };
+                Button answer = answers.Select(a => controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == a)).FirstOrDefault(b => b != null);
+                if (answer != null)
+                    answer.PerformClick();
+            }
+        }
+
+        private static Form1 start()
+        {
+            Form1 form = new Form1(new string[0]);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void A_new_user_gets_a_profile_from_the_wizard_and_the_next_start_loads_it_with_its_sale()
+        {
+            Form1 form = start();
+            Options options = (Options)get(form, "options");
+            databaseDataSet database = (databaseDataSet)get(form, "databaseDataSet");
+            string db = options.general.database_filename;
+            Assert.Equal(1, wizards);
+            Assert.Equal("Test Shop", options.general.profile_name);
+            Assert.True(File.Exists(options.general.profile_file));
+            Assert.True(options.general.database_loaded);
+            Assert.True((bool)call(form, "verify_database", (string)call(form, "database_connection_string", db), status(form)));
+            Assert.Equal(10, ((Panel)get(form, "Panel_Main")).Controls.Count);
+            SalesPage sales_page = (SalesPage)get(form, "sales_page");
+            Assert.Same(get(form, "tablesDataSet"), sales_page.SalesTable.DataSource);
+            Assert.Equal("Sales", sales_page.SalesTable.DataMember);
+
+            databaseDataSet.SalesRow sale = (databaseDataSet.SalesRow)database.Sales.NewRow();
+            sale.CardID = -1;
+            sale.Date = new DateTime(2024, 5, 1);
+            sale.Label = "Blue teapot";
+            sale.Number = sale.TrackingNumber = sale.Note = "";
+            sale.Subtotal = sale.Total = sale.ShippingCost = 0m;
+            sale.Status = sale.ShippingMethodID = sale.Source = sale.DayID = 0;
+            sale.Flag = false;
+            database.Sales.AddSalesRow(sale);
+            Assert.True((bool)call(form, "update_database_table", database.Sales));
+            form.Close();
+            form.Dispose();
+
+            form = start();
+            options = (Options)get(form, "options");
+            database = (databaseDataSet)get(form, "databaseDataSet");
+            Assert.Equal(1, wizards);
+            Assert.Equal(db, options.general.database_filename);
+            Assert.True(options.general.database_loaded);
+            Assert.Single(database.Sales.Select("Label = 'Blue teapot'"));
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Loading_a_database_that_lacks_a_table_offers_the_repair_and_then_loads_it()
+        {
+            cancel_wizard = true;
+            Form1 form = start();
+            string db = Path.Combine(Path.GetTempPath(), "am-old-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Create(db).Close();
+            string connection = (string)call(form, "database_connection_string", db);
+            Assert.True((bool)call(form, "repair_database", connection, status(form)));
+            OleDbConnection conn = new OleDbConnection(connection);
+            conn.Open();
+            new OleDbCommand { CommandText = "DROP TABLE [Reminders]", Connection = conn }.ExecuteNonQuery();
+            conn.Close();
+
+            Assert.True((bool)call(form, "load_database", db, status(form)));
+            Assert.Contains(messages, m => m.Contains("Do you want to try repairing the database?"));
+            Assert.Contains(messages, m => m.Contains("The repair was successful."));
+            Assert.True((bool)call(form, "verify_database", connection, status(form)));
+            form.Close();
+            form.Dispose();
+            File.Delete(db);
+        }
+    }
+}
