@@ -131,6 +131,16 @@ namespace AuctionManager
         }
 
         /// <summary>
+        /// Disposes of the window with its components (the timers among them)
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _componentsDispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Creates the ten pages in the main panel, hands them the data, adds their buttons to the page menu,
         /// sets up their grids and wires their controls and tables to the window's handlers and context menus.
         /// </summary>
