@@ -46,7 +46,8 @@ namespace AuctionManager.Tests
         private object get(string name) => form.GetType().GetField(name, any).GetValue(form);
 
         private object call(string name, params object[] args) =>
-            form.GetType().GetMethods(any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(form, args);
+            form.GetType().GetMethods(any).First(m => m.Name == name && m.GetParameters().Length == args.Length
+                && m.GetParameters().Zip(args, (p, a) => a == null || p.ParameterType.IsInstanceOfType(a)).All(fits => fits)).Invoke(form, args);
 
         private Options options => (Options)get("options");
 
