@@ -484,10 +484,11 @@ namespace AuctionManager
                                 row2["ToName"] = str;
                                 row2["ToEmail"] = str5;
                                 row2["Body"] = str3;
-                                o2 = new object[3];
+                                o2 = new object[4];
                                 o2[0] = null;
                                 o2[1] = Module1.CopyRow(row2, this.email_templates);
                                 o2[2] = "";
+                                o2[3] = dialog.attachments;
                                 o1 = new object[4];
                                 o1[0] = this.threadstart_send_email;
                                 o1[1] = o2;
