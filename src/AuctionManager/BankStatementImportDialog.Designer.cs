@@ -283,8 +283,8 @@ namespace AuctionManager
 			col.Visible = false;
 			TransactionsTable.Columns.Add(col);
 
-			this.TransactionsTable.DataMember = "Transactions";
 			this.TransactionsTable.DataSource = this.tablesDataSet;
+			this.TransactionsTable.DataMember = "Transactions";
 
 			this.TransactionsTable.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 			this.TransactionsTable.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;
@@ -404,7 +404,7 @@ namespace AuctionManager
 								((System.Windows.Forms.DataGridViewComboBoxColumn)(this.TransactionsTable.Columns["SaleText"])).Items.Add(sale_description);
 								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["SaleText"] = sale_description;
 								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["SaleID"] = select_sale_dialog.selected_id;
-								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["Matched"] = true;
+								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["Matched"] = (int)databaseDataSet.TransactionMatched.Matched;
 								break;
 							}
 						}
