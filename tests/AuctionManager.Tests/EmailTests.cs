@@ -1,0 +1,191 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AuctionManager.Tests
+{
+    // A sale's email from the Sales page's Send Email, run as the process que runs it (send_sale_email; the que itself
+    // waits for a licence), to the SMTP sink started on a free port.
+    public class EmailTests : IDisposable
+    {
+        private const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "am-mail-" + Guid.NewGuid().ToString("N"));
+        private readonly string ini = Application.StartupPath + "\\" + "auction_manager.ini";
+        private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly SmtpSink.Sink sink;
+        private readonly Form1 form;
+        private readonly Options options;
+        private readonly databaseDataSet database;
+        private string attachment;
+
+        public EmailTests()
+        {
+            sink = new SmtpSink.Sink(0, Path.Combine(folder, "mail"));
+            sink.Start();
+            File.Delete(ini);
+            answerer.Tick += answer_dialogs;
+            answerer.Start();
+            form = new Form1(new string[0]);
+            form.Show();
+            Application.DoEvents();
+            options = (Options)get(form, "options");
+            database = (databaseDataSet)get(form, "databaseDataSet");
+            options.email.name = "Test Shop";
+            options.email.address = "shop@example.com";
+            options.email.host = "127.0.0.1";
+            options.email.port = sink.Port;
+            options.email.username = "shop";
+            options.email.password = "secret";
+            options.email.start = "";
+            options.email.end = "\r\nRegards";
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+            answerer.Dispose();
+            sink.Stop();
+            File.Delete(ini);
+            Directory.Delete(folder, true);
+        }
+
+        private static object get(object target, string name) => target.GetType().GetField(name, any).GetValue(target);
+
+        private static object call(object target, string name, params object[] args) => target.GetType().GetMethods(any).Single(m => m.Name == name && m.GetParameters().Length == args.Length
+            && (args.Length != 1 || m.GetParameters()[0].ParameterType == typeof(DataTable) || m.GetParameters()[0].ParameterType == typeof(string))).Invoke(target, args);
+
+        // The new profile wizard makes "Test Shop" in the test's folder; the send dialog takes the first template
+        // (macros expanded by the dialog), adds the attachment and is closed with OK.
+        private void answer_dialogs(object sender, EventArgs e)
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+            {
+                if (dialog is GettingStartedWizard)
+                {
+                    ((TextBox)get(dialog, "TextBox_ProfileName")).Text = "Test Shop";
+                    ((TextBox)get(dialog, "TextBox_ProfileFolder")).Text = Path.Combine(folder, "profile");
+                    for (int page = 0; page < 3; page++)
+                        call(dialog, "Button_Next_Click", null, EventArgs.Empty);
+                }
+                else if (dialog is SendMailDialog)
+                {
+                    ((ComboBox)get(dialog, "ComboBox_EmailTemplates")).SelectedIndex = 0;
+                    call(dialog, "add_attachment", attachment);
+                    ((Button)get(dialog, "Button_OK")).PerformClick();
+                }
+                else
+                {
+                    string[] answers = { "No", "OK" };
+                    Button answer = answers.Select(a => dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == a)).FirstOrDefault(b => b != null);
+                    if (answer != null)
+                        answer.PerformClick();
+                }
+            }
+        }
+
+        // A card, its sale (the current sale of the Sales page) and a template with the sale's and card's macros.
+        private databaseDataSet.SalesRow add_sale()
+        {
+            databaseDataSet.CardsRow card = (databaseDataSet.CardsRow)database.Cards.NewRow();
+            card.FirstName = "Jane";
+            card.LastName = "Doe";
+            card.Email = "jane@example.com";
+            card.Contact = card.Alias = card.Address = card.City = card.PostCode = card.Country = "";
+            card.Phone = card.CellPhone = card.Fax = card.Note = "";
+            card.Business = card.Rural = card.Flag = false;
+            database.Cards.AddCardsRow(card);
+            Assert.True((bool)call(form, "update_database_table", database.Cards));
+            card = (databaseDataSet.CardsRow)database.Cards.Select("Email = 'jane@example.com'")[0];
+
+            databaseDataSet.SalesRow sale = (databaseDataSet.SalesRow)database.Sales.NewRow();
+            sale.CardID = card.ID;
+            sale.Date = new DateTime(2024, 5, 1);
+            sale.Label = "Blue teapot";
+            sale.Number = sale.TrackingNumber = sale.Note = "";
+            sale.Subtotal = sale.ShippingCost = 0m;
+            sale.Total = 42.5m;
+            sale.Status = sale.ShippingMethodID = sale.Source = sale.DayID = 0;
+            sale.Flag = false;
+            database.Sales.AddSalesRow(sale);
+            Assert.True((bool)call(form, "update_database_table", database.Sales));
+
+            databaseDataSet.EmailTemplatesRow template = (databaseDataSet.EmailTemplatesRow)database.EmailTemplates.NewRow();
+            template.Label = "Thank you";
+            template.ToName = "[Card.FirstName] [Card.LastName]";
+            template.ToEmail = "[Card.Email]";
+            template.Subject = "Your [Sale.Label]";
+            template.Body = "Hi [Card.FirstName],\r\nthe total is [Sale.Total].";
+            database.EmailTemplates.Rows.Add(template);
+            Assert.True((bool)call(form, "update_database_table", database.EmailTemplates));
+
+            sale = (databaseDataSet.SalesRow)database.Sales.Select("Label = 'Blue teapot'")[0];
+            form.GetType().GetField("current_sale", any).SetValue(form, sale);
+            form.GetType().GetField("sale_saved", any).SetValue(form, true);
+            return sale;
+        }
+
+        // Asks for the email as the Sales page's Send Email does, then runs the queued item as que_function does:
+        // as the que's current item, its function on a thread of its own.
+        private QueItem send_email()
+        {
+            call(form, "Button_SalesSendEmail_Click", null, EventArgs.Empty);
+            Que que = (Que)get(form, "process_que");
+            QueItem item = que.MoveNext();
+            Assert.Equal(15, item.ID);
+            Thread thread = new Thread((ParameterizedThreadStart)item.Threadstart);
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start(item.Parameter);
+            while (thread.IsAlive)
+                Application.DoEvents();
+            return item;
+        }
+
+        [Fact]
+        public void A_sale_email_from_a_template_reaches_the_server_with_its_macros_and_attachment_and_is_kept_in_the_history()
+        {
+            databaseDataSet.SalesRow sale = add_sale();
+            attachment = Path.Combine(folder, "invoice.txt");
+            File.WriteAllText(attachment, "Invoice for the blue teapot");
+
+            QueItem item = send_email();
+
+            Assert.True(item.Enabled, item.ErrorText);
+            string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "mail")).Single());
+            Assert.Contains("X-Sink-Rcpt-To: jane@example.com", mail);
+            Assert.Contains("X-Sink-Auth-User: shop", mail);
+            Assert.Contains("To: \"Jane Doe\" <jane@example.com>", mail);
+            Assert.Contains("Subject: Your Blue teapot", mail);
+            Assert.Contains("Hi Jane,<br>the total is $42.50.<br>Regards", mail);
+            Assert.Contains("filename=invoice.txt", mail);
+            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(attachment)), mail);
+
+            databaseDataSet.EmailsSentRow sent = (databaseDataSet.EmailsSentRow)database.EmailsSent.Select("Subject = 'Your Blue teapot'").Single();
+            Assert.Equal("jane@example.com", sent.ToEmail);
+            databaseDataSet.SaleHistoryRow history = (databaseDataSet.SaleHistoryRow)database.SaleHistory.Select("SaleID = " + sale.ID).Single();
+            Assert.Equal(sent.ID, history.EmailsSentID);
+            Assert.Equal("Email Sent (Thank you)", history.Label);
+        }
+
+        [Fact]
+        public void With_no_sender_address_in_the_settings_nothing_is_sent_and_the_item_ends_in_its_error()
+        {
+            add_sale();
+            attachment = Path.Combine(folder, "invoice.txt");
+            File.WriteAllText(attachment, "Invoice");
+            options.email.address = "";
+
+            QueItem item = send_email();
+
+            Assert.False(item.Enabled);
+            Assert.Equal("Some email settings have been left blank. Please check your email settings in the options.", item.ErrorText);
+            Assert.Empty(Directory.GetFiles(Path.Combine(folder, "mail")));
+            Assert.Equal(0, database.EmailsSent.Rows.Count);
+        }
+    }
+}
