@@ -73,6 +73,8 @@ namespace TradeMe
             string session = r.cookie("session");
             if (session == null || !sessions.ContainsKey(session))
                 return Response.redirect(www + "/Members/Login.aspx?url=" + WebUtility.UrlEncode(r.path));
+            if (state.maintenance)
+                return page("Down for maintenance", "<p>My Trade Me is down for maintenance. Please try again later.</p>");
             return member_page(r, sessions[session]);
         }
 

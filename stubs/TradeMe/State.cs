@@ -101,6 +101,7 @@ namespace TradeMe
         public int next_question = 9001;
         public int page_size = 25;
         public decimal listing_fee = 0.90m;
+        public bool maintenance;                // My Trade Me answers with the "down for maintenance" page
 
         public static State load(string json)
         {
