@@ -251,6 +251,8 @@ namespace AuctionManager
 					new_row["FBText"] = "";
 					new_row["Processed"] = false;
 					new_row["PartNumber"] = "";
+					new_row["BuyerAddress"] = "";
+					new_row["BuyerMessage"] = "";
 					
 					//check if sale already exists
 					DataRow[] saleexists = databaseDataSet.Sales.Select("Number LIKE '*" + sales[i].number.Replace("'", "''") + "*'");
