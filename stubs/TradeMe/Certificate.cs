@@ -1,6 +1,7 @@
 // Stands in for the Trade Me web site: the certificate its https pages (secure.trademe.co.nz) are
-// served under. Made once with openssl and put in Mono's own store of trusted certificates (cert-sync
-// --user, and by subject hash for its TLS), so the program's https URLs work as they are.
+// served under, and the crash report server's (www.crashreports.example). Made once with openssl and
+// put in Mono's own store of trusted certificates (cert-sync --user, and by subject hash for its TLS),
+// so the program's https URLs work as they are.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -12,15 +13,15 @@ namespace TradeMe
     {
         public static X509Certificate2 get_trusted(string folder)
         {
-            string pfx = Path.Combine(folder, "trademe.pfx");
-            string pem = Path.Combine(folder, "trademe.pem");
-            string key = Path.Combine(folder, "trademe.key");
+            string pfx = Path.Combine(folder, "standin.pfx");
+            string pem = Path.Combine(folder, "standin.pem");
+            string key = Path.Combine(folder, "standin.key");
 
             if (!File.Exists(pfx))
             {
                 Directory.CreateDirectory(folder);
                 run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=secure.trademe.co.nz"
-                    + " -addext subjectAltName=DNS:secure.trademe.co.nz,DNS:www.trademe.co.nz,DNS:*.trademe.co.nz"
+                    + " -addext subjectAltName=DNS:secure.trademe.co.nz,DNS:www.trademe.co.nz,DNS:*.trademe.co.nz,DNS:www.crashreports.example"
                     + " -addext basicConstraints=critical,CA:TRUE"
                     + " -keyout \"" + key + "\" -out \"" + pem + "\"");
                 run("openssl", "pkcs12 -export -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1 -passout pass: -inkey \"" + key + "\" -in \"" + pem + "\" -out \"" + pfx + "\"");

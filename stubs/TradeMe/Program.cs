@@ -1,6 +1,7 @@
 // Stands in for the Trade Me web site: a small web server that the program reaches as its proxy
 // (http_proxy=http://localhost:PORT). Plain requests come in proxy form ("GET http://www.trademe.co.nz/..."),
 // https ones as CONNECT, answered with TLS under a certificate made here (see Certificate.cs).
+// The program's other hosts are served beside it (see Hosts.cs), from the folder HOSTSFOLDER.
 // Requests for / _state on the port itself read (GET) or replace (POST) the site's state as JSON.
 using System;
 using System.Collections.Generic;
@@ -91,17 +92,19 @@ namespace TradeMe
     {
         static X509Certificate2 certificate;
         static Site site;
+        static Hosts hosts;
         static string data_file;
 
         public static int Main(string[] args)
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: TradeMe.exe PORT [DATAFILE]");
+                Console.Error.WriteLine("usage: TradeMe.exe PORT [DATAFILE [HOSTSFOLDER]]");
                 return 2;
             }
             data_file = args.Length > 1 ? Path.GetFullPath(args[1]) : null;
             site = new Site(data_file == null ? new State() : State.load_file(data_file));
+            hosts = new Hosts(args.Length > 2 ? Path.GetFullPath(args[2]) : null);
             certificate = Certificate.get_trusted(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "trademe-standin"));
             var listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
             listener.Start();
@@ -159,6 +162,8 @@ namespace TradeMe
                     response = Response.html(site.state.to_json());
                     response.content_type = "application/json";
                 }
+                else if (Hosts.serves(request.host))
+                    response = hosts.handle(request);
                 else
                     response = site.handle(request);
                 if (data_file != null && request.method != "GET")

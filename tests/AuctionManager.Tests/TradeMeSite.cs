@@ -8,14 +8,15 @@ using System.Threading;
 namespace AuctionManager.Tests
 {
     // The Trade Me stand-in (stubs/TradeMe), started for a test with the site the test gives it (JSON)
-    // and made this process's proxy, so the program's hard-coded Trade Me URLs reach it.
+    // and made this process's proxy, so the program's hard-coded Trade Me URLs reach it. With a hosts folder
+    // it serves the program's other hosts from it too (licence, updates, crash reports, news, tracking).
     sealed class TradeMeSite : IDisposable
     {
         readonly Process process;
         readonly string admin;
         readonly IWebProxy old_proxy = WebRequest.DefaultWebProxy;
 
-        public TradeMeSite(string json)
+        public TradeMeSite(string json, string hosts_folder = null)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -26,13 +27,15 @@ namespace AuctionManager.Tests
             string data = Path.GetTempFileName();
             File.WriteAllText(data, json);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TradeMe.exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + data + "\"")
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + data + "\"" + (hosts_folder == null ? "" : " \"" + hosts_folder + "\""))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            process.StandardOutput.ReadLine();     // "Trade Me stand-in on port N" once it listens
-            process.BeginOutputReadLine();
+            var listening = new ManualResetEvent(false);   // "Trade Me stand-in on port N" once it listens
+            process.OutputDataReceived += (sender, e) => listening.Set();
+            process.BeginOutputReadLine();          // (Mono refuses a ReadLine before it)
+            listening.WaitOne(30000);
             WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + port);
         }
 
