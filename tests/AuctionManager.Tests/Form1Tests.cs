@@ -144,5 +144,28 @@ namespace AuctionManager.Tests
             form.Dispose();
             File.Delete(db);
         }
+
+        [Fact]
+        public void Registering_asks_the_licence_server_which_refuses_so_the_program_stays_unregistered()
+        {
+            string hosts = Path.Combine(Path.GetTempPath(), "am-hosts-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(hosts);
+            Form1 form = new Form1(new string[0]);
+            Type logging = typeof(Form1).Assembly.GetType("Logging");
+            object log = Activator.CreateInstance(logging, true);
+            logging.GetField("error_file", any).SetValue(log, Path.Combine(hosts, "error_log.txt"));
+            typeof(Form1).GetField("log", any).SetValue(form, log);
+            Options options = (Options)get(form, "options");
+            options.licence.name = "Test Shop";
+            options.licence.key = "1234-5678-9ABC";
+            options.licence.valid = true;
+            options.licence.ends = DateTime.Now.AddYears(1);
+            using (new TradeMeSite("{}", hosts))
+                Assert.Equal(0, (int)call(form, "download_licence", true));
+            Assert.False(options.licence.valid);
+            Assert.False((bool)call(form, "check_licence", false));
+            Assert.EndsWith(" [Unregistered]", form.Text);
+            form.Dispose();
+        }
     }
 }
