@@ -12,17 +12,19 @@ using Xunit;
 namespace AuctionManager.Tests
 {
     // The program as Module1.Main starts it: Form1 created and shown, its Load setting up the window and loading the last profile.
-    public class Form1Tests : IDisposable
+    public abstract class Form1Program : IDisposable
     {
-        private const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "am-user-" + Guid.NewGuid().ToString("N"));
+        protected const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), "am-user-" + Guid.NewGuid().ToString("N"));
         private readonly string ini = Application.StartupPath + "\\" + "auction_manager.ini";
-        private readonly List<string> messages = new List<string>();
+        protected readonly List<string> messages = new List<string>();
         private readonly Timer answerer = new Timer { Interval = 50 };
-        private bool cancel_wizard;
-        private int wizards;
+        protected bool cancel_wizard;
+        // A test's own answer to a dialog it opens; true when it answered.
+        protected Func<Form, bool> answer_with;
+        protected int wizards;
 
-        public Form1Tests()
+        protected Form1Program()
         {
             File.Delete(ini);
             answerer.Tick += answer_dialogs;
@@ -35,12 +37,12 @@ namespace AuctionManager.Tests
             File.Delete(ini);
         }
 
-        private static object get(object target, string name) => target.GetType().GetField(name, any).GetValue(target);
+        protected static object get(object target, string name) => target.GetType().GetField(name, any).GetValue(target);
 
-        private static object call(object target, string name, params object[] args) =>
+        protected static object call(object target, string name, params object[] args) =>
             target.GetType().GetMethod(name, any, null, args.Select(a => a is DataTable ? typeof(DataTable) : a.GetType()).ToArray(), null).Invoke(target, args);
 
-        private static Delegate status(Form1 form) =>
+        protected static Delegate status(Form1 form) =>
             Delegate.CreateDelegate(typeof(Form1).GetNestedType("statusDelegate", BindingFlags.NonPublic), form, "UpdateStatusBar");
 
         // Answers what the program opens: the new profile wizard (a profile named "Test Shop" in the new user folder),
@@ -63,6 +65,8 @@ namespace AuctionManager.Tests
                         form.GetType().GetMethod("Button_Next_Click", any).Invoke(form, new object[] { null, EventArgs.Empty });
                     continue;
                 }
+                if (form.DialogResult == DialogResult.None && answer_with != null && answer_with(form))
+                    continue;
                 Control[] controls = form.Controls.Cast<Control>().ToArray();
                 string text = string.Join(" ", controls.OfType<Label>().Select(l => l.Text)) + form.GetType().GetField("msgbox_text", any)?.GetValue(form);
                 messages.Add(text);
@@ -73,14 +77,17 @@ namespace AuctionManager.Tests
             }
         }
 
-        private static Form1 start()
+        protected static Form1 start()
         {
             Form1 form = new Form1(new string[0]);
             form.Show();
             Application.DoEvents();
             return form;
         }
+    }
 
+    public class Form1Tests : Form1Program
+    {
         [Fact]
         public void A_new_user_gets_a_profile_from_the_wizard_and_the_next_start_loads_it_with_its_sale()
         {

@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AuctionManager.Tests
+{
+    // Local jobs as the running program does them from its pages' buttons and menus, on a new profile.
+    public class LocalJobs2Tests : Form1Program
+    {
+        private static void click(object target, string name) =>
+            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new object[] { null, EventArgs.Empty });
+
+        // Selects the grid row whose ID (column named by the page's column info) is id.
+        private static void select(Form1 form, DataGridView grid, string info, int id)
+        {
+            object columns = get(form, info);
+            string label = (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null));
+            call(form, "select_row", grid, label, id);
+        }
+
+        [Fact]
+        public void Auction_templates_are_made_copied_edited_scheduled_and_deleted()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            DataGridView grid = ((AuctionsPage)get(form, "auctions_page")).AuctionsTable;
+            string title = "Blue teapot";
+            answer_with = f =>
+            {
+                if (!(f is EditAuctionDialog))
+                    return false;
+                ((TextBox)get(f, "TextBox_Name")).Text = "Teapot";
+                ((TextBox)get(f, "TextBox_Title")).Text = title;
+                if (title == "Blue teapot")
+                    click(f, "Button_AddTime_Click");
+                ((Button)get(f, "Button_OK")).PerformClick();
+                return true;
+            };
+            click(form, "Button_NewAuction_Click");
+            int made = (int)db.Auctions.Rows[0]["ID"];
+            Assert.Equal(1, db.Auctions.Rows.Count);
+            Assert.Equal("Blue teapot", db.Auctions.FindByID(made).Title);
+            Assert.True((bool)db.AuctionScheduledTimes.Select("AuctionID = " + made).Single()["Enabled"]);
+            Assert.Equal(1, grid.Rows.Count);
+
+            select(form, grid, "atcinfo", made);
+            click(form, "Button_CopyAuction_Click");
+            int copy = (int)db.Auctions.Select("ID <> " + made).Single()["ID"];
+            Assert.Equal("Blue teapot_Duplicate", db.Auctions.FindByID(copy).Title);
+            Assert.Single(db.AuctionScheduledTimes.Select("AuctionID = " + copy));
+
+            title = "Red teapot";
+            select(form, grid, "atcinfo", made);
+            click(form, "Button_EditAuction_Click");
+            Assert.Equal("Red teapot", db.Auctions.FindByID(made).Title);
+
+            click(form, "disableSchedulesInAuctionoolStripMenuItem_Click");
+            Assert.False((bool)db.AuctionScheduledTimes.Select("AuctionID = " + made)[0]["Enabled"]);
+            Assert.Equal(DateTime.MaxValue, db.Auctions.FindByID(made).NextSchedule);
+            select(form, grid, "atcinfo", made);
+            click(form, "enableSchedulesInAuctionoolStripMenuItem_Click");
+            Assert.True((bool)db.AuctionScheduledTimes.Select("AuctionID = " + made)[0]["Enabled"]);
+
+            select(form, grid, "atcinfo", copy);
+            click(form, "Button_DeleteAuction_Click");
+            Assert.Contains(messages, m => m.Contains("Are you sure you want to delete the selected auction?"));
+            Assert.Equal(1, db.Auctions.Rows.Count);
+            Assert.Empty(db.AuctionScheduledTimes.Select("AuctionID = " + copy));
+            form.Close();
+            form.Dispose();
+        }
+    }
+}
