@@ -59,7 +59,7 @@ namespace AuctionManager
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.ComboBox ComboBox_ProductGroup;
 
-		databaseDataSet.BuiltStockRow[] build_parts = null;
+		databaseDataSet.BuiltStockRow[] build_parts = new databaseDataSet.BuiltStockRow[0];
 		private System.Windows.Forms.Panel Panel_Counts;
 		private System.Windows.Forms.Button Button_EditGroups;
 

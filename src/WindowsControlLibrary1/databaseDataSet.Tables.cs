@@ -2095,6 +2095,7 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnLeadTime);
                 this.columnGroupID = new DataColumn("GroupID", typeof(int), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGroupID);
+                this.columnGroupID.DefaultValue = -1;
                 this.columnSales3Months = new DataColumn("Sales3Months", typeof(int), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSales3Months);
                 this.columnSales6Months = new DataColumn("Sales6Months", typeof(int), null, System.Data.MappingType.Element);

@@ -71,5 +71,43 @@ namespace AuctionManager.Tests
             form.Close();
             form.Dispose();
         }
+
+        [Fact]
+        public void Stock_parts_are_made_copied_edited_and_deleted()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            DataGridView grid = ((StockPage)get(form, "stock_page")).StockTable;
+            string description = "Blue teapot";
+            answer_with = f =>
+            {
+                if (!(f is EditStockItemDialog))
+                    return false;
+                if (((TextBox)get(f, "TextBox_PartNumber")).Text == "")
+                    ((TextBox)get(f, "TextBox_PartNumber")).Text = "TP1";
+                ((TextBox)get(f, "TextBox_Description")).Text = description;
+                ((Button)get(f, "Button_OK")).PerformClick();
+                return true;
+            };
+            click(form, "Button_NewStock_Click");
+            int made = (int)db.Stock.Select("PartNumber = 'TP1'").Single()["ID"];
+            Assert.Equal("Blue teapot", db.Stock.Select("ID = " + made).Single()["Description"]);
+
+            description = "Red teapot";
+            select(form, grid, "ktcinfo", made);
+            click(form, "Button_EditStock_Click");
+            Assert.Equal("Red teapot", db.Stock.Select("ID = " + made).Single()["Description"]);
+
+            select(form, grid, "ktcinfo", made);
+            click(form, "Button_CopyStock_Click");
+            Assert.Equal("Red teapot", db.Stock.Select("PartNumber = 'TP1_Dup'").Single()["Description"]);
+
+            select(form, grid, "ktcinfo", made);
+            click(form, "Button_DeleteStock_Click");
+            Assert.Contains(messages, m => m.Contains("Are you sure you want to delete the selected part?"));
+            Assert.Empty(db.Stock.Select("ID = " + made));
+            form.Close();
+            form.Dispose();
+        }
     }
 }
