@@ -109,5 +109,24 @@ namespace AuctionManager.Tests
             form.Close();
             form.Dispose();
         }
+
+        [Fact]
+        public void A_new_supplier_is_saved_from_its_dialog()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            answer_with = f =>
+            {
+                if (!(f is EditSupplierDialog))
+                    return false;
+                ((TextBox)get(f, "TextBox_Name")).Text = "Teapots Ltd";
+                ((Button)get(f, "Button_OK")).PerformClick();
+                return true;
+            };
+            click(form, "Button_NewSupplier_Click");
+            Assert.Single(db.Suppliers.Select("Name = 'Teapots Ltd'"));
+            form.Close();
+            form.Dispose();
+        }
     }
 }
