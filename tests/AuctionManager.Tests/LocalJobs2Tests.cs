@@ -128,5 +128,23 @@ namespace AuctionManager.Tests
             form.Close();
             form.Dispose();
         }
+
+        [Fact]
+        public void Settings_ok_keeps_a_changed_setting_in_the_running_options()
+        {
+            Form1 form = start();
+            answer_with = f =>
+            {
+                if (!(f is OptionsDialog))
+                    return false;
+                ((TextBox)get(f, "TextBox_EmailHost")).Text = "smtp.example.co.nz";
+                ((Button)get(f, "Button_OK")).PerformClick();
+                return true;
+            };
+            click(form, "Options_Clicked");
+            Assert.Equal("smtp.example.co.nz", ((Options)get(form, "options")).email.host);
+            form.Close();
+            form.Dispose();
+        }
     }
 }
