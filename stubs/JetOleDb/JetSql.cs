@@ -91,12 +91,21 @@ namespace AuctionManager
 				case "LONGBINARY":
 					type = "BLOB";
 					break;
+				case "BIT":
+				case "YESNO":
+					type = "BIT";
+					break;
 				default:
 					type = m.Groups[1].Value + m.Groups[2].Value;
 					break;
 			}
 			value = m.Groups[3].Value.Trim();
-			if (value.Equals("True", StringComparison.OrdinalIgnoreCase))
+			if (type == "BIT" && value.Length == 0)
+			{
+				// Jet's Yes/No column holds no null: a row given no value is No.
+				value = "0";
+			}
+			else if (value.Equals("True", StringComparison.OrdinalIgnoreCase))
 			{
 				value = "1";
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OleDb;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -89,6 +90,33 @@ namespace AuctionManager.Tests
             table.Rows.Add(row);
             Assert.True((bool)call("update_database_table", table));
             return row;
+        }
+
+        [Fact]
+        public void An_old_database_brings_its_card_and_sale_with_their_IDs_and_leaves_a_row_already_there()
+        {
+            add_row(database.Cards, "FirstName", "Current");
+            int current = (int)database.Cards.Rows[0]["ID"];
+            string old = Path.Combine(folder, "old.mdb");
+            File.Create(old).Close();
+            OleDbConnection conn = new OleDbConnection((string)call("database_connection_string", old));
+            conn.Open();
+            foreach (string sql in new[] {
+                "CREATE TABLE [Cards] (ID COUNTER PRIMARY KEY, FirstName VARCHAR(50), LastName VARCHAR(50))",
+                "CREATE TABLE [Sales] (ID COUNTER PRIMARY KEY, CardID LONG, [Date] DATETIME, Label VARCHAR(50), Total CURRENCY)",
+                "INSERT INTO [Cards] (ID, FirstName, LastName) VALUES (" + current + ", 'Replaced', 'X')",
+                "INSERT INTO [Cards] (ID, FirstName, LastName) VALUES (" + (current + 6) + ", 'Jane', 'Doe')",
+                "INSERT INTO [Sales] (ID, CardID, [Date], Label, Total) VALUES (3, " + (current + 6) + ", '2024-03-01 00:00:00', 'Blue teapot', 25.5)" })
+                new OleDbCommand { CommandText = sql, Connection = conn }.ExecuteNonQuery();
+            conn.Close();
+
+            call("import_database", old);
+
+            Assert.Equal("Current", database.Cards.Select("ID = " + current)[0]["FirstName"]);
+            Assert.Equal("Jane", database.Cards.Select("ID = " + (current + 6))[0]["FirstName"]);
+            DataRow sale = database.Sales.Select("ID = 3").Single();
+            Assert.Equal(current + 6, sale["CardID"]);
+            Assert.Equal(25.5m, sale["Total"]);
         }
 
         [Fact]
