@@ -22,6 +22,7 @@ namespace AuctionManager.Tests
         private readonly Options options;
         private readonly databaseDataSet database;
         private string attachment;
+        private bool list_sent;
 
         public EmailTests()
         {
@@ -72,6 +73,22 @@ namespace AuctionManager.Tests
                     ((TextBox)get(dialog, "TextBox_ProfileFolder")).Text = Path.Combine(folder, "profile");
                     for (int page = 0; page < 3; page++)
                         call(dialog, "Button_Next_Click", null, EventArgs.Empty);
+                }
+                else if (dialog is MailingListsDialog)
+                {
+                    // the list is chosen and sent (after this tick, so that the timer answers the send dialog), then
+                    // the dialog closed with OK
+                    if (list_sent)
+                        continue;
+                    list_sent = true;
+                    DataGridView lists = (DataGridView)get(dialog, "dataGridView_Lists");
+                    lists.ClearSelection();
+                    lists.Rows[0].Selected = true;
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        call(dialog, "Button_SendMail_Click", null, EventArgs.Empty);
+                        ((Button)get(dialog, "Button_OK")).PerformClick();
+                    }));
                 }
                 else if (dialog is SendMailDialog)
                 {
@@ -130,11 +147,11 @@ namespace AuctionManager.Tests
             return sale;
         }
 
-        // Asks for the email as the Sales page's Send Email does, then runs the queued item as que_function does:
-        // as the que's current item, its function on a thread of its own.
-        private QueItem send_email()
+        // Asks for the email as the Sales page's Send Email (or another handler) does, then runs the queued item as
+        // que_function does: as the que's current item, its function on a thread of its own.
+        private QueItem send_email(string handler = "Button_SalesSendEmail_Click")
         {
-            call(form, "Button_SalesSendEmail_Click", null, EventArgs.Empty);
+            call(form, handler, null, EventArgs.Empty);
             Que que = (Que)get(form, "process_que");
             QueItem item = que.MoveNext();
             Assert.Equal(15, item.ID);
@@ -146,6 +163,14 @@ namespace AuctionManager.Tests
             return item;
         }
 
+        // The one message the sink received after the queued item ran without error.
+        private string sent_mail(string handler = "Button_SalesSendEmail_Click")
+        {
+            QueItem item = send_email(handler);
+            Assert.True(item.Enabled, item.ErrorText);
+            return File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "mail")).Single());
+        }
+
         [Fact]
         public void A_sale_email_from_a_template_reaches_the_server_with_its_macros_and_attachment_and_is_kept_in_the_history()
         {
@@ -153,10 +178,8 @@ namespace AuctionManager.Tests
             attachment = Path.Combine(folder, "invoice.txt");
             File.WriteAllText(attachment, "Invoice for the blue teapot");
 
-            QueItem item = send_email();
+            string mail = sent_mail();
 
-            Assert.True(item.Enabled, item.ErrorText);
-            string mail = File.ReadAllText(Directory.GetFiles(Path.Combine(folder, "mail")).Single());
             Assert.Contains("X-Sink-Rcpt-To: jane@example.com", mail);
             Assert.Contains("X-Sink-Auth-User: shop", mail);
             Assert.Contains("To: \"Jane Doe\" <jane@example.com>", mail);
@@ -170,6 +193,62 @@ namespace AuctionManager.Tests
             databaseDataSet.SaleHistoryRow history = (databaseDataSet.SaleHistoryRow)database.SaleHistory.Select("SaleID = " + sale.ID).Single();
             Assert.Equal(sent.ID, history.EmailsSentID);
             Assert.Equal("Email Sent (Thank you)", history.Label);
+        }
+
+        [Fact]
+        public void A_shipping_email_fills_in_its_shipping_methods_template_for_the_sale_and_reaches_the_server()
+        {
+            databaseDataSet.SalesRow sale = add_sale();
+            database.Cards.Select("ID = " + sale.CardID)[0]["Address"] = "1 Main Street";
+            Assert.True((bool)call(form, "update_database_table", database.Cards));
+            DataRow template = database.EmailTemplates.NewRow();
+            template["Label"] = "Shipped";
+            template["ToName"] = "[Card.FirstName]";
+            template["ToEmail"] = "[Card.Email]";
+            template["Subject"] = "[Sale.Label] has shipped";
+            template["Body"] = "Tracking [Sale.TrackingNumber] by [Sale.ShippingMethod]";
+            database.EmailTemplates.Rows.Add(template);
+            Assert.True((bool)call(form, "update_database_table", database.EmailTemplates));
+            DataRow method = database.ShippingMethods.NewRow();
+            method["Label"] = "Courier";
+            method["EmailTemplateID"] = database.EmailTemplates.Select("Label = 'Shipped'")[0]["ID"];
+            method["TrackingURL"] = "http://www.tracking.example/track?number=<#>";
+            method["DeliveredSearchTerm"] = method["WebshopSearchText"] = method["TrackingPrefix"] = method["MYOBShipViaField"] = "";
+            database.ShippingMethods.Rows.Add(method);
+            Assert.True((bool)call(form, "update_database_table", database.ShippingMethods));
+            sale.ShippingMethodID = (int)database.ShippingMethods.Select("Label = 'Courier'")[0]["ID"];
+            sale.TrackingNumber = "CP123";
+            sale.Status = Sale.Status.Shipped;
+            Assert.True((bool)call(form, "update_database_table", database.Sales));
+
+            string mail = sent_mail("Button_SalesSendShippingEmail_Click");
+
+            Assert.Contains("To: \"Jane\" <jane@example.com>", mail);
+            Assert.Contains("Subject: Blue teapot has shipped", mail);
+            Assert.Contains("Tracking CP123 by Courier<br>Regards", mail);
+            Assert.DoesNotContain("filename=", mail);
+            Assert.Equal("Shipping Email Sent (Shipped)", database.SaleHistory.Select("SaleID = " + sale.ID).Single()["Label"]);
+        }
+
+        [Fact]
+        public void A_mailing_list_email_is_queued_for_each_card_with_the_cards_macros_and_reaches_the_server()
+        {
+            databaseDataSet.SalesRow sale = add_sale();
+            DataRow list = database.MailingLists.NewRow();
+            list["Label"] = "Customers";
+            list["Cards"] = "" + sale.CardID;
+            list["LastTemplate"] = 0;
+            database.MailingLists.Rows.Add(list);
+            Assert.True((bool)call(form, "update_database_table", database.MailingLists));
+            attachment = Path.Combine(folder, "catalogue.txt");
+            File.WriteAllText(attachment, "Catalogue");
+
+            string mail = sent_mail("mailingListsToolStripMenuItem_Click");
+
+            Assert.Contains("To: \"Jane Doe\" <jane@example.com>", mail);
+            Assert.Contains("Hi Jane,", mail);
+            Assert.Contains("filename=catalogue.txt", mail);
+            Assert.Equal(0, database.EmailsSent.Rows.Count);
         }
 
         [Fact]
