@@ -38,7 +38,7 @@ namespace AuctionManager
 					stocks = databaseDataSet.Stock.Select("PartNumber = '" + prods[count]["PartNumber"] + "'");
 					if (stocks.Length != 0)
 					{
-						stocks[0]["Quantity"] = (int)prods[count]["Quantity"];
+						stocks[0]["Count"] = (int)prods[count]["Quantity"];
 						changed = true;
 					}
 				}

@@ -189,10 +189,10 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
-        public void Product_quantities_are_set_from_the_stock_count()
+        public void Product_quantities_are_set_from_the_stock_count_or_set_it()
         {
             an_order_with_two_products();
-            add_stock("TEA-#", 7);
+            int teapot_part = add_stock("TEA-#", 7);
             run("download_webshop_products");
             // Only this test's products: the other rows of the shared webshop are not the test's to change
             foreach (DataRow other in data.WebshopProducts.Select("PartNumber NOT LIKE '%-" + b + "'"))
@@ -202,6 +202,13 @@ namespace AuctionManager.Tests
 
             Assert.Equal(7, query("SELECT products_quantity FROM products WHERE products_id = #5").Rows[0][0]);
             Assert.Equal(7, data.WebshopProducts.Select("ID = #5".Replace("#", b)).Single()["Quantity"]);
+
+            // With the local quantities following the webshop's, the stock count is set from the product quantity
+            options.webshop.slave_local_quantities = true;
+            shop("UPDATE products SET products_quantity = 3 WHERE products_id = #5");
+            run("download_webshop_products");
+            Assert.Equal("", run("update_webshop_product_quantities").ErrorText);
+            Assert.Equal(3, data.Stock.Select("ID = " + teapot_part).Single()["Count"]);
         }
 
         [Fact]
