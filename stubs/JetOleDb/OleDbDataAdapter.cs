@@ -86,6 +86,7 @@ namespace AuctionManager
 		private void row_updated(object sender, RowUpdatedEventArgs e)
 		{
 			SqliteCommand identity;
+			object id;
 			bool read_only;
 
 			if (e.StatementType != StatementType.Insert || e.Status != UpdateStatus.Continue)
@@ -100,7 +101,13 @@ namespace AuctionManager
 					{
 						read_only = column.ReadOnly;
 						column.ReadOnly = false;
-						e.Row[column] = identity.ExecuteScalar();
+						id = identity.ExecuteScalar();
+						// A new row not yet written may hold that number as its own: it takes the next free one
+						foreach (DataRow other in e.Row.Table.Select("[" + column.ColumnName + "] = " + id))
+						{
+							other[column] = Convert.ToInt64(e.Row.Table.Compute("MAX([" + column.ColumnName + "])", "")) + 1;
+						}
+						e.Row[column] = id;
 						column.ReadOnly = read_only;
 					}
 				}

@@ -156,6 +156,9 @@ namespace AuctionManager.Tests
             Assert.Equal(23.00m, lines[0]["Price"]);
             Assert.Equal(2, lines[1]["Quantity"]);
             Assert.Equal("Colour: Red", lines[1]["Options"]);
+            // The profile's database holds each line once
+            ((databaseDataSetTableAdapters.WebshopOrderProductsTableAdapter)get(form, "WebshopOrderProductsTableAdapter")).Fill(data.WebshopOrderProducts);
+            Assert.Equal(2, data.WebshopOrderProducts.Select("OrderID = #1".Replace("#", b)).Length);
 
             DataRow teapot = data.WebshopProducts.Select("ID = #5".Replace("#", b)).Single();
             Assert.Equal("Blue teapot", teapot["Name"]);
