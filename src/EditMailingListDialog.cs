@@ -290,8 +290,8 @@ public class EditMailingListDialog : Form
         ID.Visible = false;
         dataGridView_Cards.Columns.Add(ID);
       
-        dataGridView_Cards.DataMember = "Cards";
         dataGridView_Cards.DataSource = tablesDataSet;
+        dataGridView_Cards.DataMember = "Cards";
 
         dataGridView_Cards.RowsDefaultCellStyle.SelectionBackColor = global::Colour.DarkBlue;
         dataGridView_Cards.AlternatingRowsDefaultCellStyle.BackColor = global::Colour.AlternatingBack;

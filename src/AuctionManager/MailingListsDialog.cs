@@ -281,8 +281,8 @@ namespace AuctionManager
             column.Name = "ID";
             column.Visible = false;
             this.dataGridView_Lists.Columns.Add(column);
-            this.dataGridView_Lists.DataMember = "MailingLists";
             this.dataGridView_Lists.DataSource = this.tablesDataSet;
+            this.dataGridView_Lists.DataMember = "MailingLists";
             this.dataGridView_Lists.RowsDefaultCellStyle.SelectionBackColor = global::Colour.DarkBlue;
             this.dataGridView_Lists.AlternatingRowsDefaultCellStyle.BackColor = global::Colour.AlternatingBack;
             rowArray = this.mailing_lists.Select();

@@ -362,8 +362,8 @@ private void ViewRemindersDialog_Load(object sender,EventArgs e){
 
 	// Finish up
 	reminder_ID_column.Dispose();
-	RemindersTable.DataMember = "Reminders";
 	RemindersTable.DataSource = tablesDataSet;
+	RemindersTable.DataMember = "Reminders";
 
 
 
