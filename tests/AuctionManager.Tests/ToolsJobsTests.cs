@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using CustomControls.ProcessList;
 using Xunit;
 
 namespace AuctionManager.Tests
@@ -15,6 +17,11 @@ namespace AuctionManager.Tests
 
         private static void click(object target, string name) =>
             target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new object[] { null, EventArgs.Empty });
+
+        // Calls the overload whose parameters take the arguments as they are.
+        private static object invoke(object target, string name, params object[] args) =>
+            target.GetType().GetMethods(any).Single(m => m.Name == name && m.GetParameters().Length == args.Length &&
+                m.GetParameters().Zip(args, (p, a) => p.ParameterType.IsInstanceOfType(a)).All(taken => taken)).Invoke(target, args);
 
         // Answers a dialog once, after the answering tick, so the dialogs the answer opens are answered in turn.
         private bool answer_once(Form dialog, Action answer)
@@ -101,6 +108,30 @@ namespace AuctionManager.Tests
             close = "Button_OK";
             click(form, "viewRemindersToolStripMenuItem_Click");
             Assert.Empty(db.Reminders.Rows);
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void A_due_reminder_reaches_the_attention_queue_and_opening_it_can_remove_it()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            db.Reminders.Rows.Add(null, DateTime.Now.AddHours(-1), 24, false, false, "Pay the courier", -1, -1, -1);
+            Assert.True((bool)call(form, "update_database_table", db.Reminders));
+            invoke(get(form, "RemindersTableAdapter"), "Fill", db.Reminders);
+            int id = db.Reminders.Rows.Cast<databaseDataSet.RemindersRow>().Single().ID;
+
+            // What the tick timer does for each due reminder (tick_timer_function returns before it while the licence is not valid).
+            invoke(form, "attention_que_add", Delegate.CreateDelegate(typeof(ParameterizedThreadStart), form, "view_reminder"), id, "Pay the courier", 8);
+            ProcessList attention = (ProcessList)get(form, "ProcessList_Attention");
+            Assert.Equal(1, attention.Items.Count);
+
+            answer_with = f => f is ReminderDialog && answer_once(f, () => ((Button)get(f, "Button_OK")).PerformClick());
+            invoke(form, "attention_process_item", attention, new ProcessListEventArgs(attention.Items.Item(0)));
+            Assert.Contains(messages, m => m.Contains("Are you sure you want to remove the reminder?"));
+            Assert.Empty(db.Reminders.Rows);
+            Assert.Equal(0, attention.Items.Count);
             form.Close();
             form.Dispose();
         }
