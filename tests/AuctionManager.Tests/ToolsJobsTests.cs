@@ -51,6 +51,14 @@ namespace AuctionManager.Tests
             table.CurrentCell = table.Rows[row].Cells[0];
         }
 
+        // Selects the page grid's row whose ID (column named by the page's column info) is id.
+        private static void select(Form1 form, DataGridView grid, string info, int id)
+        {
+            object columns = get(form, info);
+            string label = (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null));
+            call(form, "select_row", grid, label, id);
+        }
+
         private static int add_card(Form1 form, string first_name, string email)
         {
             databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
@@ -132,6 +140,91 @@ namespace AuctionManager.Tests
             Assert.Contains(messages, m => m.Contains("Are you sure you want to remove the reminder?"));
             Assert.Empty(db.Reminders.Rows);
             Assert.Equal(0, attention.Items.Count);
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void A_mailing_list_gets_cards_from_its_dialog_and_both_menus_and_a_template_sent_to_it_is_queued()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            int jane = add_card(form, "Jane", "jane@example.com");
+            int john = add_card(form, "John", "john@example.com");
+            databaseDataSet.EmailTemplatesRow template = (databaseDataSet.EmailTemplatesRow)db.EmailTemplates.NewRow();
+            template.Label = "News";
+            template.ToName = "[Card.FirstName] [Card.LastName]";
+            template.ToEmail = "[Card.Email]";
+            template.Subject = "New teapots";
+            template.Body = "Hi [Card.FirstName]";
+            db.EmailTemplates.Rows.Add(template);
+            Assert.True((bool)call(form, "update_database_table", db.EmailTemplates));
+
+            answer_with = f =>
+            {
+                if (f is SelectCardDialog)
+                    return answer_once(f, () =>
+                    {
+                        ((TextBox)get(f, "TextBox_Filter")).Text = "jane@";
+                        pick(f, "DataGridView_Cards", 0);
+                        ((Button)get(f, "Button_OK")).PerformClick();
+                    });
+                if (f is EditMailingListDialog)
+                    return answer_once(f, () =>
+                    {
+                        ((TextBox)get(f, "TextBox_Label")).Text = "Teapot buyers";
+                        click(f, "Button_Add_Click");
+                        click(f, "Button_Add_Click");
+                        ((Button)get(f, "Button_OK")).PerformClick();
+                    });
+                if (f is SendMailDialog)
+                    return answer_once(f, () =>
+                    {
+                        ((ComboBox)get(f, "ComboBox_EmailTemplates")).SelectedIndex = 0;
+                        ((Button)get(f, "Button_OK")).PerformClick();
+                    });
+                return f is MailingListsDialog && answer_once(f, () =>
+                {
+                    click(f, "Button_Add_Click");
+                    pick(f, "dataGridView_Lists", 0);
+                    click(f, "Button_SendMail_Click");
+                    ((Button)get(f, "Button_OK")).PerformClick();
+                });
+            };
+            click(form, "mailingListsToolStripMenuItem_Click");
+            Assert.Contains(messages, m => m.Contains("That card has already been added to the list"));
+            DataRow list = db.MailingLists.Rows.Cast<DataRow>().Single();
+            Assert.Equal("Teapot buyers", list["Label"]);
+            Assert.Equal("" + jane, list["Cards"]);
+            QueItem item = ((Que)get(form, "process_que")).Items.Get(0);
+            Assert.Equal(15, item.ID);
+            Assert.Equal("Send email to Jane Smith", item.Label);
+
+            select(form, ((CardsPage)get(form, "cards_page")).CardsTable, "ctcinfo", john);
+            ((ToolStripMenuItem)get(form, "addToMailingListToolStripMenuItem")).DropDownItems[0].PerformClick();
+            Assert.Equal(jane + "," + john, db.MailingLists.Rows[0]["Cards"]);
+
+            databaseDataSet.SalesRow sale = (databaseDataSet.SalesRow)db.Sales.NewRow();
+            sale.CardID = john;
+            sale.Date = DateTime.Today;
+            sale.Label = "Blue teapot";
+            sale.Number = sale.TrackingNumber = sale.Note = "";
+            sale.Subtotal = sale.Total = sale.ShippingCost = 0m;
+            sale.Status = sale.ShippingMethodID = sale.Source = sale.DayID = 0;
+            sale.Flag = false;
+            db.Sales.AddSalesRow(sale);
+            Assert.True((bool)call(form, "update_database_table", db.Sales));
+            call(form, "fill_sales_table", false);
+            select(form, ((SalesPage)get(form, "sales_page")).SalesTable, "stcinfo", (int)db.Sales.Rows[0]["ID"]);
+            answer_with = f => f is TextInputDialog && answer_once(f, () =>
+            {
+                ((TextInputDialog)f).TextBox.Text = "Sale buyers";
+                f.AcceptButton.PerformClick();
+            });
+            ToolStripItemCollection lists = ((ToolStripMenuItem)get(form, "addCardToMailingListToolStripMenuItem")).DropDownItems;
+            Assert.Equal("New Mailing List...", lists[lists.Count - 1].Text);
+            lists[lists.Count - 1].PerformClick();
+            Assert.Equal("" + john, db.MailingLists.Select("Label = 'Sale buyers'").Single()["Cards"]);
             form.Close();
             form.Dispose();
         }
