@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -39,8 +40,8 @@ namespace AuctionManager.Tests
                 return false;
             return answer_once(dialog, () =>
             {
-                ((ComboBox)get(owner, "fileNameComboBox")).Text = file;
-                ((Button)get(owner, "openSaveButton")).PerformClick();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(owner)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(owner)).PerformClick();
             });
         }
 
@@ -225,6 +226,69 @@ namespace AuctionManager.Tests
             Assert.Equal("New Mailing List...", lists[lists.Count - 1].Text);
             lists[lists.Count - 1].PerformClick();
             Assert.Equal("" + john, db.MailingLists.Select("Label = 'Sale buyers'").Single()["Cards"]);
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Closing_after_the_backup_days_offers_a_backup_that_zips_the_database_and_a_missing_folder_fails()
+        {
+            Form1 form = start();
+            Options options = (Options)get(form, "options");
+            string db = options.general.database_filename;
+            string zip = Path.Combine(folder, "backup.zip");
+            options.general.ddb_backup_last = DateTime.Now.AddDays(-10);
+            answer_with = f =>
+            {
+                string text = "" + f.GetType().GetField("msgbox_text", any)?.GetValue(f);
+                if (text.Contains("back up"))
+                {
+                    messages.Add(text);
+                    f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                    return true;
+                }
+                return choose_file(f, zip);
+            };
+            form.Close();
+            Assert.Contains(messages, m => m.Contains("It has been 10 days since the database was last backed up."));
+            using (ICSharpCode.SharpZipLib.Zip.ZipFile file = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
+            {
+                // One entry, named after the database file (on Mono with the profile folder before it: the program
+                // joins them with '\\', which is no separator there, and SharpZipLib stores it as '/').
+                Assert.Equal(1, file.Count);
+                ICSharpCode.SharpZipLib.Zip.ZipEntry entry = file[0];
+                Assert.EndsWith("testshop.mdb", entry.Name);
+                using (MemoryStream data = new MemoryStream())
+                {
+                    file.GetInputStream(entry).CopyTo(data);
+                    Assert.Equal(File.ReadAllBytes(db), data.ToArray());
+                }
+            }
+            Assert.Equal(DateTime.Today, options.general.ddb_backup_last);
+
+            Assert.False((bool)call(form, "do_database_backup", Path.Combine(folder, "missing", "backup.zip"), status(form)));
+            Assert.Contains(messages, m => m.Contains("The database backup failed."));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Verify_finds_the_database_in_good_order_and_repairs_one_that_lacks_a_table()
+        {
+            Form1 form = start();
+            string db = ((Options)get(form, "options")).general.database_filename;
+            answer_with = f => choose_file(f, db);
+            click(form, "checkDatabaseToolStripMenuItem_Click");
+            Assert.Contains(messages, m => m.Contains("The database appears to be in good order."));
+
+            string connection = (string)call(form, "database_connection_string", db);
+            OleDbConnection conn = new OleDbConnection(connection);
+            conn.Open();
+            new OleDbCommand { CommandText = "DROP TABLE [MailingLists]", Connection = conn }.ExecuteNonQuery();
+            conn.Close();
+            click(form, "checkDatabaseToolStripMenuItem_Click");
+            Assert.Contains(messages, m => m.Contains("The database appears to be corrupt. Do you want to try and repair it?"));
+            Assert.Contains(messages, m => m.Contains("The database was sucessfully repaired."));
+            Assert.True((bool)call(form, "verify_database", connection, status(form)));
             form.Close();
             form.Dispose();
         }
