@@ -354,7 +354,7 @@ namespace AuctionManager
             email_row = databaseDataSet.EmailTemplates.NewRow();
             email_row["ID"] = -1;
             if (email_dialog.email_templates.Rows.Count > 0)
-                email_row["ID"] = email_dialog.email_templates.Rows[email_dialog.template_index]["ID"];
+                email_row["ID"] = email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["ID"];
 
             email_row["Subject"] = email_dialog.subject;
 			email_row["ToName"] = email_dialog.to_name;
@@ -493,7 +493,7 @@ namespace AuctionManager
             email_row = databaseDataSet.EmailTemplates.NewRow();
             email_row["ID"] = -1;
             if (email_dialog.email_templates.Rows.Count > 0)
-                email_row["ID"] = email_dialog.email_templates.Rows[email_dialog.template_index]["ID"];
+                email_row["ID"] = email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["ID"];
 
             email_row["Subject"] = email_dialog.subject;
             email_row["ToName"] = email_dialog.to_name;
@@ -507,9 +507,9 @@ namespace AuctionManager
             if (email_dialog.email_templates.Rows.Count > 0)
             {
                 if (email_dialog.changed == true)
-                    args[2] = "Custom Email Sent (Based on " + email_dialog.email_templates.Rows[email_dialog.template_index]["Label"] + ")";
+                    args[2] = "Custom Email Sent (Based on " + email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["Label"] + ")";
                 else
-                    args[2] = "Email Sent (" + email_dialog.email_templates.Rows[email_dialog.template_index]["Label"] + ")";
+                    args[2] = "Email Sent (" + email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["Label"] + ")";
             } else
                 args[2] = "Custom Email Sent";
             args[3] = email_dialog.attachments;

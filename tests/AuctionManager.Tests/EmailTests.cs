@@ -61,7 +61,7 @@ namespace AuctionManager.Tests
         private static object call(object target, string name, params object[] args) => target.GetType().GetMethods(any).Single(m => m.Name == name && m.GetParameters().Length == args.Length
             && (args.Length != 1 || m.GetParameters()[0].ParameterType == typeof(DataTable) || m.GetParameters()[0].ParameterType == typeof(string))).Invoke(target, args);
 
-        // The new profile wizard makes "Test Shop" in the test's folder; the send dialog takes the first template
+        // The new profile wizard makes "Test Shop" in the test's folder; the send dialog takes the "Thank you" template
         // (macros expanded by the dialog), adds the attachment and is closed with OK.
         private void answer_dialogs(object sender, EventArgs e)
         {
@@ -92,7 +92,8 @@ namespace AuctionManager.Tests
                 }
                 else if (dialog is SendMailDialog)
                 {
-                    ((ComboBox)get(dialog, "ComboBox_EmailTemplates")).SelectedIndex = 0;
+                    ComboBox templates = (ComboBox)get(dialog, "ComboBox_EmailTemplates");
+                    templates.SelectedIndex = templates.Items.IndexOf("Thank you");
                     call(dialog, "add_attachment", attachment);
                     ((Button)get(dialog, "Button_OK")).PerformClick();
                 }
@@ -177,6 +178,11 @@ namespace AuctionManager.Tests
             databaseDataSet.SalesRow sale = add_sale();
             attachment = Path.Combine(folder, "invoice.txt");
             File.WriteAllText(attachment, "Invoice for the blue teapot");
+            // a template added after it that the send dialog lists before it (by label)
+            DataRow other = database.EmailTemplates.NewRow();
+            other["Label"] = "Paid";
+            other["ToName"] = other["ToEmail"] = other["Subject"] = other["Body"] = "";
+            database.EmailTemplates.Rows.Add(other);
 
             string mail = sent_mail();
 
