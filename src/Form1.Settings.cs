@@ -76,6 +76,8 @@ namespace AuctionManager
             transfer_setting(cfg, save, "Settings_General", "DatabaseBackupLast", ref options.general.ddb_backup_last);
             transfer_setting(cfg, save, "Settings_General", "RetryProcessItems", ref options.general.retry_process_items);
             transfer_setting(cfg, save, "Settings_General", "RetryProcessItemsPeriod", ref options.general.retry_process_items_period);
+            transfer_setting(cfg, save, "Settings_General", "BankAccountDetails", ref options.general.bank_account_details);
+            transfer_setting(cfg, save, "Settings_General", "AddressDetails", ref options.general.address_details);
             transfer_setting(cfg, save, "Settings_General", "ProcessFeedbackChecks", ref options.general.process_feedback_checks);
             transfer_setting(cfg, save, "Settings_General", "StockCountCheckMethod", ref options.general.stock_count_check_method);
             transfer_setting(cfg, save, "Settings_General", "TaxRate", ref options.general.tax_rate);

@@ -282,7 +282,7 @@ namespace AuctionManager
 					if (DateTime.Compare(d, options.reports.filter_date_to) > 0)
 						d = options.reports.filter_date_to;
 					sales_page.TextBox_SaleFilter.Text += d.ToShortDateString() + ")";
-					filter += " AND ([Date] <= " + Misc.Expression.DateTime(d.Date) + "))";
+					filter += " AND ([Date] < " + Misc.Expression.DateTime(d.Date.AddDays(1)) + "))";
 					editing = false;
 				} else {
 					editing = true;
@@ -295,7 +295,7 @@ namespace AuctionManager
 					if (DateTime.Compare(d, options.reports.filter_date_to) > 0)
 						d = options.reports.filter_date_to;
 					sales_page.TextBox_SaleFilter.Text += d.ToShortDateString() + ")";
-					filter += "AND ([Date] <= " + Misc.Expression.DateTime(d.Date) + "))";
+					filter += "AND ([Date] < " + Misc.Expression.DateTime(d.Date.AddDays(1)) + "))";
 					editing = false;
 				}
 
