@@ -310,7 +310,7 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
-        public void Feedback_texts_shipping_options_rural_keywords_currencies_and_the_users_details_are_saved_from_their_dialogs()
+        public void Feedback_texts_email_templates_shipping_options_rural_keywords_currencies_and_the_users_details_are_saved_from_their_dialogs()
         {
             Form1 form = start();
             databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
@@ -321,6 +321,13 @@ namespace AuctionManager.Tests
                 ((RadioButton)get(f, "RadioButton_FBNeutral")).Checked = true;
                 ((TextBox)get(f, "TextBox_FeedbackText")).Text = "Slow to pay";
                 ((Button)get(f, "Button_Ok")).PerformClick();
+            });
+            answer<EditEmailTemplatesDialog>(f =>
+            {
+                click(f, "Button_Add_Click");
+                ((TextBox)get(f, "TextBox_Label")).Text = "Shipped";
+                ((TextBox)get(f, "TextBox_Subject")).Text = "Your teapot is on its way";
+                ((Button)get(f, "Button_OK")).PerformClick();
             });
             Action<Form> add_one = f =>
             {
@@ -338,6 +345,8 @@ namespace AuctionManager.Tests
             ToolStripMenuItem neutral = (ToolStripMenuItem)get(form, "neutralFeedbackToolStripMenuItem");
             Assert.Contains(neutral.DropDownItems.Cast<ToolStripItem>(), i => i.Text == "Slow to pay");
 
+            click(form, "toolStripButton_EmailTemplates_Click");
+            Assert.Single(stored(form, "SELECT * FROM EmailTemplates WHERE Label = 'Shipped' AND Subject = 'Your teapot is on its way'"));
             click(form, "trademeShippingOptionsToolStripMenuItem_Click");
             Assert.Single(stored(form, "SELECT * FROM TMShippingOptions WHERE Text = 'New Shipping Option'"));
             click(form, "ruralDeliveryNotificationsToolStripMenuItem_Click");
