@@ -5313,8 +5313,10 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnStatus);
                 this.columnPurchaseNo = new DataColumn("PurchaseNo", typeof(string), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPurchaseNo);
+                this.columnPurchaseNo.DefaultValue = "";
                 this.columnGST = new DataColumn("GST", typeof(bool), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnGST);
+                this.columnGST.DefaultValue = false;
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;
