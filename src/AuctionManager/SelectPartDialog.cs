@@ -142,8 +142,8 @@ namespace AuctionManager
 			this.dataGridView_Parts.Columns.Add(column);
 
 			// Data grid view table.
-			this.dataGridView_Parts.DataMember = "Parts";
 			this.dataGridView_Parts.DataSource = this.tablesDataSet;
+			this.dataGridView_Parts.DataMember = "Parts";
 			this.dataGridView_Parts.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 			this.dataGridView_Parts.AlternatingRowsDefaultCellStyle.BackColor = Colour.AlternatingBack;
 

@@ -21,7 +21,7 @@ namespace AuctionManager.Tests
         private static DataRow by_id(DataTable table, int id) => table.Select("ID = " + id).Single();
 
         // Runs what opens a dialog from within the test's answer to another (the answering timer waits meanwhile):
-        // a timer of its own says OK to a message box, keeping its text.
+        // a timer of its own says OK to a message box, keeping its text, and Select in the part picker.
         private void inside(Action open)
         {
             Timer inner = new Timer { Interval = 50 };
@@ -32,7 +32,7 @@ namespace AuctionManager.Tests
                     object text = f.GetType().GetField("msgbox_text", any)?.GetValue(f);
                     if (text != null)
                         messages.Add((string)text);
-                    Button answer = f.Controls.OfType<Button>().FirstOrDefault(b => text != null && b.Text == "OK");
+                    Button answer = f is SelectPartDialog ? (Button)get(f, "Button_OK") : f.Controls.OfType<Button>().FirstOrDefault(b => text != null && b.Text == "OK");
                     answer?.PerformClick();
                 }
             };
@@ -135,6 +135,62 @@ namespace AuctionManager.Tests
             click(form, "currenciesToolStripMenuItem_Click");
             Assert.Contains(messages, m => m.Contains("This currency is used by one or more suppliers and can't be deleted."));
             Assert.Single(db.Currencies.Select("Name = 'AUD'"));
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void A_purchase_order_is_made_with_a_part_edited_and_sets_the_part_supplier_price()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            SuppliersPage page = (SuppliersPage)get(form, "suppliers_page");
+            int part = supplier_with_part(form, "Teapots Ltd");
+            int supplier = (int)by_id(db.Stock, part)["SupplierID"];
+            string price = null;
+            answer_with = f =>
+            {
+                if (!(f is EditPurchaseOrderDialog))
+                    return false;
+                ((TextBox)get(f, "TextBox_SupplierInvoiceNumber")).Text = "INV-7";
+                if (price == null)
+                    inside(() => click(f, "Button_AddPart_Click"));
+                else
+                {
+                    DataGridView parts = (DataGridView)get(f, "PartsTable");
+                    parts[3, 0].Value = price;
+                    f.GetType().GetMethod("PartsTable_CellEndEdit", any).Invoke(f, new object[] { parts, new DataGridViewCellEventArgs(3, 0) });
+                }
+                ((Button)get(f, "Button_OK")).PerformClick();
+                return true;
+            };
+            page.SuppliersTable.ClearSelection();
+            click(form, "Button_NewPurchaseOrder_Click");
+            Assert.Contains(messages, m => m.Contains("Please select a single supplier"));
+            Assert.Empty(db.PurchaseOrders.Rows);
+
+            select_by_id(form, page.SuppliersTable, "sutcinfo", supplier);
+            click(form, "Button_NewPurchaseOrder_Click");
+            DataRow order = db.PurchaseOrders.Select("SupplierID = " + supplier).Single();
+            DataRow line = db.PurchaseOrderParts.Select("PurchaseOrderID = " + order["ID"]).Single();
+            Assert.Equal("INV-7", order["SupplierInvoiceNo"]);
+            Assert.Equal(20m, order["Total"]);
+            Assert.Equal(new object[] { part, 10, 2m }, new[] { line["PartID"], line["Quantity"], line["Price"] });
+            Assert.Equal(2m, by_id(db.Stock, part)["AveragePurchasePrice"]);
+
+            price = "2.5";
+            select_by_id(form, page.PurchaseOrdersTable, "potcinfo", (int)order["ID"]);
+            click(form, "Button_EditPurchaseOrder_Click");
+            order = by_id(db.PurchaseOrders, (int)order["ID"]);
+            Assert.Equal(25m, order["Total"]);
+            Assert.Equal(2.5m, db.PurchaseOrderParts.Select("PurchaseOrderID = " + order["ID"]).Single()["Price"]);
+            Assert.Equal(2.5m, by_id(db.Stock, part)["AveragePurchasePrice"]);
+
+            select_by_id(form, page.PurchaseOrdersTable, "potcinfo", (int)order["ID"]);
+            click(form, "updatePartSupplierPricesToolStripMenuItem_Click");
+            databaseDataSet.StockDataTable saved = new databaseDataSet.StockDataTable();
+            ((databaseDataSetTableAdapters.StockTableAdapter)get(form, "StockTableAdapter")).Fill(saved);
+            Assert.Equal(2.5m, by_id(saved, part)["SupplierPrice"]);
             form.Close();
             form.Dispose();
         }

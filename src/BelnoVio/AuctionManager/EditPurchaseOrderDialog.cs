@@ -674,8 +674,8 @@ namespace AuctionManager
 			textbox_column.Visible=false;
 			PartsTable.Columns.Add(textbox_column);
 
-			PartsTable.DataMember="Parts";
 			PartsTable.DataSource=tablesDataSet;
+			PartsTable.DataMember="Parts";
 
 			DataRow[] unbuilt_parts;
 			unbuilt_parts=stock.Select("IsBuilt = false");
