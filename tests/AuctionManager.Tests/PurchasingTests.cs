@@ -229,7 +229,10 @@ namespace AuctionManager.Tests
                 if (f is ProductAnalysisDialog && Application.OpenForms.OfType<ProgressDialog>().Any())
                     return true;
                 if (f is ProductAnalysisDialog)
-                    messages.Add(((Label)get(f, "Label_Totals")).Text);
+                {
+                    DataGridView details = (DataGridView)get(f, "dataGridView_PartDetails");
+                    messages.Add(((Label)get(f, "Label_Totals")).Text + "; " + details[0, 0].Value + " " + details[1, 0].Value);
+                }
                 else if (!(f is EditPurchaseOrderDialog))
                     return false;
                 ((Button)get(f, "Button_OK")).PerformClick();
@@ -251,7 +254,7 @@ namespace AuctionManager.Tests
             Assert.Contains(messages, m => m.Contains("Please make a single selection"));
             select_by_id(form, stock, "ktcinfo", part);
             click(form, "Button_Analyse_Click");
-            Assert.Contains(messages, m => m.StartsWith("Total Sold: 3 ($15), Total Purchased: 10 ($20)"));
+            Assert.Contains(messages, m => m.StartsWith("Total Sold: 3 ($15), Total Purchased: 10 ($20)") && m.EndsWith("; Items Sold 3"));
             form.Close();
             form.Dispose();
         }

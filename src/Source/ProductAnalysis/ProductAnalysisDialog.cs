@@ -706,11 +706,11 @@ namespace AuctionManager
             //
             // Bind datagridview...
             //
-            dataGridView_PartDetails.DataMember = "Details";
             dataGridView_PartDetails.DataSource = tablesDataSet;
+            dataGridView_PartDetails.DataMember = "Details";
 
-            dataGridView_AssociatedProducts.DataMember = "AssociatedParts";
             dataGridView_AssociatedProducts.DataSource = tablesDataSet;
+            dataGridView_AssociatedProducts.DataMember = "AssociatedParts";
 
             progressDialog = new ProgressDialog();
             progressDialog.set_image(resources.image_blank);
