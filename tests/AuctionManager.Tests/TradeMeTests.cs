@@ -104,5 +104,73 @@ namespace AuctionManager.Tests
             Assert.Single(database.TMCurrentListings.Select("Number = '200002'"));
             Assert.Equal(2, database.ListingHistory.Select("Status = 'Current'").Length);
         }
+        [Fact]
+        public void Logging_in_through_the_hidden_browser_posts_the_login_form_and_reads_the_member_id()
+        {
+            open("");
+            options.trademe.member_id = "";
+
+            run("do_trademe_login", true);
+
+            Assert.False(failed, errors);
+            Assert.Equal("4001", options.trademe.member_id);
+        }
+
+        [Fact]
+        public void A_wrong_password_fails_the_job_and_imports_nothing()
+        {
+            open(current);
+            options.trademe.password = "wrong";
+
+            run("download_current_listings");
+
+            Assert.True(failed);
+            Assert.Empty(database.TMCurrentListings.Select(""));
+        }
+
+        [Fact]
+        public void An_export_that_is_not_the_CSV_file_fails_the_job()
+        {
+            open(", \"maintenance\": true" + current);
+
+            run("download_current_listings");
+
+            Assert.True(failed);
+            Assert.Contains("#0405030", errors);
+            Assert.Empty(database.TMCurrentListings.Select(""));
+        }
+
+        [Fact]
+        public void Sold_listings_import_the_buyer_and_payment_and_queue_the_new_sale()
+        {
+            open(", \"listings\": [ { \"number\": \"200003\", \"title\": \"Old atlas\", \"status\": \"sold\", \"closes\": \"2026-12-08 19:00\", \"buyers\": [ { \"id\": \"5005\", \"name\": \"bookworm\","
+                + " \"email\": \"bw@example.nz\", \"address\": \"1 Main Street, Springfield\", \"message\": \"Thanks\", \"type\": \"Auction\", \"price\": 12, \"shipping\": \"Courier\", \"sold\": \"2026-12-08 19:00\", \"paid\": true } ] } ]");
+
+            run("download_sold_listings");
+
+            Assert.False(failed, errors);
+            DataRow sale = database.TMSoldListings.Select("Number = '200003'").Single();
+            Assert.Equal("bookworm", sale["BuyerName"]);
+            Assert.Equal("5005", sale["BuyerID"]);
+            Assert.Equal(12m, sale["Price"]);
+            Assert.Equal("1 Main Street, Springfield", sale["BuyerAddress"]);
+            Assert.True((bool)sale["FundsReceived"]);
+            QueItem new_sales = ((AttentionQue)get(form, "attention_que")).items.Single(item => item.ID == 3);
+            Assert.Equal("200003", ((DataRow[])new_sales.Parameter).Single()["Number"]);
+        }
+
+        [Fact]
+        public void Unsold_listings_come_from_the_unsold_page()
+        {
+            open(", \"listings\": [ { \"number\": \"200004\", \"title\": \"Rimu chair\", \"status\": \"unsold\", \"reserve\": 40, \"bid\": 30, \"closes\": \"2026-12-07 15:15\", \"watcher_ids\": [ \"6006\" ] } ]");
+
+            run("download_unsold_listings");
+
+            Assert.False(failed, errors);
+            DataRow chair = database.TMUnsoldListings.Select("Number = '200004'").Single();
+            Assert.Equal("Rimu chair", chair["Title"]);
+            Assert.Equal(40m, chair["Reserve"]);
+            Assert.True((bool)chair["HasWatchers"]);
+        }
     }
 }
