@@ -87,9 +87,10 @@ namespace TradeMe
                 + "<div id=\"main\">\n" + content + "\n</div></body></html>");
         }
 
+        // The message is the site's own text, apostrophes as written ("don't have enough credit" is what the program looks for).
         static Response oops(string message)
         {
-            return page("Error", "<div id=\"ErrorOops\" class=\"ErrorOops\"><h1>Oops! There was a problem.</h1><p>" + enc(message) + "</p></div>");
+            return page("Error", "<div id=\"ErrorOops\" class=\"ErrorOops\"><h1>Oops! There was a problem.</h1><p>" + message + "</p></div>");
         }
 
         static string enc(string text)

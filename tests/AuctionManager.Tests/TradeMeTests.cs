@@ -2,7 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Threading;
+using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +51,26 @@ namespace AuctionManager.Tests
 
         // What the job logged as errors (shown when a test fails).
         string errors => File.Exists(Path.Combine(folder, "error_log.txt")) ? File.ReadAllText(Path.Combine(folder, "error_log.txt")) : "";
+
+        // The stand-in's listing with this number as it now holds it (null when it has none).
+        Dictionary<string, object> listing(string number) =>
+            ((object[])((Dictionary<string, object>)new JavaScriptSerializer().DeserializeObject(site.state()))["listings"])
+                .Cast<Dictionary<string, object>>().FirstOrDefault(l => (string)l["number"] == number);
+
+        // A new row of the table, saved, with the values given and every other column empty.
+        DataRow add(DataTable table, params object[] values)
+        {
+            DataRow row = table.NewRow();
+            foreach (DataColumn c in table.Columns)
+                if (row[c] == DBNull.Value && !c.AutoIncrement)
+                    row[c] = c.DataType == typeof(string) ? "" : c.DataType == typeof(bool) ? false : c.DataType == typeof(DateTime) ? DateTime.Now
+                        : c.DataType == typeof(byte[]) ? (object)new byte[0] : Convert.ChangeType(0, c.DataType);
+            for (int i = 0; i < values.Length; i += 2)
+                row[(string)values[i]] = values[i + 1];
+            table.Rows.Add(row);
+            Assert.True((bool)call(form, "update_database_table", row));
+            return row;
+        }
 
         // Runs a job as the processing queue does: on an STA thread of its own, while this thread pumps the window's messages.
         void run(string job, params object[] args)
@@ -171,6 +195,61 @@ namespace AuctionManager.Tests
             Assert.Equal("Rimu chair", chair["Title"]);
             Assert.Equal(40m, chair["Reserve"]);
             Assert.True((bool)chair["HasWatchers"]);
+        }
+        [Fact]
+        public void Updating_categories_reads_the_sell_page_into_the_category_table()
+        {
+            open(", \"categories\": [ { \"id\": 1, \"label\": \"Antiques\" }, { \"id\": 11, \"parent\": 1, \"label\": \"Clocks\" } ]");
+
+            run("get_trademe_category_list");
+
+            Assert.False(failed, errors);
+            Assert.Equal("Antiques", database.TMCategories.Select("ID = 1 AND ParentID = 0").Single()["Label"]);
+            Assert.Equal("Clocks", database.TMCategories.Select("ID = 11 AND ParentID = 1").Single()["Label"]);
+        }
+
+        const string clocks = ", \"categories\": [ { \"id\": 1, \"label\": \"Antiques\" }, { \"id\": 11, \"parent\": 1, \"label\": \"Clocks\" } ]";
+
+        // The auction template "Carriage clock" in Antiques > Clocks with a gallery promotion; its ID.
+        int clock_template()
+        {
+            add(database.Auctions, "Name", "Clock", "Title", "Carriage clock", "Description", "Keeps good time", "Category", "1-11",
+                "StartPrice", 5m, "ReservePrice", 8m, "Duration", 7, "Promotions", 1, "GroupID", -1);
+            options.auction.check_balance = false;
+            return (int)database.Auctions.Select("Title = 'Carriage clock'").Single()["ID"];
+        }
+
+        [Fact]
+        public void Loading_an_auction_lists_it_with_its_photo_and_promotion_and_records_its_new_number()
+        {
+            open(clocks);
+            int id = clock_template();
+            var jpeg = new MemoryStream();
+            new Bitmap(8, 8).Save(jpeg, ImageFormat.Jpeg);
+            add(database.Images, "AuctionID", id, "PhotoID", 0, "Filename", "clock.jpg", "Image", jpeg.ToArray());
+
+            run("load_auction", new object[] { new object[] { id, null, true } });
+
+            Assert.False(failed, errors);
+            Dictionary<string, object> listed = listing("100000001");
+            Assert.Equal("Carriage clock", listed["title"]);
+            Assert.Equal(11, listed["category"]);
+            Assert.True((bool)listed["gallery"]);
+            Assert.Equal(5000001, ((object[])listed["photos"]).Single());
+            Assert.Single(database.ListingHistory.Select("Number = '100000001' AND AuctionID = " + id));
+            Assert.Equal(1, database.Auctions.FindByID(id).ListingCount);
+        }
+
+        [Fact]
+        public void An_Oops_page_on_confirming_stops_the_listing()
+        {
+            open(clocks + ", \"listing_fee\": 100");
+            run("load_auction", new object[] { new object[] { clock_template(), null, true } });
+
+            Assert.True(failed);
+            Assert.Contains("#0475018", errors);
+            Assert.Null(listing("100000001"));
+            Assert.Empty(database.ListingHistory.Select(""));
         }
     }
 }
