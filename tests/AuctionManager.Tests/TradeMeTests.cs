@@ -164,11 +164,13 @@ namespace AuctionManager.Tests
             Assert.Empty(database.TMCurrentListings.Select(""));
         }
 
+        const string atlas = ", \"listings\": [ { \"number\": \"200003\", \"title\": \"Old atlas\", \"status\": \"sold\", \"closes\": \"2026-12-08 19:00\", \"buyers\": [ { \"id\": \"5005\", \"name\": \"bookworm\","
+            + " \"email\": \"bw@example.nz\", \"address\": \"1 Main Street, Springfield\", \"message\": \"Thanks\", \"type\": \"Auction\", \"price\": 12, \"shipping\": \"Courier\", \"sold\": \"2026-12-08 19:00\", \"paid\": true } ] } ]";
+
         [Fact]
         public void Sold_listings_import_the_buyer_and_payment_and_queue_the_new_sale()
         {
-            open(", \"listings\": [ { \"number\": \"200003\", \"title\": \"Old atlas\", \"status\": \"sold\", \"closes\": \"2026-12-08 19:00\", \"buyers\": [ { \"id\": \"5005\", \"name\": \"bookworm\","
-                + " \"email\": \"bw@example.nz\", \"address\": \"1 Main Street, Springfield\", \"message\": \"Thanks\", \"type\": \"Auction\", \"price\": 12, \"shipping\": \"Courier\", \"sold\": \"2026-12-08 19:00\", \"paid\": true } ] } ]");
+            open(atlas);
 
             run("download_sold_listings");
 
@@ -183,10 +185,12 @@ namespace AuctionManager.Tests
             Assert.Equal("200003", ((DataRow[])new_sales.Parameter).Single()["Number"]);
         }
 
+        const string rimu_chair = ", \"listings\": [ { \"number\": \"200004\", \"title\": \"Rimu chair\", \"status\": \"unsold\", \"reserve\": 40, \"bid\": 30, \"closes\": \"2026-12-07 15:15\", \"watcher_ids\": [ \"6006\" ] } ]";
+
         [Fact]
         public void Unsold_listings_come_from_the_unsold_page()
         {
-            open(", \"listings\": [ { \"number\": \"200004\", \"title\": \"Rimu chair\", \"status\": \"unsold\", \"reserve\": 40, \"bid\": 30, \"closes\": \"2026-12-07 15:15\", \"watcher_ids\": [ \"6006\" ] } ]");
+            open(rimu_chair);
 
             run("download_unsold_listings");
 
@@ -250,6 +254,122 @@ namespace AuctionManager.Tests
             Assert.Contains("#0475018", errors);
             Assert.Null(listing("100000001"));
             Assert.Empty(database.ListingHistory.Select(""));
+        }
+        [Fact]
+        public void Placing_feedback_posts_it_to_the_buyer_and_marks_the_sold_listing()
+        {
+            open(atlas);
+            run("download_sold_listings");
+            DataRow sold = database.TMSoldListings.Copy().Select("Number = '200003'").Single();
+            sold["BuyerMessage"] = "Great buyer";
+            sold["Shipping"] = "0";
+
+            run("place_feedback", sold);
+
+            Assert.False(failed, errors);
+            Assert.Contains("\"to_id\":\"5005\",\"listing\":\"200003\",\"type\":\"happy\",\"text\":\"Great buyer\"", site.state());
+            Assert.True((bool)database.TMSoldListings.Select("Number = '200003'").Single()["FBPlaced"]);
+        }
+
+        [Fact]
+        public void Received_feedback_on_a_shipped_sale_is_read_into_its_sold_listing()
+        {
+            open(atlas + ", \"feedback\": [ { \"from_id\": \"5005\", \"from_name\": \"bookworm\", \"to_id\": \"4001\", \"listing\": \"200003\", \"type\": \"happy\", \"text\": \"Great seller\" } ]");
+            options.trademe.member_id = "4001";
+            run("download_sold_listings");
+            add(database.Cards, "Alias", "bookworm");
+            int card = (int)database.Cards.Select("Alias = 'bookworm'").Single()["ID"];
+            add(database.Sales, "CardID", card, "Number", "200003", "Status", Sale.Status.Shipped, "Source", Sale.Source.Trademe, "Label", "Old atlas");
+
+            run("look_for_feedback");
+
+            Assert.False(failed, errors);
+            DataRow sold = database.TMSoldListings.Select("Number = '200003'").Single();
+            Assert.True((bool)sold["FBReceived"]);
+            Assert.Equal(3, sold["FBType"]);
+            Assert.Contains("Great seller", (string)sold["FBText"]);
+        }
+
+        [Fact]
+        public void Removing_sold_listings_confirms_the_delete_page_and_the_site_drops_them()
+        {
+            open(atlas);
+
+            run("remove_sold_listings", (object)new[] { "200003" });
+
+            Assert.False(failed, errors);
+            Assert.Null(listing("200003"));
+        }
+
+        [Fact]
+        public void Removing_unsold_listings_drops_them_from_the_site_and_the_table()
+        {
+            open(rimu_chair);
+            run("download_unsold_listings");
+
+            run("remove_unsold_listings", (object)new[] { "200004" });
+
+            Assert.False(failed, errors);
+            Assert.Null(listing("200004"));
+            Assert.Empty(database.TMUnsoldListings.Select(""));
+        }
+
+        [Fact]
+        public void A_fixed_price_offer_to_the_watchers_of_an_unsold_listing_is_made_and_withdrawn()
+        {
+            open(rimu_chair);
+            run("download_unsold_listings");
+            DataRow unsold = database.TMUnsoldListings.Copy().Select("Number = '200004'").Single();
+            unsold["OfferedPrice"] = 35m;
+            unsold["TopBid"] = 3m;
+
+            run("offer_fixed_price", unsold);
+
+            Assert.False(failed, errors);
+            Assert.Equal(35, listing("200004")["offer"]);
+            Assert.Equal(3, listing("200004")["offer_days"]);
+            Assert.Equal("Under Offer", database.TMUnsoldListings.Select("Number = '200004'").Single()["Status"]);
+
+            run("withdrawl_fpo", database.TMUnsoldListings.Select("Number = '200004'").Single());
+
+            Assert.False(failed, errors);
+            Assert.Equal("withdrawn", listing("200004")["offer_state"]);
+            Assert.Equal("Offer Expired", database.TMUnsoldListings.Select("Number = '200004'").Single()["Status"]);
+        }
+
+        [Fact]
+        public void Promoting_a_current_listing_adds_the_bold_title_on_the_site()
+        {
+            open(current);
+            run("download_current_listings");
+
+            run("promote_tm_listing", (object)new object[] { database.TMCurrentListings.Select("Number = '200002'").Single(), 2 });
+
+            Assert.False(failed, errors);
+            Assert.True((bool)listing("200002")["bold"]);
+            Assert.False((bool)listing("200002")["gallery"]);
+        }
+
+        [Fact]
+        public void A_question_on_a_current_listing_is_read_for_attention_and_its_answer_posted()
+        {
+            open(current);
+            run("download_current_listings");
+
+            run("get_question_details", (object)database.TMCurrentListings.Select("Number = '200001'"));
+
+            Assert.False(failed, errors);
+            QueItem questions = ((AttentionQue)get(form, "attention_que")).items.Single(item => item.ID == 1);
+            DataRow question = ((DataRow[])questions.Parameter).Single();
+            Assert.Equal("7", question["Promotions"]);
+            Assert.Contains("Does it keep time?", (string)question["PartNumber"]);
+
+            question["PartNumber"] = "Yes, to the minute";
+            run("post_listing_answer", question);
+
+            Assert.False(failed, errors);
+            Assert.Equal("Yes, to the minute", ((Dictionary<string, object>)((object[])listing("200001")["questions"]).Single())["answer"]);
+            Assert.Equal(0, database.TMCurrentListings.Select("Number = '200001'").Single()["Questions"]);
         }
     }
 }
