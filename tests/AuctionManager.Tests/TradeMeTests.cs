@@ -245,6 +245,25 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void Updating_a_listed_auction_sends_the_changed_template_to_its_listing()
+        {
+            open(clocks);
+            int id = clock_template();
+            run("load_auction", new object[] { new object[] { id, null, true } });
+            DataRow template = database.Auctions.FindByID(id);
+            template["Title"] = "Brass carriage clock";
+            object details = Activator.CreateInstance(typeof(Form1).Assembly.GetType("UpdateAuctionStruct"));
+            details.GetType().GetField("auction").SetValue(details, template);
+            details.GetType().GetField("number").SetValue(details, "100000001");
+
+            run("update_auction", details);
+
+            Assert.False(failed, errors);
+            Assert.Equal("Brass carriage clock", listing("100000001")["title"]);
+            Assert.Null(listing("100000002"));
+        }
+
+        [Fact]
         public void An_Oops_page_on_confirming_stops_the_listing()
         {
             open(clocks + ", \"listing_fee\": 100");
