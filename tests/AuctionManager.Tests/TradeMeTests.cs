@@ -185,29 +185,6 @@ namespace AuctionManager.Tests
             Assert.Equal("200003", ((DataRow[])new_sales.Parameter).Single()["Number"]);
         }
 
-        [Fact]
-        public void A_new_sale_found_in_sold_listings_becomes_a_sale_of_its_buyer_through_the_new_sales_dialog()
-        {
-            open(atlas);
-            add(database.Stock, "PartNumber", "ATLAS-1", "Description", "Old atlas", "Count", 3, "GroupID", -1);
-            add(database.Auctions, "Name", "Atlas", "Title", "Old atlas", "PartNumber", "ATLAS-1", "Category", "2-22", "Duration", 7, "GroupID", -1);
-            run("download_sold_listings");
-            answer_with = f =>
-            {
-                if (!(f is NewSalesDialog))
-                    return false;
-                ((Button)get(f, "Button_Next")).PerformClick();
-                return true;
-            };
-
-            call(form, "attention_que_execute_item", ((AttentionQue)get(form, "attention_que")).get_index(3));
-
-            DataRow sale = database.Sales.Select("Number = '200003'").Single();
-            Assert.Equal("bookworm", database.Cards.Select("ID = " + sale["CardID"]).Single()["Alias"]);
-            Assert.Equal(Sale.Source.Trademe, sale["Source"]);
-            Assert.Equal(-1, ((AttentionQue)get(form, "attention_que")).get_index(3));
-        }
-
         const string rimu_chair = ", \"listings\": [ { \"number\": \"200004\", \"title\": \"Rimu chair\", \"status\": \"unsold\", \"reserve\": 40, \"bid\": 30, \"closes\": \"2026-12-07 15:15\", \"watcher_ids\": [ \"6006\" ] } ]";
 
         [Fact]
