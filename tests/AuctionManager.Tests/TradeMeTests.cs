@@ -14,7 +14,7 @@ namespace AuctionManager.Tests
 {
     // The Trade Me jobs, each called as the processing queue calls it (on an STA thread of its own while the
     // window's thread keeps pumping; the licence check in front is left out), against the Trade Me stand-in.
-    public class TradeMeTests : Form1Program
+    public class TradeMeTests : Form1Program, IDisposable
     {
         const string seller = "\"member\": { \"email\": \"seller@example.nz\", \"password\": \"secret\", \"id\": \"4001\", \"nickname\": \"goodseller\", \"balance\": 25.5, \"max_listings\": 40 }";
         Form1 form;
