@@ -22,7 +22,6 @@ namespace AuctionManager.Tests
         databaseDataSet database;
         TradeMeSite site;
 
-
         // The stand-in started with the site given, then the program on a new profile with the seller's login.
         void open(string site_json)
         {
