@@ -386,8 +386,8 @@ namespace AuctionManager
 
             // Data binding
             
-            dataGridView_Auctions.DataMember = "Auctions";
             dataGridView_Auctions.DataSource = dataSet;
+            dataGridView_Auctions.DataMember = "Auctions";
             dataGridView_Auctions.RowsDefaultCellStyle.SelectionBackColor = Colour.DarkBlue;
 
             for (int i = 0; i < auctions.Length; i++)

@@ -487,7 +487,7 @@ namespace AuctionManager
 				sales_page.SalesTable.Refresh();
 			}
 
-			if( current_sale.ID == id && sale_saved )
+			if( current_sale != null && current_sale.ID == id && sale_saved )
 			{
 				update_current_sale();
 			}

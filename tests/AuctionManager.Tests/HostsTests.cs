@@ -39,8 +39,6 @@ namespace AuctionManager.Tests
                 db.Sales.AddSalesRow(sale);
             }
             Assert.True((bool)call(form, "update_database_table", db.Sales));
-            // the Sales page shows a sale, as it does once a profile has sales
-            typeof(Form1).GetField("current_sale", any).SetValue(form, db.Sales.Select("TrackingNumber = 'CP2'")[0]);
             string hosts = Path.Combine(folder, "hosts");
             Directory.CreateDirectory(hosts);
             File.WriteAllText(Path.Combine(hosts, "tracking.txt"), "CP1 Delivered to the door\nCP2 In transit\n");

@@ -301,5 +301,30 @@ namespace AuctionManager.Tests
             form.Close();
             form.Dispose();
         }
+
+        // Feedback received on a sold listing puts this item in the attention queue (look_for_feedback); its dialog lists the
+        // listings, and those ticked to close complete their sales.
+        [Fact]
+        public void Received_feedback_lists_its_sold_listing_and_completes_the_sale_ticked_to_close()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            int card = (int)add(form, db.Cards, "FirstName", "Jane", "LastName", "Smith", "Email", "jane@example.com", "Alias", "jsmith")["ID"];
+            int sale = (int)add(form, db.Sales, "Label", "Blue teapot", "Number", "200003", "CardID", card, "DayID", -1)["ID"];
+            DataRow sold = add(form, db.TMSoldListings, "Number", "200003", "BuyerName", "jsmith", "FBType", 3, "FBText", "Great seller");
+            object listed = null;
+            answer<ProcessFeedbackDialog>(dialog =>
+            {
+                listed = ((DataGridView)get(dialog, "dataGridView_Auctions")).Rows[0].Cells["ColumnAuctionNumber"].Value;
+                ((CheckBox)get(dialog, "CheckBox_SelectAllClose")).Checked = true;
+                ((Button)get(dialog, "Button_OK")).PerformClick();
+            });
+            typeof(Form1).GetMethod("process_new_feedback", any).Invoke(form, new object[] { new[] { sold } });
+            Assert.Equal("200003", listed);
+            Assert.Equal(Sale.Status.Complete, db.Sales.Select("ID = " + sale)[0]["Status"]);
+            Assert.Equal("Sale Status: Complete (Feedback Received)", db.SaleHistory.Select("SaleID = " + sale).Single()["Label"]);
+            form.Close();
+            form.Dispose();
+        }
     }
 }
