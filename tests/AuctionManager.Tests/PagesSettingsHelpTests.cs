@@ -169,7 +169,7 @@ namespace AuctionManager.Tests
             add_sale(form, new DateTime(2026, 1, 20), 30m, Sale.Status.Complete, Sale.Source.Webshop);
             add_sale(form, new DateTime(2026, 2, 10), 5m, Sale.Status.Shipped, Sale.Source.TradeMe);
             add_sale(form, new DateTime(2026, 3, 3), 7m, Sale.Status.Complete, Sale.Source.TradeMe);
-            // painting the sales page's flag cells throws under Mono (SalesPage.cs:835, not this test's job): close its crash form
+            // closing under Mono: the sales grid's Dispose clears its selection, SalesTable_SelectionChanged redraws the torn-down reports page and throws: close its crash form
             answer<UnhandledExceptionForm>(f =>
             {
                 ((CheckBox)get(f, "CheckBox_Restart")).Checked = false;
