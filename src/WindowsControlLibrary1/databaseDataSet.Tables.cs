@@ -1119,6 +1119,7 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnSubtotal);
                 this.columnFlag = new DataColumn("Flag", typeof(bool), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFlag);
+                this.columnFlag.DefaultValue = false;
                 this.columnDayID = new DataColumn("DayID", typeof(int), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDayID);
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {

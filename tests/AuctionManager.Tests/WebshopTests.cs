@@ -270,6 +270,7 @@ namespace AuctionManager.Tests
             Assert.Equal(Sale.Source.Webshop, sale["Source"]);
             Assert.Equal(40.25m, sale["Total"]);
             Assert.Equal(34.50m, sale["Subtotal"]);
+            Assert.Equal(false, sale["Flag"]);
             DataRow[] parts = data.SaleParts.Select("SaleID = " + sale["ID"]);
             Assert.Equal(2, parts.Length);
             DataRow cups = parts.Single(p => (int)p["PartID"] == cup_part);
