@@ -48,6 +48,7 @@ namespace AuctionManager.Tests
 
         public void Dispose()
         {
+            Form1Program.stop(form);
             form.Close();
             form.Dispose();
             answerer.Dispose();

@@ -35,6 +35,20 @@ namespace AuctionManager.Tests
         {
             answerer.Dispose();
             File.Delete(ini);
+            started.ForEach(stop);
+            started.Clear();
+        }
+
+        private static readonly List<Form1> started = new List<Form1>();
+
+        // What a Form1 hooks up outside its window (the exception handlers, the queue's thread) stops with its test: the
+        // program makes one Form1 and ends with it, the tests make many in one process, where a closed one's handlers
+        // answered a later test's exception.
+        internal static void stop(Form form)
+        {
+            ((Que)get(form, "process_que")).quit = true;
+            Application.ThreadException -= (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), form, "ThreadException");
+            AppDomain.CurrentDomain.UnhandledException -= (UnhandledExceptionEventHandler)Delegate.CreateDelegate(typeof(UnhandledExceptionEventHandler), form, "UnhandledException");
         }
 
         protected static object get(object target, string name) => target.GetType().GetField(name, any).GetValue(target);
@@ -80,6 +94,7 @@ namespace AuctionManager.Tests
         protected static Form1 start()
         {
             Form1 form = new Form1(new string[0]);
+            started.Add(form);
             form.Show();
             Application.DoEvents();
             return form;
@@ -172,6 +187,7 @@ namespace AuctionManager.Tests
             Assert.False(options.licence.valid);
             Assert.False((bool)call(form, "check_licence", false));
             Assert.EndsWith(" [Unregistered]", form.Text);
+            stop(form);
             form.Dispose();
         }
     }

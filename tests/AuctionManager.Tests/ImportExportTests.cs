@@ -38,6 +38,7 @@ namespace AuctionManager.Tests
 
         public void Dispose()
         {
+            Form1Program.stop(form);
             form.Dispose();
             answerer.Dispose();
             File.Delete(ini);
