@@ -13,6 +13,7 @@ namespace AuctionManager
 	{
 		private readonly SqliteDataAdapter sqlite = new SqliteDataAdapter();
 		private readonly SqliteCommandBuilder builder;
+		private readonly System.Collections.Generic.List<SqliteCommand> used = new System.Collections.Generic.List<SqliteCommand>();
 
 		public OleDbDataAdapter()
 		{
@@ -69,17 +70,38 @@ namespace AuctionManager
 			return run(() => sqlite.Update(dataRows));
 		}
 
+		// Each command's statements are finalized before the connection closes: Mono.Data.Sqlite's statements left
+		// to the finalizer after their connection had closed crashed the process (sqlite3_finalize, free()).
 		private T run<T>(Func<T> work)
 		{
-			sqlite.SelectCommand.CommandText = SelectCommand.CommandText;
-			sqlite.SelectCommand.Connection = SelectCommand.Connection.sqlite;
+			SqliteConnection connection = SelectCommand.Connection.sqlite;
+			bool was_open = connection.State == ConnectionState.Open;
+
+			sqlite.SelectCommand = new SqliteCommand(SelectCommand.CommandText, connection);
 			try
 			{
+				if (!was_open)
+				{
+					connection.Open();
+				}
 				return work();
 			}
 			catch (SqliteException e)
 			{
 				throw OleDbException.from_sqlite(e);
+			}
+			finally
+			{
+				foreach (SqliteCommand command in used)
+				{
+					command.Dispose();
+				}
+				used.Clear();
+				sqlite.SelectCommand.Dispose();
+				if (!was_open)
+				{
+					connection.Close();
+				}
 			}
 		}
 
@@ -89,6 +111,7 @@ namespace AuctionManager
 			object id;
 			bool read_only;
 
+			used.Add((SqliteCommand)e.Command);
 			if (e.StatementType != StatementType.Insert || e.Status != UpdateStatus.Continue)
 			{
 				return;
