@@ -225,8 +225,9 @@ namespace AuctionManager.Tests
 
             answer_with = f =>
             {
-                // The analysis is shown once its Load, which keeps a progress window open, has worked it out.
-                if (f is ProductAnalysisDialog && Application.OpenForms.OfType<ProgressDialog>().Any())
+                // The analysis is shown once its Load (which lets the answering timer tick under its progress window) has
+                // worked out the totals.
+                if (f is ProductAnalysisDialog && ((Label)get(f, "Label_Totals")).Text.StartsWith("Total Sold: 0 "))
                     return true;
                 if (f is ProductAnalysisDialog)
                 {
