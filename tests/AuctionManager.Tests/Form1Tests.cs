@@ -56,6 +56,21 @@ namespace AuctionManager.Tests
         protected static object call(object target, string name, params object[] args) =>
             target.GetType().GetMethod(name, any, null, args.Select(a => a is DataTable ? typeof(DataTable) : a.GetType()).ToArray(), null).Invoke(target, args);
 
+        // Runs a handler as the user's click on its button or menu item does.
+        protected static void click(object target, string name, object sender = null) =>
+            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new[] { sender, EventArgs.Empty });
+
+        // The name of the ID column in the grid whose column info is info (stcinfo, ctcinfo ...).
+        protected static string id_label(Form1 form, string info)
+        {
+            object columns = get(form, info);
+            return (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null));
+        }
+
+        // Selects the page grid's row whose ID is id.
+        protected static void select(Form1 form, DataGridView grid, string info, int id) =>
+            call(form, "select_row", grid, id_label(form, info), id);
+
         protected static Delegate status(Form1 form) =>
             Delegate.CreateDelegate(typeof(Form1).GetNestedType("statusDelegate", BindingFlags.NonPublic), form, "UpdateStatusBar");
 

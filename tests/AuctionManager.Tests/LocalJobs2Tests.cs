@@ -9,17 +9,6 @@ namespace AuctionManager.Tests
     // Local jobs as the running program does them from its pages' buttons and menus, on a new profile.
     public class LocalJobs2Tests : Form1Program
     {
-        private static void click(object target, string name) =>
-            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new object[] { null, EventArgs.Empty });
-
-        // Selects the grid row whose ID (column named by the page's column info) is id.
-        private static void select(Form1 form, DataGridView grid, string info, int id)
-        {
-            object columns = get(form, info);
-            string label = (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null));
-            call(form, "select_row", grid, label, id);
-        }
-
         [Fact]
         public void Auction_templates_are_made_copied_edited_scheduled_and_deleted()
         {

@@ -34,9 +34,6 @@ namespace AuctionManager.Tests
 
         private void answer<T>(Action<T> run) where T : Form => steps[typeof(T)] = f => run((T)f);
 
-        private static void click(object target, string name, object sender = null) =>
-            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new[] { sender, EventArgs.Empty });
-
         private static object column(Form1 form, string info, string index)
         {
             object columns = get(form, info);

@@ -9,15 +9,6 @@ namespace AuctionManager.Tests
     // Suppliers, currencies, purchase orders, stock alerts and product analysis as the running program does them from its pages.
     public class PurchasingTests : Form1Program
     {
-        private static void click(object target, string name) =>
-            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new object[] { null, EventArgs.Empty });
-
-        private static void select_by_id(Form1 form, DataGridView grid, string info, int id)
-        {
-            object columns = get(form, info);
-            call(form, "select_row", grid, (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null)), id);
-        }
-
         private static DataRow by_id(DataTable table, int id) => table.Select("ID = " + id).Single();
 
         // Runs what opens a dialog from within the test's answer to another (the answering timer waits meanwhile):
@@ -117,12 +108,12 @@ namespace AuctionManager.Tests
             Assert.Equal(1.08m, by_id(db.Currencies, aud)["ExchangeRate"]);
 
             int made = (int)by_id(db.Stock, supplier_with_part(form, "Teapots Ltd"))["SupplierID"];
-            select_by_id(form, grid, "sutcinfo", made);
+            select(form, grid, "sutcinfo", made);
             click(form, "Button_EditSupplier_Click");
             Assert.Equal(aud, by_id(db.Suppliers, made)["CurrencyID"]);
             Assert.Equal("1 Queen St", by_id(db.Suppliers, made)["Address"]);
 
-            select_by_id(form, grid, "sutcinfo", made);
+            select(form, grid, "sutcinfo", made);
             click(form, "Button_CopySupplier_Click");
             Assert.Equal(2, db.Suppliers.Select("Name = 'Teapots Ltd' AND CurrencyID = " + aud).Length);
 
@@ -169,7 +160,7 @@ namespace AuctionManager.Tests
             Assert.Contains(messages, m => m.Contains("Please select a single supplier"));
             Assert.Empty(db.PurchaseOrders.Rows);
 
-            select_by_id(form, page.SuppliersTable, "sutcinfo", supplier);
+            select(form, page.SuppliersTable, "sutcinfo", supplier);
             click(form, "Button_NewPurchaseOrder_Click");
             DataRow order = db.PurchaseOrders.Select("SupplierID = " + supplier).Single();
             DataRow line = db.PurchaseOrderParts.Select("PurchaseOrderID = " + order["ID"]).Single();
@@ -179,14 +170,14 @@ namespace AuctionManager.Tests
             Assert.Equal(2m, by_id(db.Stock, part)["AveragePurchasePrice"]);
 
             price = "2.5";
-            select_by_id(form, page.PurchaseOrdersTable, "potcinfo", (int)order["ID"]);
+            select(form, page.PurchaseOrdersTable, "potcinfo", (int)order["ID"]);
             click(form, "Button_EditPurchaseOrder_Click");
             order = by_id(db.PurchaseOrders, (int)order["ID"]);
             Assert.Equal(25m, order["Total"]);
             Assert.Equal(2.5m, db.PurchaseOrderParts.Select("PurchaseOrderID = " + order["ID"]).Single()["Price"]);
             Assert.Equal(2.5m, by_id(db.Stock, part)["AveragePurchasePrice"]);
 
-            select_by_id(form, page.PurchaseOrdersTable, "potcinfo", (int)order["ID"]);
+            select(form, page.PurchaseOrdersTable, "potcinfo", (int)order["ID"]);
             click(form, "updatePartSupplierPricesToolStripMenuItem_Click");
             databaseDataSet.StockDataTable saved = new databaseDataSet.StockDataTable();
             ((databaseDataSetTableAdapters.StockTableAdapter)get(form, "StockTableAdapter")).Fill(saved);
@@ -253,7 +244,7 @@ namespace AuctionManager.Tests
             stock.ClearSelection();
             click(form, "Button_Analyse_Click");
             Assert.Contains(messages, m => m.Contains("Please make a single selection"));
-            select_by_id(form, stock, "ktcinfo", part);
+            select(form, stock, "ktcinfo", part);
             click(form, "Button_Analyse_Click");
             Assert.Contains(messages, m => m.StartsWith("Total Sold: 3 ($15), Total Purchased: 10 ($20)") && m.EndsWith("; Items Sold 3"));
             form.Close();

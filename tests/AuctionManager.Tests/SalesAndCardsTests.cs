@@ -13,9 +13,6 @@ namespace AuctionManager.Tests
         private readonly Dictionary<Type, Action<Form>> fills = new Dictionary<Type, Action<Form>>();
         private readonly HashSet<Form> filling = new HashSet<Form>();
 
-        private static void click(object target, string name) =>
-            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new object[] { null, EventArgs.Empty });
-
         // Answers each dialog of type T the program opens with fill. Fill runs after the answering timer's tick,
         // so that a dialog it opens in turn is answered by the next tick.
         private void answer<T>(Action<T> fill) where T : Form
@@ -52,16 +49,6 @@ namespace AuctionManager.Tests
             string label = id_label(form, info);
             return (selected ? (System.Collections.IEnumerable)grid.SelectedRows : grid.Rows).Cast<DataGridViewRow>().Select(r => (int)r.Cells[label].Value).ToArray();
         }
-
-        // The name of the ID column in the grid whose column info is info (stcinfo, ctcinfo ...).
-        private static string id_label(Form1 form, string info)
-        {
-            object columns = get(form, info);
-            return (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null));
-        }
-
-        private static void select(Form1 form, DataGridView grid, string info, int id) =>
-            call(form, "select_row", grid, id_label(form, info), id);
 
         // Lets the window run a while, as the filter timer needs.
         private static void pump()

@@ -16,9 +16,6 @@ namespace AuctionManager.Tests
     {
         private readonly HashSet<Form> answered = new HashSet<Form>();
 
-        private static void click(object target, string name) =>
-            target.GetType().GetMethod(name, any, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(target, new object[] { null, EventArgs.Empty });
-
         // Calls the overload whose parameters take the arguments as they are.
         private static object invoke(object target, string name, params object[] args) =>
             target.GetType().GetMethods(any).Single(m => m.Name == name && m.GetParameters().Length == args.Length &&
@@ -50,14 +47,6 @@ namespace AuctionManager.Tests
         {
             DataGridView table = (DataGridView)get(dialog, grid);
             table.CurrentCell = table.Rows[row].Cells[0];
-        }
-
-        // Selects the page grid's row whose ID (column named by the page's column info) is id.
-        private static void select(Form1 form, DataGridView grid, string info, int id)
-        {
-            object columns = get(form, info);
-            string label = (string)call(columns, "label", columns.GetType().GetField("i_id").GetValue(null));
-            call(form, "select_row", grid, label, id);
         }
 
         private static int add_card(Form1 form, string first_name, string email)
