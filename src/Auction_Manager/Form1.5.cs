@@ -198,7 +198,7 @@ namespace AuctionManager
 		}
 		private void SalesTable_SelectionChanged(object sender, System.EventArgs e)
 		{
-			if (!editing)
+			if (!editing && !Disposing)
 			{
 				editing = true;
 				if (!sale_saved)

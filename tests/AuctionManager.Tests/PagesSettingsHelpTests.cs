@@ -30,6 +30,13 @@ namespace AuctionManager.Tests
                     f.BeginInvoke(new Action(() => run(f)));
                 return true;
             };
+            // a crash form no test asks for is noted, for the test to fail on, and closed without a restart
+            answer<UnhandledExceptionForm>(f =>
+            {
+                messages.Add("Crash: " + f.exception);
+                ((CheckBox)get(f, "CheckBox_Restart")).Checked = false;
+                ((Button)get(f, "Button_No")).PerformClick();
+            });
         }
 
         private void answer<T>(Action<T> run) where T : Form => steps[typeof(T)] = f => run((T)f);
@@ -166,12 +173,6 @@ namespace AuctionManager.Tests
             add_sale(form, new DateTime(2026, 1, 20), 30m, Sale.Status.Complete, Sale.Source.Webshop);
             add_sale(form, new DateTime(2026, 2, 10), 5m, Sale.Status.Shipped, Sale.Source.TradeMe);
             add_sale(form, new DateTime(2026, 3, 3), 7m, Sale.Status.Complete, Sale.Source.TradeMe);
-            // closing under Mono: the sales grid's Dispose clears its selection, SalesTable_SelectionChanged redraws the torn-down reports page and throws: close its crash form
-            answer<UnhandledExceptionForm>(f =>
-            {
-                ((CheckBox)get(f, "CheckBox_Restart")).Checked = false;
-                ((Button)get(f, "Button_No")).PerformClick();
-            });
             call(form, "SetCurrentPage", Page.Reports, true);
             reports.tabControlReportOptions.SelectedTab = reports.tabPageReportSales;
             reports.RadioButton_Reports33.Checked = true;
@@ -201,6 +202,39 @@ namespace AuctionManager.Tests
             Assert.Contains(messages, m => m.Contains("No data was found"));
             form.Close();
             form.Dispose();
+            Assert.DoesNotContain(messages, m => m.StartsWith("Crash: "));
+        }
+
+        [Fact]
+        public void File_Exit_from_every_page_and_each_Trade_Me_tab_ends_the_program_with_no_crash_form()
+        {
+            Page[] pages = { Page.Dashboard, Page.Sales, Page.Cards, Page.Auctions, Page.Stock, Page.Trademe, Page.Trademe, Page.Trademe, Page.Suppliers, Page.Browser, Page.Reports };
+            Form1 first = start();
+            databaseDataSet db = (databaseDataSet)get(first, "databaseDataSet");
+            // a row on each page's grid: closing disposes the grids, and Mono's DataGridView clears its selection when disposed
+            foreach (DataTable table in new DataTable[] { db.Sales, db.Cards, db.Auctions, db.Stock, db.TMCurrentListings, db.TMSoldListings, db.TMUnsoldListings, db.Suppliers })
+            {
+                DataRow row = table.NewRow();
+                foreach (DataColumn column in table.Columns)
+                    if (!column.AutoIncrement && row[column] == DBNull.Value)
+                        row[column] = column.DataType == typeof(string) ? "" : column.DataType == typeof(bool) ? false
+                            : column.DataType == typeof(DateTime) ? (object)DateTime.Today : Convert.ChangeType(0, column.DataType);
+                table.Rows.Add(row);
+                save(first, table);
+            }
+            first.Close();
+            first.Dispose();
+            for (int i = 0; i < pages.Length; i++)
+            {
+                Form1 form = start();
+                call(form, "SetCurrentPage", pages[i], true);
+                if (pages[i] == Page.Trademe)
+                    ((TrademePage)get(form, "trademe_page")).TabControl_TMAuctions.SelectedIndex = i - 5;
+                Application.DoEvents();
+                click(form, "Exit_Clicked");
+                Assert.True(form.IsDisposed, pages[i] + " " + i);
+            }
+            Assert.DoesNotContain(messages, m => m.StartsWith("Crash: "));
         }
 
         [Fact]

@@ -454,7 +454,8 @@ namespace AuctionManager
 
 		private void TableSelectionChanged(object sender, System.EventArgs e)
 		{
-			set_count_status();
+			if (!Disposing)
+				set_count_status();
 		}
 
 		#endregion
