@@ -478,6 +478,17 @@ namespace AuctionManager
                     options.help.walkthrough_index = walkthrough.PopupIndex;
                 }
 
+                // The window as it closes, for setup_window to restore at the next start
+                options.general.window_maximized = WindowState == FormWindowState.Maximized;
+                options.general.window_minimized = WindowState == FormWindowState.Minimized;
+                options.general.window_top = Top;
+                options.general.window_left = Left;
+                options.general.window_width = Width;
+                options.general.window_height = Height;
+                options.general.window_splitter_main = SplitContainer_Main.SplitterDistance;
+                options.general.window_splitter_sale = sales_page.sale_panel.is_open ? sales_page.SplitContainer_Sale.Panel2.Width : sales_page.sale_panel.width;
+                options.general.stock_alert_splitter = dashboard_page.SplitContainer_StockAlert.Height - dashboard_page.SplitContainer_StockAlert.SplitterDistance;
+
                 sp = new SplashStruct();
                 sp.start();
 

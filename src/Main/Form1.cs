@@ -390,11 +390,13 @@ namespace AuctionManager
 
 			if( options.general.window_top > 0 )
 			{
+				this.StartPosition = FormStartPosition.Manual;
 				this.Top = options.general.window_top;
 			}
 
 			if( options.general.window_left > 0 )
 			{
+				this.StartPosition = FormStartPosition.Manual;
 				this.Left = options.general.window_left;
 			}
 
@@ -442,9 +444,8 @@ namespace AuctionManager
 					ex = ex1;
 					log.error( "#0110005 - The sale splitter distance could not be set - " + ex.Message );
 				}
+				sales_page.sale_panel.width = options.general.window_splitter_sale;
 			}
-
-			sales_page.sale_panel.width = options.general.window_splitter_sale;
 
 			if( options.general.sale_panel_collapsed )
 			{

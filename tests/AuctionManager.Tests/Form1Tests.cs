@@ -160,6 +160,48 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void A_new_profile_opens_the_sale_panel_at_its_designed_width_and_the_next_start_has_the_window_as_it_closed()
+        {
+            Action settle = () => { for (DateTime end = DateTime.Now.AddSeconds(0.5); DateTime.Now < end; System.Threading.Thread.Sleep(20)) Application.DoEvents(); };
+            Form1 form = start();
+            call(form, "SetCurrentPage", Page.Sales, true);
+            settle();
+            // the window set up again once the panel is open, as at a start where the user took a while in the wizard
+            call(form, "setup_window");
+            settle();
+            SplitContainer sale = ((SalesPage)get(form, "sales_page")).SplitContainer_Sale;
+            // the designer's panel (262 of 796), as Mono lays the page out 929 wide before SalesPage_Load takes its width
+            Assert.Equal(306, sale.Panel2.Width);
+
+            form.SetBounds(30, 40, 1000, 700);
+            ((SplitContainer)get(form, "SplitContainer_Main")).SplitterDistance = 180;
+            sale.SplitterDistance = sale.Width - 304;
+            SplitContainer alert = ((DashboardPage)get(form, "dashboard_page")).SplitContainer_StockAlert;
+            alert.SplitterDistance = alert.Height - 150;
+            int[] closed = { form.Left, form.Top, form.Width, form.Height, sale.Panel2.Width, alert.Panel2.Height };
+            Assert.Equal(300, closed[4]);
+            click(form, "Exit_Clicked");
+
+            form = start();
+            settle();
+            sale = ((SalesPage)get(form, "sales_page")).SplitContainer_Sale;
+            alert = ((DashboardPage)get(form, "dashboard_page")).SplitContainer_StockAlert;
+            Assert.Equal(closed, new[] { form.Left, form.Top, form.Width, form.Height, sale.Panel2.Width, alert.Panel2.Height });
+            Assert.Equal(180, ((SplitContainer)get(form, "SplitContainer_Main")).SplitterDistance);
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+            // closed with its button, the panel opens at its own width at the next start
+            click(get(form, "sales_page"), "Button_SalePanel_Click");
+            settle();
+            click(form, "Exit_Clicked");
+            form = start();
+            settle();
+            Assert.Equal(300, ((SalesPage)get(form, "sales_page")).SplitContainer_Sale.Panel2.Width);
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
         public void Loading_a_database_that_lacks_a_table_offers_the_repair_and_then_loads_it()
         {
             cancel_wizard = true;
