@@ -578,14 +578,17 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnID);
                 this.columnFirstName = new DataColumn("FirstName", typeof(string), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFirstName);
+                this.columnFirstName.DefaultValue = "";
                 this.columnLastName = new DataColumn("LastName", typeof(string), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLastName);
                 this.columnContact = new DataColumn("Contact", typeof(string), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnContact);
+                this.columnContact.DefaultValue = "";
                 this.columnAlias = new DataColumn("Alias", typeof(string), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAlias);
                 this.columnBusiness = new DataColumn("Business", typeof(bool), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnBusiness);
+                this.columnBusiness.DefaultValue = false;
                 this.columnAddress = new DataColumn("Address", typeof(string), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnAddress);
                 this.columnCity = new DataColumn("City", typeof(string), null, System.Data.MappingType.Element);
@@ -608,6 +611,7 @@ namespace AuctionManager {
                 base.Columns.Add(this.columnNote);
                 this.columnFlag = new DataColumn("Flag", typeof(bool), null, System.Data.MappingType.Element);
                 base.Columns.Add(this.columnFlag);
+                this.columnFlag.DefaultValue = false;
                 this.Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] {
                                 this.columnID}, true));
                 this.columnID.AutoIncrement = true;

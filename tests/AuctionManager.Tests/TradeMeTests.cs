@@ -184,6 +184,46 @@ namespace AuctionManager.Tests
             Assert.Equal("200003", ((DataRow[])new_sales.Parameter).Single()["Number"]);
         }
 
+        [Fact]
+        public void A_sold_listings_buyer_becomes_a_sale_through_the_new_sales_dialog_that_opens_with_the_buyers_name_and_saves()
+        {
+            open(atlas);
+            add(database.Stock, "PartNumber", "ATL-1", "Description", "Atlas", "Count", 2, "SellQuantity", 1, "GroupID", -1);
+            add(database.Auctions, "Name", "Atlas", "Title", "Old atlas", "PartNumber", "ATL-1", "PartQuantity", 1, "GroupID", -1);
+            run("download_sold_listings");
+            string card = null;
+            answer_with = f =>
+            {
+                if (f is UnhandledExceptionForm crash)
+                {
+                    messages.Add("Crash: " + crash.exception);
+                    crash.DialogResult = DialogResult.Cancel;
+                }
+                else if (f is NewSalesDialog)
+                    click(f, "Button_Next_Click");
+                else if (f is EditSaleDialog)
+                {
+                    card = ((ComboBox)get(f, "ComboBox_Card")).Text;
+                    ((TextBox)get(f, "TextBox_Note")).Text = "Left at the door";
+                    ((Button)get(f, "Button_OK")).PerformClick();
+                }
+                else
+                    return false;
+                return true;
+            };
+
+            // The attention que's new sales item, run on the window's thread
+            call(form, "process_new_trademe_sales", ((AttentionQue)get(form, "attention_que")).items.Single(item => item.ID == 3).Parameter);
+            databaseDataSet.SalesRow sale = (databaseDataSet.SalesRow)database.Sales.Select("Number = '200003'").Single();
+            select(form, ((SalesPage)get(form, "sales_page")).SalesTable, "stcinfo", sale.ID);
+            click(form, "Button_SaleEdit_Click");
+
+            Assert.DoesNotContain(messages, m => m.StartsWith("Crash: "));
+            Assert.Equal("bookworm (bookworm)", card);
+            Assert.Equal("Left at the door", sale.Note);
+            Assert.Equal(DataRowState.Unchanged, sale.RowState);
+        }
+
         const string rimu_chair = ", \"listings\": [ { \"number\": \"200004\", \"title\": \"Rimu chair\", \"status\": \"unsold\", \"reserve\": 40, \"bid\": 30, \"closes\": \"2026-12-07 15:15\", \"watcher_ids\": [ \"6006\" ] } ]";
 
         [Fact]
