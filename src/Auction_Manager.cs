@@ -733,7 +733,6 @@ namespace AuctionManager
 			{
 				editing = true;
 				cardid = sale_dialog.sale.CardID;
-				databaseDataSet.Sales.AddSalesRow(sale_dialog.sale);
 
 				Monitor.Enter(databaseDataSet);
 				if (!update_database_table(databaseDataSet.Sales))
@@ -761,6 +760,7 @@ namespace AuctionManager
 
 					SalePartsTableAdapter.Fill(databaseDataSet.SaleParts);
 					Monitor.Exit(databaseDataSet);
+					fill_stock_alert_table();
 
 					add_sales_table_row(saleid);
 

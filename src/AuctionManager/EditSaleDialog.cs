@@ -349,6 +349,10 @@ namespace AuctionManager
 			sale.Subtotal = subtotal();
 			sale.Total = sale.Subtotal + sale.ShippingCost;
 
+			// A new sale joins the sales first, so that its parts' sales figures count it.
+			if (sale.RowState == DataRowState.Detached)
+				sales.AddSalesRow(sale);
+
 			// The stock counts follow the parts added, removed or changed here.
 			foreach (DataRow row in part_rows)
 			{

@@ -128,6 +128,28 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void A_new_sale_counts_in_its_parts_sales_figures_and_the_stock_alert_lists_a_part_it_took_below_its_level()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            DataRow part = add(form, db.Stock, "PartNumber", "CAB-01", "Description", "USB cable", "Count", 2, "MinOperating", 1, "GroupID", -1);
+            answer<SelectPartDialog>(dialog => ((Button)get(dialog, "Button_OK")).PerformClick());
+            answer<EditSaleDialog>(dialog =>
+            {
+                click(dialog, "Button_AddPart_Click");
+                ((Button)get(dialog, "Button_OK")).PerformClick();
+            });
+
+            click(form, "Button_SaleAdd_Click");
+
+            Assert.Equal(1, part["Count"]);
+            Assert.Equal(new object[] { 1, 1, 1 }, new[] { part["Sales3Months"], part["Sales6Months"], part["Sales12Months"] });
+            Assert.Equal(new[] { (int)part["ID"] }, shown(form, ((DashboardPage)get(form, "dashboard_page")).StockAlertTable, "ktcinfo"));
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
         public void The_sales_filter_and_the_date_range_with_statuses_choose_the_sales_shown_and_a_sale_with_no_parts_has_no_stock_to_view()
         {
             Form1 form = start();
