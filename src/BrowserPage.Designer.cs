@@ -176,6 +176,7 @@ namespace AuctionManager
             this.TextBox_BrowserURL.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.TextBox_BrowserURL.Name = "TextBox_BrowserURL";
             this.TextBox_BrowserURL.Size = new System.Drawing.Size(500, 23);
+            this.TextBox_BrowserURL.TextBox.MinimumSize = this.TextBox_BrowserURL.Size;
             this.TextBox_BrowserURL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox_BrowserURL_KeyPress);
             // 
             // toolStripButton5

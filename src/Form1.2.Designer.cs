@@ -2142,6 +2142,7 @@ namespace AuctionManager
             // 
             this.toolStripTextBox_Search.Name = "toolStripTextBox_Search";
             this.toolStripTextBox_Search.Size = new System.Drawing.Size(160, 25);
+            this.toolStripTextBox_Search.TextBox.MinimumSize = this.toolStripTextBox_Search.Size;
             this.toolStripTextBox_Search.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox_Search_KeyPress);
             // 
             // toolStripButton_SearchGo

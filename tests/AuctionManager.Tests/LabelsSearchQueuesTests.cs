@@ -166,6 +166,18 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void The_search_box_and_the_browser_address_box_are_laid_out_as_wide_as_the_designer_makes_them()
+        {
+            Form1 form = start();
+            call(form, "SetCurrentPage", Page.Browser, false);
+            Application.DoEvents();
+            Assert.Equal(160, ((ToolStripTextBox)get(form, "toolStripTextBox_Search")).Bounds.Width);
+            Assert.Equal(500, ((BrowserPage)get(form, "browser_page")).TextBox_BrowserURL.Bounds.Width);
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
         public void Process_que_items_are_paused_retried_shown_and_removed_in_offline_mode()
         {
             Form1 form = start();
