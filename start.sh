@@ -9,4 +9,4 @@ dotnet build AuctionManager.sln
 [ -e /tmp/standin-hosts ] || cp -r stubs/TradeMe/example-hosts /tmp/standin-hosts
 mono src/bin/Debug/net48/SmtpSink.exe 2525 mail &
 mono stubs/TradeMe/bin/Debug/net48/TradeMe.exe 8080 /tmp/trademe-site.json /tmp/standin-hosts &
-xvfb-run -a env MONO_BROWSER_ENGINE=webkit http_proxy=http://localhost:8080 no_proxy=localhost mono src/bin/Debug/net48/AuctionManager.exe
+xvfb-run -a -s "-screen 0 1920x1200x24" env MONO_BROWSER_ENGINE=webkit http_proxy=http://localhost:8080 no_proxy=localhost mono src/bin/Debug/net48/AuctionManager.exe
