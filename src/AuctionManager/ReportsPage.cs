@@ -1521,7 +1521,7 @@ namespace AuctionManager
         private CustomControls.SmartGraph.GraphValue[] get_sales_graph_data(int data_type, int graph_type, AuctionManager.ReportsPage.statusDelegate status_updater)
         {
             CustomControls.SmartGraph.GraphValue[] ret;
-            System.Data.DataRow[] parts, sale_parts, sales;
+            System.Data.DataRow[] parts, sale_parts, sales, source_rows;
             int[] counts = null;
             string clause, ids;
             decimal total;
@@ -1535,9 +1535,10 @@ namespace AuctionManager
             ret = graph_periods(graph_type);
             System.Array.Resize(ref counts, ret.Length);
             clause = "(Status <> " + (int)Sale.Status.Cancelled + ")";
-            if (ComboBox_Reports3Filter.SelectedIndex > 0)
+            source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports3Filter.Text + "'");
+            if (source_rows.Length > 0)
             {
-                clause = clause + " AND (Source = " + (ComboBox_Reports3Filter.SelectedIndex - 1) + ")";
+                clause = clause + " AND (Source = " + source_rows[0]["ID"] + ")";
             }
 
             if (ComboBox_Reports3StatusFilter.SelectedIndex > 0)

@@ -34,9 +34,9 @@ namespace AuctionManager.Tests
             return page.graph_data.Select(v => v.Value).ToArray();
         }
 
-        private void add_sale(int id, DateTime date, decimal total, int status)
+        private void add_sale(int id, DateTime date, decimal total, int status, int source = Sale.Source.TradeMe)
         {
-            database.Sales.Rows.Add(id, 1, date, "S" + id, "", "", status, Sale.Source.TradeMe, "", 1, 0m, total, total, false, 0);
+            database.Sales.Rows.Add(id, 1, date, "S" + id, "", "", status, source, "", 1, 0m, total, total, false, 0);
         }
 
         [Fact]
@@ -67,6 +67,33 @@ namespace AuctionManager.Tests
                 page.ComboBox_Reports3StatusFilter.SelectedIndex = Sale.Status.Shipped;
                 page.RadioButton_Reports36.Checked = true;
                 Assert.Equal(new double[] { 30, 5 }, values(page));
+            }
+        }
+
+        [Fact]
+        public void The_source_filter_counts_only_the_chosen_sources_sales_while_the_webshop_is_off()
+        {
+            database.SaleSource.Rows.Add(Sale.Source.TradeMe, "Trade Me");
+            database.SaleSource.Rows.Add(Sale.Source.Webshop, "Webshop");
+            database.SaleSource.Rows.Add(Sale.Source.Other, "Other");
+            add_sale(1, new DateTime(2026, 1, 5), 10m, Sale.Status.Pending, Sale.Source.TradeMe);
+            add_sale(2, new DateTime(2026, 1, 6), 10m, Sale.Status.Pending, Sale.Source.Webshop);
+            add_sale(3, new DateTime(2026, 1, 7), 10m, Sale.Status.Pending, Sale.Source.Webshop);
+            add_sale(4, new DateTime(2026, 1, 8), 10m, Sale.Status.Pending, Sale.Source.Other);
+            using (var form = new Form())
+            {
+                var page = open_page(form);
+                page.tabControlReportOptions.SelectedTab = page.tabPageReportSales;
+                page.RadioButton_Reports33.Checked = true;
+                page.RadioButton_Reports35.Checked = true;
+                // the list load_sale_sources gives while the webshop is off
+                page.ComboBox_Reports3Filter.Items.AddRange(new object[] { "All Sales", "Trade Me", "Other" });
+                foreach (var (choice, count) in new[] { ("All Sales", 4), ("Trade Me", 1), ("Other", 1) })
+                {
+                    page.editing = true;
+                    page.ComboBox_Reports3Filter.Text = choice;
+                    Assert.Equal(new double[] { count, 0 }, values(page));
+                }
             }
         }
 
