@@ -261,6 +261,20 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void A_database_made_with_file_new_database_is_in_good_order_for_verify_with_no_repair()
+        {
+            Form1 form = start();
+            string db = Path.Combine(folder, "new.mdb");
+            answer_with = f => choose_file(f, db);
+            click(form, "newDatabaseToolStripMenuItem_Clicked");
+            Assert.Equal(db, ((Options)get(form, "options")).general.database_filename);
+            click(form, "checkDatabaseToolStripMenuItem_Click");
+            Assert.Contains(messages, m => m.Contains("The database appears to be in good order."));
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
         public void Verify_finds_the_database_in_good_order_and_repairs_one_that_lacks_a_table()
         {
             Form1 form = start();
