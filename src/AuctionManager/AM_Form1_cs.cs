@@ -357,6 +357,11 @@ namespace AuctionManager {
                     length_done += read_length;
                 }
                 write_stream.Close();
+                foreach (string name in new string[] { "myob_sales_headers.txt", "myob_cards_headers.txt", "myob_purchases_headers.txt" }) {
+                    using (Stream headers = assem.GetManifestResourceStream(name), file = File.Create(Path.Combine(Path.GetDirectoryName(filename), name))) {
+                        headers.CopyTo(file);
+                    }
+                }
             }
             catch (Exception e) {
                 e_io = e;

@@ -60,7 +60,7 @@ namespace AuctionManager
             ri = 1;
 
             string exe_path = Path.GetDirectoryName(options.general.database_filename);
-            records[0] = get_csv_headers(exe_path + @"\myob_sales_headers.txt");
+            records[0] = get_csv_headers(Path.Combine(exe_path, "myob_sales_headers.txt"));
             if (records[0] == null)
             {
                 return false;

@@ -469,7 +469,7 @@ namespace AuctionManager
 			string dir;
 
 			dir = Path.GetDirectoryName(options.general.database_filename);
-			csv_items[0] = get_csv_headers(dir + "\\myob_cards_headers.txt");
+			csv_items[0] = get_csv_headers(Path.Combine(dir, "myob_cards_headers.txt"));
 			if (csv_items[0] == null)
 			{
 				return false;

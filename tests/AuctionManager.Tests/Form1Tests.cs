@@ -71,6 +71,22 @@ namespace AuctionManager.Tests
         protected static void select(Form1 form, DataGridView grid, string info, int id) =>
             call(form, "select_row", grid, id_label(form, info), id);
 
+        // The rows of a MYOB export file, read as the program reads a CSV file; the first is the header line the program ships.
+        internal static string[][] read_export(Form form, string file, string headers)
+        {
+            using (StreamReader shipped = new StreamReader(typeof(Form1).Assembly.GetManifestResourceStream(headers)))
+            using (StreamReader reader = new StreamReader(file))
+            {
+                string[][] rows = (string[][])call(form, "get_items_from_csv", reader);
+                Assert.Equal(shipped.ReadLine().Split(','), rows[0]);
+                return rows;
+            }
+        }
+
+        // A row's values of the named fields.
+        internal static string[] field(string[][] rows, int row, params string[] names) =>
+            names.Select(name => rows[row][Array.IndexOf(rows[0], name)]).ToArray();
+
         protected static Delegate status(Form1 form) =>
             Delegate.CreateDelegate(typeof(Form1).GetNestedType("statusDelegate", BindingFlags.NonPublic), form, "UpdateStatusBar");
 

@@ -156,17 +156,14 @@ namespace AuctionManager.Tests
             DataRow first = add_row(database.PurchaseOrders, "SupplierID", supplier, "PurchaseNo", "PO7", "Date", new DateTime(2024, 4, 2));
             DataRow second = add_row(database.PurchaseOrders, "SupplierID", supplier, "PurchaseNo", "PO8", "Date", new DateTime(2024, 4, 3));
             add_row(database.PurchaseOrderParts, "PurchaseOrderID", first["ID"], "PartID", part, "Description", "Widget", "Price", 2.5m, "Quantity", 4);
-            // the headers are read from beside the database, as the sales and cards exports read theirs
-            File.WriteAllText(Path.Combine(Path.GetDirectoryName(options.general.database_filename), "myob_purchases_headers.txt"), "Co./Last Name,Purchase #,Item Number,Quantity,Total\r\n");
             string file = Path.Combine(folder, "purchase_orders.txt");
 
             Assert.True((bool)call("export_purchase_orders", new DataRow[] { first, second }, file));
 
-            string[] lines = File.ReadAllLines(file);
-            Assert.Equal("Co./Last Name,Purchase #,Item Number,Quantity,Total", lines[0]);
-            Assert.Equal("\"Acme, Ltd\",PO7,P100,4,$10.00", lines[1]);
-            Assert.Equal("", lines[2]);
-            Assert.Equal("\"Acme, Ltd\",PO8,,,", lines[3]);
+            string[][] rows = Form1Program.read_export(form, file, "myob_purchases_headers.txt");
+            Assert.Equal(5, rows.Length);
+            Assert.Equal(new[] { "Acme, Ltd", "PO7", "P100", "4", "$10.00" }, Form1Program.field(rows, 1, "Co./Last Name", "Purchase #", "Item Number", "Quantity", "Total"));
+            Assert.Equal(new[] { "Acme, Ltd", "PO8", "" }, Form1Program.field(rows, 3, "Co./Last Name", "Purchase #", "Item Number"));
         }
 
         [Fact]

@@ -184,15 +184,13 @@ namespace AuctionManager.Tests
             form.Close();
             form.Dispose();
         }
-        // File > Export > Selected Sales and Cards ask for the licence, which the stand-in refuses, so the export functions they call are run here.
+        // File > Export > Selected Sales and Cards ask for the licence, which the stand-in refuses, so the export functions they call are run here,
+        // with the MYOB headers that the new database's folder gets with it.
         [Fact]
         public void Sales_and_cards_are_written_to_their_MYOB_files_a_line_per_part_and_a_sale_with_no_card_is_left_out()
         {
             Form1 form = start();
             databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
-            string dir = System.IO.Path.GetDirectoryName(((Options)get(form, "options")).general.database_filename);
-            System.IO.File.WriteAllText(dir + "\\myob_sales_headers.txt", "Journal Memo,Item Number,Quantity,Inc-GST Total\r\n");
-            System.IO.File.WriteAllText(dir + "\\myob_cards_headers.txt", "Co./Last Name,First Name,Addr 1 - Line 1,           - Line 2\r\n");
             DataRow card = add(form, db.Cards, "FirstName", "Jane", "LastName", "Smith", "Address", "1 Main St\r\nTe Aro\r\n", "Email", "jane@example.com");
             int cable = (int)add(form, db.Stock, "PartNumber", "CAB-01", "Description", "USB cable", "GroupID", -1)["ID"];
             int plug = (int)add(form, db.Stock, "PartNumber", "PLG-02", "Description", "Plug", "GroupID", -1)["ID"];
@@ -205,9 +203,12 @@ namespace AuctionManager.Tests
             Assert.True((bool)call(form, "export_sales", new[] { no_card, sale }, sales));
             Assert.True((bool)call(form, "export_cards", new[] { card }, cards));
 
-            Assert.Equal(new[] { "Journal Memo,Item Number,Quantity,Inc-GST Total", "\"Sale; Smith, Jane\",CAB-01,2,$11.00",
-                "\"Sale; Smith, Jane\",PLG-02,1,$3.00", "" }, System.IO.File.ReadAllLines(sales));
-            Assert.Equal("Smith,Jane,1 Main St,Te Aro", System.IO.File.ReadAllLines(cards)[1]);
+            string[][] rows = read_export(form, sales, "myob_sales_headers.txt");
+            Assert.Equal(4, rows.Length);
+            Assert.Equal(new[] { "Sale; Smith, Jane", "CAB-01", "2", "$11.00" }, field(rows, 1, "Journal Memo", "Item Number", "Quantity", "Inc-GST Total"));
+            Assert.Equal(new[] { "Sale; Smith, Jane", "PLG-02", "1", "$3.00" }, field(rows, 2, "Journal Memo", "Item Number", "Quantity", "Inc-GST Total"));
+            rows = read_export(form, cards, "myob_cards_headers.txt");
+            Assert.Equal(new[] { "Smith", "Jane", "1 Main St", "Te Aro" }, field(rows, 1, "Co./Last Name", "First Name", "Addr 1 - Line 1", "           - Line 2"));
             form.Close();
             form.Dispose();
         }
