@@ -195,6 +195,13 @@ namespace AuctionManager.Tests
             Assert.Equal(january.ID.ToString(), shown.Rows[0][(string)column(form, "stcinfo", "i_id")].ToString());
             Assert.StartsWith("Custom Date (", ((SalesPage)get(form, "sales_page")).TextBox_SaleFilter.Text);
 
+            // with the webshop off the list has no "Webshop", and "Other" opens the Other sales
+            databaseDataSet.SalesRow other = add_sale(form, new DateTime(2026, 1, 5), 3m, Sale.Status.Complete, Sale.Source.Other);
+            call(form, "SetCurrentPage", Page.Reports, true);
+            reports.ComboBox_Reports3Filter.SelectedIndex = 2;
+            form.GetType().GetMethod("Reports_DataClick", any).Invoke(form, new object[] { reports.graph, new DataEventArgs(0) });
+            Assert.Equal(other.ID.ToString(), shown.Select().Single()[(string)column(form, "stcinfo", "i_id")].ToString());
+
             // a day of the week without sales has nothing to show
             call(form, "SetCurrentPage", Page.Reports, true);
             reports.RadioButton_Reports31.Checked = true;

@@ -82,7 +82,7 @@ namespace AuctionManager
 					filter1 = "",
 					filter1a = "";
 
-			DataRow[] part_rows = null, stock_rows = null;
+			DataRow[] part_rows = null, stock_rows = null, source_rows;
 
 			DateTime d;
 			int i = e.Index, j;
@@ -332,8 +332,9 @@ namespace AuctionManager
 						}
 					}
 				}
-				if (reports_page.ComboBox_Reports3Filter.SelectedIndex > 0)
-					filter = filter + " AND (Source = " + (reports_page.ComboBox_Reports3Filter.SelectedIndex - 1) + ")";
+				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports3Filter.Text + "'");
+				if (source_rows.Length > 0)
+					filter = filter + " AND (Source = " + source_rows[0]["ID"] + ")";
 				filter = filter + " AND (Status <> " + (int)Sale.Status.Cancelled + ")";
 				if (reports_page.ComboBox_Reports3StatusFilter.SelectedIndex > 0)
 					filter = filter + " AND (Status >= " + reports_page.ComboBox_Reports3StatusFilter.SelectedIndex + ")";
@@ -404,8 +405,9 @@ namespace AuctionManager
 						}
 					}
 				}
-				if (reports_page.ComboBox_Reports5Filter.SelectedIndex > 0)
-					filter3 = filter3 + " AND (Source = " + (reports_page.ComboBox_Reports5Filter.SelectedIndex - 1) + ")";
+				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports5Filter.Text + "'");
+				if (source_rows.Length > 0)
+					filter3 = filter3 + " AND (Source = " + source_rows[0]["ID"] + ")";
 				filter3 = filter3 + " AND (Status <> " + (int)Sale.Status.Cancelled + ")";
 
 				editing = true;
