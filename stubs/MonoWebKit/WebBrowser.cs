@@ -134,7 +134,33 @@ namespace Mono.WebKit
                     if (load == Volatile.Read(ref loads))
                     {
                         show(html, final_address);
-                        finished();
+                        LoadCommited?.Invoke(this, new LoadCommitedEventArgs(url));
+                        frames(load, new Queue<string>(root.Descendants("iframe").Select(frame => resolve(value_of(frame, "src")))));
+                    }
+                });
+            });
+        }
+
+        // As Internet Explorer does, each inner frame of the page is loaded (here one after another) and completes
+        // before the page does; the frame's document is not kept.
+        void frames(int load, Queue<string> sources)
+        {
+            if (sources.Count == 0)
+            {
+                LoadFinished?.Invoke(this, new LoadFinishedEventArgs(url));
+                return;
+            }
+            string source = sources.Dequeue();
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                string final_address;
+                fetch(source, null, out final_address);
+                post(() =>
+                {
+                    if (load == Volatile.Read(ref loads))
+                    {
+                        LoadFinished?.Invoke(this, new LoadFinishedEventArgs(final_address));
+                        frames(load, sources);
                     }
                 });
             });

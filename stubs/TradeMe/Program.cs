@@ -64,6 +64,7 @@ namespace TradeMe
         public string content_type = "text/html; charset=utf-8";
         public List<KeyValuePair<string, string>> headers = new List<KeyValuePair<string, string>>();
         public byte[] body = new byte[0];
+        public int delay;                       // milliseconds before the answer goes out (a slower server than the site's)
 
         public static Response html(string text)
         {
@@ -234,6 +235,7 @@ namespace TradeMe
 
         static void write_response(Stream stream, Response response)
         {
+            Thread.Sleep(response.delay);
             var head = new StringBuilder();
             head.Append("HTTP/1.1 " + response.status + " " + response.reason + "\r\n");
             head.Append("Content-Type: " + response.content_type + "\r\n");

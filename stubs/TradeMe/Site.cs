@@ -58,6 +58,10 @@ namespace TradeMe
                 case "/":
                 case "/default.aspx":
                     return page("Trade Me", "<p>Welcome to Trade Me.</p>");
+                case "/advert.aspx":
+                    Response advert = page("Advert", "<p>Advertise on Trade Me.</p>");
+                    advert.delay = 300;
+                    return advert;
                 case "/members/login.aspx":
                     return login_page(r.query.ContainsKey("url") ? r.query["url"] : "");
                 case "/members/securelogin.aspx":
@@ -142,9 +146,9 @@ namespace TradeMe
             if (r.method != "POST")
                 return login_page("");
             if (email.IndexOf('@') < 0)
-                return page("Log in", "<p class=\"error\">You must enter a valid email address.</p>");
+                return login_failed("You must enter a valid email address.");
             if (email != state.member.email || field(form, "password") != state.member.password)
-                return page("Log in", "<p class=\"error\">You have entered an incorrect password.</p>");
+                return login_failed("You have entered an incorrect password.");
 
             string session = Guid.NewGuid().ToString("N");
             sessions[session] = new Draft();
@@ -154,6 +158,13 @@ namespace TradeMe
                 + "; expires=" + DateTime.UtcNow.AddDays(1).ToString("ddd, dd-MMM-yyyy HH:mm:ss 'GMT'", CultureInfo.InvariantCulture)
                 + "; domain=.trademe.co.nz; path=/"));
             return response;
+        }
+
+        // The reason, beside the site's two adverts, each in an inner frame of its own.
+        static Response login_failed(string reason)
+        {
+            return page("Log in", "<iframe src=\"" + www + "/Advert.aspx?place=top\"></iframe><p class=\"error\">" + reason + "</p>"
+                + "<iframe src=\"" + www + "/Advert.aspx?place=side\"></iframe>");
         }
 
         // ---- My Trade Me ----
