@@ -72,13 +72,14 @@ namespace AuctionManager.Tests
         }
 
         // Runs a job as the processing queue does: on an STA thread of its own, while this thread pumps the window's messages.
-        void run(string job, params object[] args)
+        object run(string job, params object[] args)
         {
             ((Que)get(form, "process_que")).ItemFailed = false;
             Exception error = null;
+            object result = null;
             var thread = new Thread(() =>
             {
-                try { call(form, job, args); } catch (Exception e) { error = e; }
+                try { result = call(form, job, args); } catch (Exception e) { error = e; }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -90,6 +91,7 @@ namespace AuctionManager.Tests
             }
             Assert.False(thread.IsAlive, job + " did not end within a minute");
             Assert.Null(error);
+            return result;
         }
 
         [Fact]
@@ -137,6 +139,20 @@ namespace AuctionManager.Tests
 
             Assert.False(failed, errors);
             Assert.Equal("4001", options.trademe.member_id);
+        }
+
+        [Theory]
+        [InlineData("seller@example.nz", "wrong", "#0395060")]
+        [InlineData("goodseller", "secret", "#0395050")]
+        public void A_failed_browser_login_ends_with_the_sites_reason(string username, string password, string error)
+        {
+            open("");
+            options.trademe.username = username;
+            options.trademe.password = password;
+
+            Assert.False((bool)run("do_trademe_login", true));
+
+            Assert.Contains(error, errors);
         }
 
         [Fact]
