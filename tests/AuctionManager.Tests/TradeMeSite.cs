@@ -26,7 +26,7 @@ namespace AuctionManager.Tests
 
             string data = Path.GetTempFileName();
             File.WriteAllText(data, json);
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TradeMe.exe");
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(TradeMeSite).Assembly.Location), "TradeMe.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + data + "\"" + (hosts_folder == null ? "" : " \"" + hosts_folder + "\""))
             {
                 UseShellExecute = false,
