@@ -241,7 +241,9 @@ namespace TradeMe
             head.Append("Content-Type: " + response.content_type + "\r\n");
             foreach (var header in response.headers)
                 head.Append(header.Key + ": " + header.Value + "\r\n");
-            head.Append("Content-Length: " + response.body.Length + "\r\nConnection: close\r\n\r\n");
+            // Mono's HttpWebRequest reads Proxy-Connection, not Connection, from a proxy's answer: without it, it kept the
+            // closed connection for the next request, which then failed (ReceiveFailure) when it came before the close.
+            head.Append("Content-Length: " + response.body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
             write(stream, head.ToString());
             stream.Write(response.body, 0, response.body.Length);
         }
