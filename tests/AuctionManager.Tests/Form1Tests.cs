@@ -91,35 +91,47 @@ namespace AuctionManager.Tests
             Delegate.CreateDelegate(typeof(Form1).GetNestedType("statusDelegate", BindingFlags.NonPublic), form, "UpdateStatusBar");
 
         // Answers what the program opens: the new profile wizard (a profile named "Test Shop" in the new user folder),
-        // and message boxes with Yes or OK (No to a backup).
+        // and message boxes with Yes or OK (No to a backup). A dialog that a job shows on a thread of its own (a reminder
+        // opened from the popup) is answered once, on that thread: clicked from this one, Mono's X11 windows and drawing
+        // were used from two threads at once, and the test host died of a corrupted heap.
         private void answer_dialogs(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
             {
-                if (form is GettingStartedWizard)
-                {
-                    wizards++;
-                    if (cancel_wizard)
-                    {
-                        form.DialogResult = DialogResult.Cancel;
-                        continue;
-                    }
-                    ((TextBox)get(form, "TextBox_ProfileName")).Text = "Test Shop";
-                    ((TextBox)get(form, "TextBox_ProfileFolder")).Text = folder;
-                    for (int page = 0; page < 3; page++)
-                        form.GetType().GetMethod("Button_Next_Click", any).Invoke(form, new object[] { null, EventArgs.Empty });
-                    continue;
-                }
-                if (form.DialogResult == DialogResult.None && answer_with != null && answer_with(form))
-                    continue;
-                Control[] controls = form.Controls.Cast<Control>().ToArray();
-                string text = string.Join(" ", controls.OfType<Label>().Select(l => l.Text)) + form.GetType().GetField("msgbox_text", any)?.GetValue(form);
-                messages.Add(text);
-                string[] answers = text.Contains("back up") ? new[] { "No" } : new[] { "Yes", "OK" };
-                Button answer = answers.Select(a => controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == a)).FirstOrDefault(b => b != null);
-                if (answer != null)
-                    answer.PerformClick();
+                if (!form.InvokeRequired)
+                    answer(form);
+                else if (answering.Add(form))
+                    form.BeginInvoke(new Action(() => answer(form)));
             }
+        }
+
+        private readonly HashSet<Form> answering = new HashSet<Form>();
+
+        private void answer(Form form)
+        {
+            if (form is GettingStartedWizard)
+            {
+                wizards++;
+                if (cancel_wizard)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                ((TextBox)get(form, "TextBox_ProfileName")).Text = "Test Shop";
+                ((TextBox)get(form, "TextBox_ProfileFolder")).Text = folder;
+                for (int page = 0; page < 3; page++)
+                    form.GetType().GetMethod("Button_Next_Click", any).Invoke(form, new object[] { null, EventArgs.Empty });
+                return;
+            }
+            if (form.DialogResult == DialogResult.None && answer_with != null && answer_with(form))
+                return;
+            Control[] controls = form.Controls.Cast<Control>().ToArray();
+            string text = string.Join(" ", controls.OfType<Label>().Select(l => l.Text)) + form.GetType().GetField("msgbox_text", any)?.GetValue(form);
+            messages.Add(text);
+            string[] answers = text.Contains("back up") ? new[] { "No" } : new[] { "Yes", "OK" };
+            Button answer = answers.Select(a => controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == a)).FirstOrDefault(b => b != null);
+            if (answer != null)
+                answer.PerformClick();
         }
 
         protected static Form1 start()
