@@ -147,7 +147,7 @@ class ConfigFile : IDisposable
                 for (j = 0; j < this.sections[i].items.Length; j++)
                     if (item == this.sections[i].items[j].label)
                     {
-                        this.sections[i].items[j].value = data.Replace("\r\n", "~\f~");
+                        this.sections[i].items[j].value = data.Replace("\r\n", "~\f~").Replace("\n", "~\f~");
 
                         return true;
                     }
@@ -157,7 +157,7 @@ class ConfigFile : IDisposable
 
                 this.sections[i].items[k] = new Item();
                 this.sections[i].items[k].label = item;
-                this.sections[i].items[k].value = data.Replace("\r\n", "~\f~");
+                this.sections[i].items[k].value = data.Replace("\r\n", "~\f~").Replace("\n", "~\f~");
                 return true;
             }
 
@@ -172,7 +172,7 @@ class ConfigFile : IDisposable
         Array.Resize<Item>(ref this.sections[j].items, 1);
         this.sections[j].items[0] = new Item();
         this.sections[j].items[0].label = item;
-        this.sections[j].items[0].value = data.Replace("\r\n", "~\f~");
+        this.sections[j].items[0].value = data.Replace("\r\n", "~\f~").Replace("\n", "~\f~");
 
         return true;
     }

@@ -173,6 +173,7 @@ namespace AuctionManager.Tests
             sale.Flag = false;
             database.Sales.AddSalesRow(sale);
             Assert.True((bool)call(form, "update_database_table", database.Sales));
+            options.email.start = "Hello,\nThanks for buying.";
             form.Close();
             form.Dispose();
 
@@ -180,6 +181,7 @@ namespace AuctionManager.Tests
             options = (Options)get(form, "options");
             database = (databaseDataSet)get(form, "databaseDataSet");
             Assert.Equal(1, wizards);
+            Assert.Equal("Hello,\r\nThanks for buying.", options.email.start);
             Assert.Equal(db, options.general.database_filename);
             Assert.True(options.general.database_loaded);
             Assert.Single(database.Sales.Select("Label = 'Blue teapot'"));
