@@ -84,7 +84,7 @@ namespace AuctionManager
             // Retrieve Template and parse fields
             string to_email = (string) template["ToEmail"];
             string to_name = (string) template["ToName"];
-            string body = ((string)template["Body"]).Replace("\r\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
+            string body = ((string)template["Body"]).Replace("\r\n", "<br>").Replace("\n", "<br>").Replace("  ", "&nbsp;&nbsp;");
             string subject = (string) template["Subject"];
             string message = "<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">";
             message += "<HTML><HEAD><META http-equiv=Content-Type content=\"text/html; charset=iso-8859-1\">";

@@ -139,7 +139,7 @@ namespace AuctionManager.Tests
             template.ToName = "[Card.FirstName] [Card.LastName]";
             template.ToEmail = "[Card.Email]";
             template.Subject = "Your [Sale.Label]";
-            template.Body = "Hi [Card.FirstName],\r\nthe total is [Sale.Total].";
+            template.Body = "Hi [Card.FirstName],\nthe total is [Sale.Total].";
             database.EmailTemplates.Rows.Add(template);
             Assert.True((bool)call(form, "update_database_table", database.EmailTemplates));
 
