@@ -497,7 +497,7 @@ namespace AuctionManager
 				}
 
 				// The first line of the address is the street address
-				address = Misc.Ddb.GetStrValue(cards[i], "Address");
+				address = Misc.Ddb.GetStrValue(cards[i], "Address").Replace("\r\n", "\n").Replace("\n", "\r\n");
 				address_pos = address.IndexOf("\r\n");
 
 				index = Array.IndexOf(csv_items[0], "Addr 1 - Line 1");

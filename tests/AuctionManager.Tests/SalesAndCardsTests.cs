@@ -213,7 +213,7 @@ namespace AuctionManager.Tests
         {
             Form1 form = start();
             databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
-            DataRow card = add(form, db.Cards, "FirstName", "Jane", "LastName", "Smith", "Address", "1 Main St\r\nTe Aro\r\n", "Email", "jane@example.com");
+            DataRow card = add(form, db.Cards, "FirstName", "Jane", "LastName", "Smith", "Address", "1 Main St\nTe Aro\n", "Email", "jane@example.com");
             int cable = (int)add(form, db.Stock, "PartNumber", "CAB-01", "Description", "USB cable", "GroupID", -1)["ID"];
             int plug = (int)add(form, db.Stock, "PartNumber", "PLG-02", "Description", "Plug", "GroupID", -1)["ID"];
             DataRow sale = add(form, db.Sales, "Label", "Blue teapot", "CardID", card["ID"], "DayID", -1);
