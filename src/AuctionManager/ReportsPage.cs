@@ -1145,7 +1145,7 @@ namespace AuctionManager
                 dt = options.reports.filter_date_to;
                 dt1 = new System.DateTime(dt.Year, dt.Month, dt.Day);
                 clause = clause + " AND (Left.Sales.Date <= " + Misc.Expression.DateTime(dt1) + "))";
-                source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text + "'");
+                source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text.Replace("'", "''") + "'");
                 if (source_rows.Length > 0)
                 {
                     clause = clause + " AND (Left.Sales.Source = " + source_rows[0]["ID"] + ")";
@@ -1292,7 +1292,7 @@ namespace AuctionManager
                 dt = options.reports.filter_date_to;
                 dt1 = new System.DateTime(dt.Year, dt.Month, dt.Day);
                 clause2 = clause2 + " AND (Left.Sales.Date <= " + Misc.Expression.DateTime(dt1) + "))";
-                month_source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text + "'");
+                month_source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text.Replace("'", "''") + "'");
                 if (month_source_rows.Length > 0)
                 {
                     clause2 = clause2 + " AND (Left.Sales.Source = " + month_source_rows[0]["ID"] + ")";
@@ -1535,7 +1535,7 @@ namespace AuctionManager
             ret = graph_periods(graph_type);
             System.Array.Resize(ref counts, ret.Length);
             clause = "(Status <> " + (int)Sale.Status.Cancelled + ")";
-            source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports3Filter.Text + "'");
+            source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports3Filter.Text.Replace("'", "''") + "'");
             if (source_rows.Length > 0)
             {
                 clause = clause + " AND (Source = " + source_rows[0]["ID"] + ")";

@@ -195,7 +195,9 @@ namespace AuctionManager.Tests
             Assert.Equal(january.ID.ToString(), shown.Rows[0][(string)column(form, "stcinfo", "i_id")].ToString());
             Assert.StartsWith("Custom Date (", ((SalesPage)get(form, "sales_page")).TextBox_SaleFilter.Text);
 
-            // with the webshop off the list has no "Webshop", and "Other" opens the Other sales
+            // with the webshop off the list has no "Webshop", and the Other source, labelled with an apostrophe, opens its sales
+            db.SaleSource.Select("ID = " + Sale.Source.Other)[0]["Label"] = "Mum's Market";
+            call(form, "load_sale_sources");
             databaseDataSet.SalesRow other = add_sale(form, new DateTime(2026, 1, 5), 3m, Sale.Status.Complete, Sale.Source.Other);
             call(form, "SetCurrentPage", Page.Reports, true);
             reports.ComboBox_Reports3Filter.SelectedIndex = 2;

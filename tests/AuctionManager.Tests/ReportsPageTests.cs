@@ -75,7 +75,7 @@ namespace AuctionManager.Tests
         {
             database.SaleSource.Rows.Add(Sale.Source.TradeMe, "Trade Me");
             database.SaleSource.Rows.Add(Sale.Source.Webshop, "Webshop");
-            database.SaleSource.Rows.Add(Sale.Source.Other, "Other");
+            database.SaleSource.Rows.Add(Sale.Source.Other, "Mum's Market");
             add_sale(1, new DateTime(2026, 1, 5), 10m, Sale.Status.Pending, Sale.Source.TradeMe);
             add_sale(2, new DateTime(2026, 1, 6), 10m, Sale.Status.Pending, Sale.Source.Webshop);
             add_sale(3, new DateTime(2026, 1, 7), 10m, Sale.Status.Pending, Sale.Source.Webshop);
@@ -87,8 +87,8 @@ namespace AuctionManager.Tests
                 page.RadioButton_Reports33.Checked = true;
                 page.RadioButton_Reports35.Checked = true;
                 // the list load_sale_sources gives while the webshop is off
-                page.ComboBox_Reports3Filter.Items.AddRange(new object[] { "All Sales", "Trade Me", "Other" });
-                foreach (var (choice, count) in new[] { ("All Sales", 4), ("Trade Me", 1), ("Other", 1) })
+                page.ComboBox_Reports3Filter.Items.AddRange(new object[] { "All Sales", "Trade Me", "Mum's Market" });
+                foreach (var (choice, count) in new[] { ("All Sales", 4), ("Trade Me", 1), ("Mum's Market", 1) })
                 {
                     page.editing = true;
                     page.ComboBox_Reports3Filter.Text = choice;

@@ -332,7 +332,7 @@ namespace AuctionManager
 						}
 					}
 				}
-				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports3Filter.Text + "'");
+				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports3Filter.Text.Replace("'", "''") + "'");
 				if (source_rows.Length > 0)
 					filter = filter + " AND (Source = " + source_rows[0]["ID"] + ")";
 				filter = filter + " AND (Status <> " + (int)Sale.Status.Cancelled + ")";
@@ -405,7 +405,7 @@ namespace AuctionManager
 						}
 					}
 				}
-				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports5Filter.Text + "'");
+				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports5Filter.Text.Replace("'", "''") + "'");
 				if (source_rows.Length > 0)
 					filter3 = filter3 + " AND (Source = " + source_rows[0]["ID"] + ")";
 				filter3 = filter3 + " AND (Status <> " + (int)Sale.Status.Cancelled + ")";
