@@ -423,7 +423,7 @@ namespace AuctionManager
 					for (int j = 0; j < items[i].Length; j++)
 					{
 						npos = items[i][j].IndexOf('\"');
-						if ((npos >= 0)||(items[i][j].IndexOf(del) >= 0)||(items[i][j].IndexOf("\r\n") >= 0))
+						if ((npos >= 0)||(items[i][j].IndexOf(del) >= 0)||(items[i][j].IndexOf("\n") >= 0))
 						{
 							items[i][j] = "\"" + items[i][j] + "\"";
 						} 

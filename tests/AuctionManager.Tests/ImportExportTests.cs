@@ -153,7 +153,7 @@ namespace AuctionManager.Tests
         {
             int supplier = (int)add_row(database.Suppliers, "Name", "Acme, Ltd")["ID"];
             int part = (int)add_row(database.Stock, "PartNumber", "P100", "Description", "Widget")["ID"];
-            DataRow first = add_row(database.PurchaseOrders, "SupplierID", supplier, "PurchaseNo", "PO7", "Date", new DateTime(2024, 4, 2));
+            DataRow first = add_row(database.PurchaseOrders, "SupplierID", supplier, "PurchaseNo", "PO7", "Date", new DateTime(2024, 4, 2), "Note", "Ship by sea\nCall before delivery");
             DataRow second = add_row(database.PurchaseOrders, "SupplierID", supplier, "PurchaseNo", "PO8", "Date", new DateTime(2024, 4, 3));
             add_row(database.PurchaseOrderParts, "PurchaseOrderID", first["ID"], "PartID", part, "Description", "Widget", "Price", 2.5m, "Quantity", 4);
             string file = Path.Combine(folder, "purchase_orders.txt");
@@ -163,6 +163,7 @@ namespace AuctionManager.Tests
             string[][] rows = Form1Program.read_export(form, file, "myob_purchases_headers.txt");
             Assert.Equal(5, rows.Length);
             Assert.Equal(new[] { "Acme, Ltd", "PO7", "P100", "4", "$10.00" }, Form1Program.field(rows, 1, "Co./Last Name", "Purchase #", "Item Number", "Quantity", "Total"));
+            Assert.Equal("Ship by sea\nCall before delivery", Form1Program.field(rows, 1, "Comment")[0]);
             Assert.Equal(new[] { "Acme, Ltd", "PO8", "" }, Form1Program.field(rows, 3, "Co./Last Name", "Purchase #", "Item Number"));
         }
 
