@@ -479,7 +479,8 @@ namespace AuctionManager
                                 str2 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.subject);
                                 str3 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, this.options.email.start + dialog.body + this.options.email.end);
                                 row2 = this.email_templates.NewRow();
-                                row2["ID"] = this.email_templates.Select("", "Label ASC")[dialog.template_index]["ID"];
+                                if (dialog.template_index >= 0)
+                                    row2["ID"] = this.email_templates.Select("", "Label ASC")[dialog.template_index]["ID"];
                                 row2["Subject"] = str2;
                                 row2["ToName"] = str;
                                 row2["ToEmail"] = str5;

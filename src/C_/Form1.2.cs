@@ -353,7 +353,7 @@ namespace AuctionManager
             name += ("" + rows[0]["LastName"]);
             email_row = databaseDataSet.EmailTemplates.NewRow();
             email_row["ID"] = -1;
-            if (email_dialog.email_templates.Rows.Count > 0)
+            if (email_dialog.template_index >= 0)
                 email_row["ID"] = email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["ID"];
 
             email_row["Subject"] = email_dialog.subject;
@@ -492,7 +492,7 @@ namespace AuctionManager
             name += ("" + cards[0]["LastName"]);
             email_row = databaseDataSet.EmailTemplates.NewRow();
             email_row["ID"] = -1;
-            if (email_dialog.email_templates.Rows.Count > 0)
+            if (email_dialog.template_index >= 0)
                 email_row["ID"] = email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["ID"];
 
             email_row["Subject"] = email_dialog.subject;
@@ -504,7 +504,7 @@ namespace AuctionManager
 			args[0] = Module1.CopyRow(current_sale, databaseDataSet.Sales); // Clone the sale rows and send that to the thread function, as the original could change while sending and overwrite a new email merge!
             args[1] = Module1.CopyRow(email_row, databaseDataSet.EmailTemplates); // Clone the dynamic email_row
             args[2] = "";
-            if (email_dialog.email_templates.Rows.Count > 0)
+            if (email_dialog.template_index >= 0)
             {
                 if (email_dialog.changed == true)
                     args[2] = "Custom Email Sent (Based on " + email_dialog.email_templates.Select("", "Label ASC")[email_dialog.template_index]["Label"] + ")";

@@ -23,6 +23,7 @@ namespace AuctionManager.Tests
         private readonly databaseDataSet database;
         private string attachment;
         private bool list_sent;
+        private string[] written;
 
         public EmailTests()
         {
@@ -63,7 +64,8 @@ namespace AuctionManager.Tests
             && (args.Length != 1 || m.GetParameters()[0].ParameterType == typeof(DataTable) || m.GetParameters()[0].ParameterType == typeof(string))).Invoke(target, args);
 
         // The new profile wizard makes "Test Shop" in the test's folder; the send dialog takes the "Thank you" template
-        // (macros expanded by the dialog), adds the attachment and is closed with OK.
+        // (macros expanded by the dialog), adds the attachment and is closed with OK; or, with none chosen, its boxes are
+        // given the written email (the dialog greys them out while no template is chosen) before OK.
         private void answer_dialogs(object sender, EventArgs e)
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
@@ -94,8 +96,17 @@ namespace AuctionManager.Tests
                 else if (dialog is SendMailDialog)
                 {
                     ComboBox templates = (ComboBox)get(dialog, "ComboBox_EmailTemplates");
-                    templates.SelectedIndex = templates.Items.IndexOf("Thank you");
-                    call(dialog, "add_attachment", attachment);
+                    if (written == null)
+                    {
+                        templates.SelectedIndex = templates.Items.IndexOf("Thank you");
+                        call(dialog, "add_attachment", attachment);
+                    }
+                    else
+                    {
+                        ((TextBox)get(dialog, "TextBox_MailTo")).Text = "jane@example.com";
+                        ((TextBox)get(dialog, "TextBox_MailSubject")).Text = written[0];
+                        ((TextBox)get(dialog, "TextBox_MailBody")).Text = written[1];
+                    }
                     ((Button)get(dialog, "Button_OK")).PerformClick();
                 }
                 else
@@ -200,6 +211,19 @@ namespace AuctionManager.Tests
             databaseDataSet.SaleHistoryRow history = (databaseDataSet.SaleHistoryRow)database.SaleHistory.Select("SaleID = " + sale.ID).Single();
             Assert.Equal(sent.ID, history.EmailsSentID);
             Assert.Equal("Email Sent (Thank you)", history.Label);
+        }
+
+        [Fact]
+        public void An_email_written_with_no_template_chosen_reaches_the_server_and_is_kept_as_a_custom_email()
+        {
+            databaseDataSet.SalesRow sale = add_sale();
+            written = new[] { "About your teapot", "It is on its way." };
+
+            string mail = sent_mail();
+
+            Assert.Contains("Subject: About your teapot", mail);
+            Assert.Contains("It is on its way.<br>Regards", mail);
+            Assert.Equal("Custom Email Sent", database.SaleHistory.Select("SaleID = " + sale.ID).Single()["Label"]);
         }
 
         [Fact]
