@@ -942,7 +942,7 @@ namespace AuctionManager
             {
                 item = process_que.Items.Get(i);
 
-                plit = ProcessList_Downloading.Items.Item(item.Label,item.ID);
+                plit = (i < ProcessList_Downloading.Items.Count) ? ProcessList_Downloading.Items.Item(i) : null;
 
                 if (plit != null)
                 {

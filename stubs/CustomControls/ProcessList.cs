@@ -67,12 +67,6 @@ namespace CustomControls.ProcessList
             return items[index];
         }
 
-        // The item with this text and value, or null.
-        public ProcessListItem Item(string text, int value)
-        {
-            return items.Find(i => i.Text == text && i.Value == value);
-        }
-
         public void Add(ProcessListItem item)
         {
             item.owner = owner;

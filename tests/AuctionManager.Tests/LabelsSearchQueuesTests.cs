@@ -215,6 +215,31 @@ namespace AuctionManager.Tests
             form.Dispose();
         }
 
+        // Two emails to one buyer and one to another, each removed as the que's thread removes an item it ran.
+        [Fact]
+        public void Process_que_panel_keeps_a_row_per_item_when_two_items_share_a_label()
+        {
+            Form1 form = start();
+            Que que = (Que)get(form, "process_que");
+            ProcessList downloads = (ProcessList)get(form, "ProcessList_Downloading");
+            ((Options)get(form, "options")).general.has_internet = true;
+            click(form, "Button_NetConnection_Click");
+
+            foreach (string name in new[] { "Ann Smith", "Ann Smith", "Bob Brown" })
+                typeof(Form1).GetMethod("process_que_add", any).Invoke(form, new object[] {
+                    new System.Threading.ParameterizedThreadStart(o => { }), name, "Send email to " + name, 15 });
+            while (que.Items.Count > 0)
+            {
+                Assert.Equal(Enumerable.Range(0, que.Items.Count).Select(i => que.Items.Get(i).Label),
+                    Enumerable.Range(0, downloads.Items.Count).Select(i => downloads.Items.Item(i).Text));
+                typeof(Form1).GetMethod("process_que_remove", any).Invoke(form, new object[] { 0 });
+                typeof(Form1).GetMethod("update_process_que_list", any).Invoke(form, null);
+            }
+            Assert.Equal(0, downloads.Items.Count);
+            form.Close();
+            form.Dispose();
+        }
+
         // A reminder as the tick timer finds it due: into the attention que, with its taskbar popup message.
         private static void remind(Form1 form, int id, string text) =>
             typeof(Form1).GetMethod("attention_que_add", any).Invoke(form, new object[] {
