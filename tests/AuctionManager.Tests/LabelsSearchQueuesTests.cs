@@ -226,14 +226,13 @@ namespace AuctionManager.Tests
             click(form, "Button_NetConnection_Click");
 
             foreach (string name in new[] { "Ann Smith", "Ann Smith", "Bob Brown" })
-                typeof(Form1).GetMethod("process_que_add", any).Invoke(form, new object[] {
-                    new System.Threading.ParameterizedThreadStart(o => { }), name, "Send email to " + name, 15 });
+                call(form, "process_que_add", new System.Threading.ParameterizedThreadStart(o => { }), name, "Send email to " + name, 15);
             while (que.Items.Count > 0)
             {
                 Assert.Equal(Enumerable.Range(0, que.Items.Count).Select(i => que.Items.Get(i).Label),
                     Enumerable.Range(0, downloads.Items.Count).Select(i => downloads.Items.Item(i).Text));
-                typeof(Form1).GetMethod("process_que_remove", any).Invoke(form, new object[] { 0 });
-                typeof(Form1).GetMethod("update_process_que_list", any).Invoke(form, null);
+                call(form, "process_que_remove", 0);
+                call(form, "update_process_que_list");
             }
             Assert.Equal(0, downloads.Items.Count);
             form.Close();
