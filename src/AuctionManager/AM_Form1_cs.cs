@@ -48,7 +48,7 @@ namespace AuctionManager {
                 }
                 web_request.Abort();
 
-                set_internet_state(false);
+                Invoke(new boolDelegate(set_internet_state), new object[] { false });
                 Invoke(UpdateStatusBarDelegate, new object[] { "No connection detected...", -1 });
                 log.error("#0192010 - No internet connection detected. Error: " + ex.Message);
                 return false;
@@ -56,7 +56,7 @@ namespace AuctionManager {
 
             web_request.Abort();
 
-            set_internet_state(true);
+            Invoke(new boolDelegate(set_internet_state), new object[] { true });
             Invoke(new voidDelegate(set_system_status));
             Invoke(UpdateStatusBarDelegate, new object[] { "Connected.", -1 });
             return true;
