@@ -402,9 +402,10 @@ namespace AuctionManager
 								sale_description = sales[i]["Label"] + " - " + Misc.Strings.Decimal2DollarString((decimal)sales[i]["Total"]) + " - " + sales[i]["Note"];
 
 								((System.Windows.Forms.DataGridViewComboBoxColumn)(this.TransactionsTable.Columns["SaleText"])).Items.Add(sale_description);
-								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["SaleText"] = sale_description;
-								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["SaleID"] = select_sale_dialog.selected_id;
-								this.tablesDataSet.Tables["Transactions"].Rows[e.RowIndex]["Matched"] = (int)databaseDataSet.TransactionMatched.Matched;
+								System.Data.DataRow bound_row = ((System.Data.DataRowView)this.TransactionsTable.Rows[e.RowIndex].DataBoundItem).Row;
+								bound_row["SaleText"] = sale_description;
+								bound_row["SaleID"] = select_sale_dialog.selected_id;
+								bound_row["Matched"] = (int)databaseDataSet.TransactionMatched.Matched;
 								break;
 							}
 						}
