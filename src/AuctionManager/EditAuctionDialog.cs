@@ -318,16 +318,15 @@ namespace AuctionManager
 			if (ListBox_Photos.SelectedIndex < 0)
 				return;
 
-			using (MemoryStream stream = new MemoryStream((byte[])image_rows[ListBox_Photos.SelectedIndex]["Image"]))
+			// The Bitmap reads from the stream for as long as it lives, so the stream is left open.
+			MemoryStream stream = new MemoryStream((byte[])image_rows[ListBox_Photos.SelectedIndex]["Image"]);
+			try
 			{
-				try
-				{
-					PictureBox_Photo.Image = new Bitmap(stream);
-				}
-				catch (ArgumentException)
-				{
-					PictureBox_Photo.Image = null;
-				}
+				PictureBox_Photo.Image = new Bitmap(stream);
+			}
+			catch (ArgumentException)
+			{
+				PictureBox_Photo.Image = null;
 			}
 		}
 
