@@ -300,7 +300,14 @@ namespace AuctionManager
 				return;
 
 			status = webshop_order_status.Select("SaleStatusID = " + ComboBox_Status.SelectedIndex);
-			orders = webshop_orders.Select("ID IN (" + TextBox_Number.Text.Replace(" ", "").Replace("&", ",") + ")");
+			try
+			{
+				orders = webshop_orders.Select("ID IN (" + TextBox_Number.Text.Replace(" ", "").Replace("&", ",") + ")");
+			}
+			catch (InvalidExpressionException)
+			{
+				orders = new DataRow[0];
+			}
 			if (status.Length == 0 || orders.Length == 0)
 			{
 				MessageBox.Show("No webshop order or order status was found for this sale.", "Update Order Status");
