@@ -347,8 +347,8 @@ namespace AuctionManager
 					part_list = stock.Select("ID = " + build_parts[i2].PartID);
 					if (part_list.Length > 0)
 					{
-						int guess = (int)part_list[0]["Count"] / build_parts[i2].Quantity;
-						if (guess < count_guess || guess_valid == false)
+						int guess = build_parts[i2].Quantity != 0 ? (int)part_list[0]["Count"] / build_parts[i2].Quantity : 0;
+						if (build_parts[i2].Quantity != 0 && (guess < count_guess || guess_valid == false))
 						{
 							count_guess = guess;
 							guess_valid = true;
@@ -418,12 +418,10 @@ namespace AuctionManager
 					list += "" + row["ID"];
 				}
 			}
-			if(list.Length > 0) {
-				build_lists = built_stock.Select("(ID NOT IN(" + list + ")) AND (BuiltID = "
-					+ part.ID + ")");
-				for(i = 0;i < build_lists.Length;++i) {
-					build_lists[i].Delete();
-				}
+			build_lists = built_stock.Select((list.Length > 0 ? "(ID NOT IN(" + list + ")) AND " : "") + "(BuiltID = "
+				+ part.ID + ")");
+			for(i = 0;i < build_lists.Length;++i) {
+				build_lists[i].Delete();
 			}
 		}
 
