@@ -298,7 +298,7 @@ namespace AuctionManager
                         continue;
                     }
 
-                    if (i > 0)
+                    if (ri == records.Length)
                     {
                         Array.Resize<string[]>(ref records, ri + 1);
                         Array.Resize<string>(ref records[ri], records[0].Length);
@@ -376,7 +376,7 @@ namespace AuctionManager
                     ri++;
                 }
 
-                if (customer_parts.Length == 0)
+                if (ri < records.Length)
                 {
                     ri++;
                 }
@@ -529,7 +529,7 @@ namespace AuctionManager
                     }
                     filter += "(ID = " + ((int)slrows[n].Cells[stcinfo.label(SaleTableColumns.i_id)].Value) + ")";
                 }
-                _sales = databaseDataSet.Sales.Select(filter);
+                _sales = (filter.Length == 0) ? new DataRow[0] : databaseDataSet.Sales.Select(filter);
                 if (_sales.Length != 0)
                 {
                     if (export_sales(_sales, dlgsave.FileName) == true)
