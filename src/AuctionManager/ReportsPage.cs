@@ -1220,7 +1220,7 @@ namespace AuctionManager
                     else if (data_type == 3)
                     {
                         num_sold_parts = num_sold_parts + counts[i];
-                        if (ret[i].Value > 0)
+                        if (counts[i] > 0)
                         {
                             ret[i].Value = ret[i].Value / counts[i];
                             graph_info_text = "The average profit was " + Misc.Strings.Decimal2DollarString((decimal)ret[i].Value) + " ";
@@ -1367,7 +1367,7 @@ namespace AuctionManager
                     else if (data_type == 3)
                     {
                         num_sold_parts = num_sold_parts + parts_sold_counts[i];
-                        if (ret[i].Value > 0)
+                        if (parts_sold_counts[i] > 0)
                         {
                             ret[i].Value = ret[i].Value / parts_sold_counts[i];
                             graph_info_text = "The average profit was " + Misc.Strings.Decimal2DollarString((decimal)ret[i].Value) + " ";
