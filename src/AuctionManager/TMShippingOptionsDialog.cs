@@ -130,7 +130,10 @@ namespace AuctionManager
 
 		private void ShippingOptionsTable_DataError(object sender, DataGridViewDataErrorEventArgs e)
 		{
-			MessageBox.Show("Please enter a number for the cost.", "Edit Shipping Option Error");
+			if (ShippingOptionsTable.Columns[e.ColumnIndex].Name == "ColumnCost")
+			{
+				MessageBox.Show("Please enter a number for the cost.", "Edit Shipping Option Error");
+			}
 		}
 	}
 }
