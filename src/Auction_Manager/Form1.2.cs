@@ -558,7 +558,7 @@ namespace AuctionManager
 
                 // Check the invoice no.
                 string invoice_no = (string)rows[i]["Number"];
-                if (rows.Length == 1 && desc.Contains(invoice_no))
+                if (rows.Length == 1 && invoice_no.Length != 0 && desc.Contains(invoice_no))
                     return rows[i];
             }
 
