@@ -354,7 +354,7 @@ namespace AuctionManager
 			DataRow[] shipping_method = null;
 			shipping_method = databaseDataSet.ShippingMethods.Select("ID = " +
 												current_sale.ShippingMethodID);
-			if ((shipping_method.Length != 0) && (((string)shipping_method[0]["TrackingURL"]) != null) &&
+			if ((shipping_method.Length != 0) && ((shipping_method[0]["TrackingURL"] as string) != null) &&
 				(current_sale.TrackingNumber.Length > 0))
 			{
 				preview_dialog = new PreviewDialog();
