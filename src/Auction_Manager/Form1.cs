@@ -329,7 +329,7 @@ namespace AuctionManager
                 if (Sales6Months > 0)
                 {
                     sales_rate = (float)((float)Sales6Months / 26.0);
-                    leadtime = (int)rows[i]["LeadTime"];
+                    leadtime = (rows[i]["LeadTime"] != System.DBNull.Value) ? (int)rows[i]["LeadTime"] : 0;
                 }
                 else
                 {
@@ -339,12 +339,12 @@ namespace AuctionManager
                         Sales3Months = (int)rows[i]["Sales3Months"];
                     }
                     sales_rate = (float)((float)Sales3Months / 13.0);
-                    leadtime = (int)rows[i]["LeadTime"];
+                    leadtime = (rows[i]["LeadTime"] != System.DBNull.Value) ? (int)rows[i]["LeadTime"] : 0;
                 }
 
                 if (sales_rate > 0)
                 {
-                    int stock_left = (int)rows[i]["Count"] - (int)rows[i]["MinOperating"] - (int)((double)leadtime * sales_rate);
+                    int stock_left = ((rows[i]["Count"] != System.DBNull.Value) ? (int)rows[i]["Count"] : 0) - ((rows[i]["MinOperating"] != System.DBNull.Value) ? (int)rows[i]["MinOperating"] : 0) - (int)((double)leadtime * sales_rate);
                     double weeks_left = (double)stock_left / sales_rate;
                     /*
 
@@ -921,14 +921,16 @@ namespace AuctionManager
                         ProcessList_Downloading.Items.Item(i).Progress = p;
                     }
                 }
-
-                process_que.Release();
             }
             catch (Exception ex)
             {
                 e = ex;
                 log.error("#0090010 - An error occured while updating the process que progress. Error: " + e.ToString());
                 update_process_que_list();
+            }
+            finally
+            {
+                process_que.Release();
             }
         }
 
