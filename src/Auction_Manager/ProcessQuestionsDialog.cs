@@ -512,7 +512,12 @@ namespace AuctionManager
 			this.Button_ViewParts.Image = resources.image_goto_parts;
 
 			if(this.questions.Length < this.listings.Length)
+			{
+				int old_length = this.questions.Length;
 				Array.Resize(ref this.questions, this.listings.Length);
+				for(int i = old_length; i < this.questions.Length; i++)
+					this.questions[i] = "";
+			}
 
 			Label_Title.Text = "Unanswered Question 1 of " + this.listings.Length;
 			if(this.listings.Length > 1) Button_Next.Enabled = true;
