@@ -55,7 +55,7 @@ namespace AuctionManager
 						filtertext += "(([Title] LIKE '" + keyword + "')";
 						filtertext += " OR ([Subtitle] LIKE '" + keyword + "')";
 						filtertext += " OR ([PartNumber] LIKE '" + keyword + "')";
-						filtertext += " OR ([Description] LIKE '" + keyword + "'))";
+						filtertext += " OR ([Description] LIKE '" + keyword + "')";
 						filtertext += " OR (Convert([StartPrice], 'System.String') LIKE '*" +
 							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
 						
@@ -63,7 +63,7 @@ namespace AuctionManager
 							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
 						
 						filtertext += " OR (Convert([BuyNowPrice], 'System.String') LIKE '*" +
-							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
+							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*'))";
 						}
 					filtertext += ")";
 					}
@@ -74,7 +74,7 @@ namespace AuctionManager
 				if(auctions_page.ComboBox_ProductGroup.SelectedIndex > 0)
 					{
 					if(filtertext.Length > 0)
-						filtertext += " AND ";
+						filtertext = "(" + filtertext + ") AND ";
 					
 					DataRow[] group_rows = databaseDataSet.ProductGroups.Select(
 						"Label = '" + auctions_page.ComboBox_ProductGroup.Text.Replace("'", "''") + "'");
@@ -303,7 +303,7 @@ namespace AuctionManager
 				if(stock_page.ComboBox_ProductGroup.SelectedIndex > 0)
 					{
 					if(filtertext.Length > 0)
-						filtertext += " AND ";
+						filtertext = "(" + filtertext + ") AND ";
 					
 					DataRow[] group_rows = databaseDataSet.ProductGroups.Select(
 						"Label = '" + stock_page.ComboBox_ProductGroup.Text.Replace("'", "''") + "'");
@@ -531,7 +531,7 @@ namespace AuctionManager
 
 						filtertext += "((Title LIKE '" + keyword + "')";
 						filtertext += " OR (Number LIKE '" + keyword + "')";
-						filtertext += " OR (PartNumber LIKE '" + keyword + "'))";
+						filtertext += " OR (PartNumber LIKE '" + keyword + "')";
 						
 						filtertext += " OR (Convert([Bid], 'System.String') LIKE '*" +
 							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
@@ -546,7 +546,7 @@ namespace AuctionManager
 							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
 
 						filtertext += " OR (Convert([Fees], 'System.String') LIKE '*" +
-							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
+							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*'))";
 						}
 					filtertext += ")";
 					}
@@ -712,10 +712,10 @@ namespace AuctionManager
 						filtertext += " OR (BuyerAddress LIKE '" + keyword + "')";
 						filtertext += " OR (BuyerMessage LIKE '" + keyword + "')";
 						filtertext += " OR (Shipping LIKE '" + keyword + "')";
-						filtertext += " OR (FBText LIKE '" + keyword + "'))";
+						filtertext += " OR (FBText LIKE '" + keyword + "')";
 						
 						filtertext += " OR (Convert([Price], 'System.String') LIKE '*" +
-							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*')";
+							searchkeywords[i].Replace("$", "").TrimEnd('0') + "*'))";
 						}
 					filtertext += ")";
 					}
