@@ -593,7 +593,7 @@ namespace AuctionManager
 							sql = sql + "LONGBINARY";
 						}
 
-						sql = sql + " DEFAULT " + table.Columns[columnIndex].DefaultValue;
+						sql = sql + sql_default_clause(table.Columns[columnIndex].DefaultValue);
 
 						if (flag2)
 						{
@@ -666,7 +666,7 @@ namespace AuctionManager
 						{
 							sql = sql + dataType.ToString();
 						}
-						sql = sql + " DEFAULT " + table.Columns[columnIndex].DefaultValue;
+						sql = sql + sql_default_clause(table.Columns[columnIndex].DefaultValue);
 						if (columnName == "ID")
 						{
 							sql = sql + " PRIMARY KEY";
@@ -698,6 +698,13 @@ namespace AuctionManager
 
 			conn.Close();
 			return true;
+		}
+
+		private static string sql_default_clause(object value)
+		{
+			if (value == null || value == DBNull.Value) return "";
+			if (value is string) return " DEFAULT '" + ((string)value).Replace("'", "''") + "'";
+			return " DEFAULT " + value;
 		}
     }
 }
