@@ -317,6 +317,20 @@ namespace AuctionManager
             return num2;
         }
 
+        private int next_temp_id()
+        {
+            int num = 0 - this.product_groups.Rows.Count;
+            foreach (DataRow row in this.product_groups.Select("", "", DataViewRowState.CurrentRows))
+            {
+                int id = Convert.ToInt32(row["ID"]);
+                if (id <= num)
+                {
+                    num = id - 1;
+                }
+            }
+            return num;
+        }
+
         private void Button_Add_Click(object sender, EventArgs e)
         {
             DataRow row;
@@ -329,7 +343,7 @@ namespace AuctionManager
             }
             row = this.product_groups.NewRow();
             row["Label"] = "New Product Group";
-            row["ID"] = 0 - this.product_groups.Rows.Count;
+            row["ID"] = this.next_temp_id();
             item = this.get_item(0, "DESC");
             if (item != null)
             {
