@@ -228,7 +228,7 @@ internal partial class Module1 {
         while (randomDigits < 11) {
             placeholder += "R";
             result = result.Replace("[" + placeholder + "]", string.Format("{0:D" + randomDigits + "}", new System.Random(unchecked((int)System.DateTime.Now.Ticks))
-                .Next(randomDigits * 10)));
+                .Next((int)System.Math.Min(System.Math.Pow(10, randomDigits), int.MaxValue))));
             randomDigits++;
         }
         placeholder = "";
@@ -441,7 +441,7 @@ internal partial class Module1 {
         while (randomDigits < 11) {
             placeholder += "R";
             result = result.Replace("[" + placeholder + "]", string.Format("{0:D" + randomDigits + "}", new System.Random(unchecked((int)System.DateTime.Now.Ticks))
-                .Next(randomDigits * 10)));
+                .Next((int)System.Math.Min(System.Math.Pow(10, randomDigits), int.MaxValue))));
             randomDigits++;
         }
         placeholder = "";
@@ -512,7 +512,7 @@ internal partial class Module1 {
         while (randomDigits < 11) {
             placeholder += "R";
             result = result.Replace("[" + placeholder + "]", string.Format("{0:D" + randomDigits + "}", new System.Random(unchecked((int)System.DateTime.Now.Ticks))
-                .Next(randomDigits * 10)));
+                .Next((int)System.Math.Min(System.Math.Pow(10, randomDigits), int.MaxValue))));
             randomDigits++;
         }
         placeholder = "";
