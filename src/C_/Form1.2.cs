@@ -659,7 +659,13 @@ private void Button_SalesSendShippingEmail_Click(object sender, EventArgs e)
 					name = ((String)cards[0]["FirstName"] + " ");
 				name = (name + cards[0]["LastName"]);
 			} else
-				name = "Unknown";
+			{
+				if (sender != null)
+					MessageBox.Show("The card information was not found!", "Send Shipping Email");
+				else
+					log.error("#0750080 - No card was found for the sale when sending a shipping email");
+				return;
+			}
 
 			Array.Resize(ref args, 4);
             args[0] = Module1.CopyRow(current_sale, databaseDataSet.Sales); // Clone the sale rows and send that to the thread function, as the original could change while sending and overwrite a new email merge!
