@@ -41,7 +41,7 @@ namespace Misc
                 else if ((t == typeof(bool)))
                     row[column] = false;
                 else if ((t == typeof(byte)))
-                    row[column] = null;
+                    row[column] = (byte)0;
             }
 
             return row[column];
@@ -143,6 +143,8 @@ namespace Misc
                 row[column] = value;
             else if ((t == typeof(byte)))
                 row[column] = value;
+            else if ((t == typeof(double)) || (t == typeof(byte[])))
+                row[column] = value;
         }
 
         public static bool ClearNullValues(DataTable table, DataRow row)
@@ -194,7 +196,7 @@ namespace Misc
                     }
                     else if ((t == typeof(byte[])))
                     {
-                        row[i] = (byte)0;
+                        row[i] = new byte[0];
 
                         result = true;
                     }
@@ -325,7 +327,7 @@ namespace Misc
                     r[cTable.TableName + "." + cTable.Columns[j].ColumnName] = rows[i][cTable.Columns[j].ColumnName];
                 }
 
-                p_row = pTable.Select(pCol + " = " + rows[i][cCol]);
+                p_row = pTable.Select(pCol + " = " + (pTable.Columns[pCol].DataType == typeof(String) ? "'" + rows[i][cCol].ToString().Replace("'", "''") + "'" : rows[i][cCol]));
 
                 if (p_row.Length == 1)
                 {
