@@ -624,7 +624,7 @@ namespace AuctionManager
                     {
                         for (int i = 0; i < rows.Length; i++)
                         {
-                            replaced = ((String)rows[i]["PartNumber"]).Replace(old_partnumber, new_partnumber);
+                            replaced = replace_part_number((String)rows[i]["PartNumber"], old_partnumber, new_partnumber);
                             rows[i]["PartNumber"] = Misc.Strings.CapLength(replaced, 500, "...");
                         }
                         lock (this.databaseDataSet)
@@ -643,7 +643,7 @@ namespace AuctionManager
                     {
                         for (int i = 0; i < rows.Length; i++)
                         {
-                            replaced = ((String)rows[i]["PartNumber"]).Replace(old_partnumber, new_partnumber);
+                            replaced = replace_part_number((String)rows[i]["PartNumber"], old_partnumber, new_partnumber);
                             rows[i]["PartNumber"] = Misc.Strings.CapLength(replaced, 500, "...");
                         }
                         lock (this.databaseDataSet)
@@ -662,7 +662,7 @@ namespace AuctionManager
                     {
                         for (int i = 0; i < rows.Length; i++)
                         {
-                            replaced = ((String)rows[i]["PartNumber"]).Replace(old_partnumber, new_partnumber);
+                            replaced = replace_part_number((String)rows[i]["PartNumber"], old_partnumber, new_partnumber);
                             rows[i]["PartNumber"] = Misc.Strings.CapLength(replaced, 500, "...");
                         }
                         lock (this.databaseDataSet)
@@ -681,7 +681,7 @@ namespace AuctionManager
                     {
                         for (int i = 0; i < rows.Length; i++)
                         {
-                            replaced = ((String)rows[i]["PartNumber"]).Replace(old_partnumber, new_partnumber);
+                            replaced = replace_part_number((String)rows[i]["PartNumber"], old_partnumber, new_partnumber);
                             rows[i]["PartNumber"] = Misc.Strings.CapLength(replaced, 500, "...");
                             update_auction_in_table((int)rows[i]["ID"]);
                         }
@@ -701,6 +701,17 @@ namespace AuctionManager
                 object[] args = { "Part Saved.", -1 };
                 this.Invoke(UpdateStatusBarDelegate, args);
             }
+        }
+
+        private static String replace_part_number(String list, String old_pn, String new_pn)
+        {
+            String[] items = list.Split(',');
+            for (int k = 0; k < items.Length; k++)
+            {
+                if (items[k].Trim() == old_pn)
+                    items[k] = items[k].Replace(old_pn, new_pn);
+            }
+            return String.Join(",", items);
         }
 
         private void Button_EditStock_Click(object sender, EventArgs e)
