@@ -168,6 +168,8 @@ namespace AuctionManager
 
             Monitor.Enter(databaseDataSet);
 
+            try
+            {
             temp_rows = databaseDataSet.Sales.Select(tempstr);
 
             if (temp_rows.Length != 0)
@@ -328,6 +330,13 @@ namespace AuctionManager
                 sale_id = Module1.GetLastId(this.databaseDataSet.Sales, "ID");
 
                 this.log.activity("A new sale with ID=" + sale_id + " was created for listing " + (string)sold_listing_row["Number"]);
+            }
+
+            }
+            catch
+            {
+                Monitor.Exit(databaseDataSet);
+                throw;
             }
 
             Monitor.Exit(databaseDataSet);
