@@ -217,7 +217,11 @@ namespace AuctionManager
             select = null;
             sales = null;
 
+            bool locked = false;
             System.Threading.Monitor.Enter(databaseDataSet);
+            locked = true;
+            try
+            {
             parts = databaseDataSet.Stock.Select("ID = " + id);
 
             if (parts.Length != 0)
@@ -309,6 +313,7 @@ namespace AuctionManager
                 }
 
                 System.Threading.Monitor.Exit(databaseDataSet);
+                locked = false;
 
                 // For each built stock, update its stock count too
                 this.update_built_parts_from_part((int)parts[0]["ID"], true);
@@ -316,6 +321,15 @@ namespace AuctionManager
             else
             {
                 System.Threading.Monitor.Exit(databaseDataSet);
+                locked = false;
+            }
+            }
+            finally
+            {
+                if (locked)
+                {
+                    System.Threading.Monitor.Exit(databaseDataSet);
+                }
             }
         }
 
