@@ -213,11 +213,11 @@ namespace AuctionManager
             }
             catch(SmtpException ex)
             {
-                if(ex.InnerException.Message.Contains("The remote name could not be resolved"))
+                if(ex.InnerException != null && ex.InnerException.Message.Contains("The remote name could not be resolved"))
                 {
                     process_que.set_error("The host name could not be resolved. Please check the email options.");
                 }
-                else if(ex.InnerException.Message.Contains("Unable to connect to the remote server"))
+                else if(ex.InnerException != null && ex.InnerException.Message.Contains("Unable to connect to the remote server"))
                 {
                     string msg;
                     msg = "Unable to connect to the mail server.\n";
@@ -238,7 +238,7 @@ namespace AuctionManager
             catch(Exception)
             {
                 process_que.set_error("An unknown error occured");
-                log.error("#0495060 - An unknown error occured while sending an email (Sale: " + sale.ID + ", Card: " + (int)cards[0]["ID"] + ")");
+                log.error("#0495060 - An unknown error occured while sending an email (Sale: " + (sale != null ? sale.ID.ToString() : "none") + ", Card: " + (cards[0] != null ? ((int)cards[0]["ID"]).ToString() : "none") + ")");
                 Invoke(UpdateQueStatusDelegate, new object[] { "" , -1 });
                 return;
             }
