@@ -151,7 +151,7 @@ namespace AuctionManager
             }
 
             wi = new WebInterface(20000, cookieContainer);
-            post_data = "email=" + username + "&password=" + password + "&Submit=Login";
+            post_data = "email=" + Uri.EscapeDataString(username) + "&password=" + Uri.EscapeDataString(password) + "&Submit=Login";
             WebInterface.post("https://secure.trademe.co.nz/Members/SecureLogin.aspx", post_data);
             quick_info.update_traffic(post_data.Length, quick_info.menuitems[4].state);
             while (WebInterface.busy)
