@@ -28,11 +28,16 @@ namespace AuctionManager
 			}
 
 			/* Wait for lock */
+			int sched_id = (int)rows[0]["ID"];
+			object auction_id = rows[0]["AuctionID"];
+			DateTime sched_new_time = (DateTime)rows[0]["Time"];
 			Monitor.Enter(databaseDataSet);
-			if((int)rows[0]["Frequency"] < 0)
+			try
+			{
+			if((int)rows[0]["Frequency"] <= 0)
 			{
 				rows[0].Delete();
-				log.activity("Scheduled time " + (int)rows[0]["ID"] + " deleted");
+				log.activity("Scheduled time " + sched_id + " deleted");
 			}
 			else
 			{
@@ -44,17 +49,22 @@ namespace AuctionManager
 				}
 
 				rows[0]["Time"] = new_time;
+				sched_new_time = new_time;
 			}
 			if(!update_database_table(rows[0]))
 			{
 				log.error("#0001010 - Auction scheduled time update failed. (update scheduled time).");
 			}
+			}
+			finally
+			{
 			Monitor.Exit(databaseDataSet);
+			}
 
-			DataRow[] auction_rows = databaseDataSet.Auctions.Select("ID = " + rows[0]["AuctionID"]);
+			DataRow[] auction_rows = databaseDataSet.Auctions.Select("ID = " + auction_id);
 			if(auction_rows.Length == 0)
 			{
-				log.error("#0001015 - No auction could be found for Auction ID '" + rows[0]["AuctionID"] + "' while updating the scheduled time.");
+				log.error("#0001015 - No auction could be found for Auction ID '" + auction_id + "' while updating the scheduled time.");
 				return;
 			}
 
@@ -82,7 +92,7 @@ namespace AuctionManager
 			Monitor.Exit(databaseDataSet);
 
 			fill_auctions_table(true);
-			log.activity("Scheduled time " + rows[0]["ID"] + " for auction " + auction_rows[0]["ID"] + " was updated to " + (DateTime)rows[0]["Time"]);
+			log.activity("Scheduled time " + sched_id + " for auction " + auction_rows[0]["ID"] + " was updated to " + sched_new_time);
 		}
 
 		private void load_place_feedback_menu()
