@@ -650,8 +650,8 @@ namespace AuctionManager
 
             while (shipping_labels.Length != 0)
             {
-                x = options.labels.position / 3;
-                y = options.labels.position % 3;
+                x = options.labels.position / (options.labels.num_labels == 16 ? 2 : 3);
+                y = options.labels.position % (options.labels.num_labels == 16 ? 2 : 3);
 
                 float vOffset, hOffset;
                 
