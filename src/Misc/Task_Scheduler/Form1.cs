@@ -121,7 +121,7 @@ namespace AuctionManager
 					filter1 += ")";
 				}
 				// Now get auction part number filter
-				if (reports_page.reports_pns.Length > 0) {
+				if (reports_page.reports_pns.Length > 0 && filter1.Length > 2) {
 					filter2 = "";
 					for (j = 0; j < reports_page.reports_pns.Length; j++) {
 						if (j > 0)
@@ -223,7 +223,7 @@ namespace AuctionManager
 					if (DateTime.Compare(d, options.reports.filter_date_to) > 0)
 						d = options.reports.filter_date_to;
 					this.trademe_page.TextBox_TmAuctionsFilter.Text += d.ToShortDateString() + ")";
-					filter4 += "AND (Date <= " + Misc.Expression.DateTime(d.Date) + "))";
+					filter4 += "AND (Date < " + Misc.Expression.DateTime(d.Date.AddDays(1)) + "))";
 					editing = false;
 				}
 
@@ -329,8 +329,10 @@ namespace AuctionManager
 							}
 							filter2a = filter2a + ")";
 							filter = filter + " AND (" + filter2a + ")";
-						}
-					}
+						} else
+							filter = filter + " AND (ID IS NULL)";
+					} else
+						filter = filter + " AND (ID IS NULL)";
 				}
 				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports3Filter.Text.Replace("'", "''") + "'");
 				if (source_rows.Length > 0)
@@ -357,7 +359,7 @@ namespace AuctionManager
 						d = options.reports.filter_date_to;
 					filter3a = filter3a + d.ToShortDateString() + ")";
 					d = new DateTime(d.Year, d.Month, d.Day);
-					filter3 = filter3 + " AND ([Date] <= " + Misc.Expression.DateTime(d) + "))";
+					filter3 = filter3 + " AND ([Date] < " + Misc.Expression.DateTime(d.AddDays(1)) + "))";
 				} else {
 					d = reports_page.graph_data[i].Date;
 					if (DateTime.Compare(d, options.reports.filter_date_from) < 0)
@@ -370,7 +372,7 @@ namespace AuctionManager
 						d = options.reports.filter_date_to;
 					filter3a = filter3a + d.ToShortDateString() + ")";
 					d = new DateTime(d.Year, d.Month, d.Day);
-					filter3 = filter3 + " AND ([Date] <= " + Misc.Expression.DateTime(d) + "))";
+					filter3 = filter3 + " AND ([Date] < " + Misc.Expression.DateTime(d.AddDays(1)) + "))";
 				}
 				// Now get part number filter
 				if (reports_page.reports_pns.Length > 0) {
@@ -402,8 +404,10 @@ namespace AuctionManager
 							}
 							filter5 = filter5 + ")";
 							filter3 = filter3 + " AND (" + filter5 + ")";
-						}
-					}
+						} else
+							filter3 = filter3 + " AND (ID IS NULL)";
+					} else
+						filter3 = filter3 + " AND (ID IS NULL)";
 				}
 				source_rows = databaseDataSet.SaleSource.Select("Label = '" + reports_page.ComboBox_Reports5Filter.Text.Replace("'", "''") + "'");
 				if (source_rows.Length > 0)
