@@ -133,7 +133,7 @@ namespace AuctionManager
 				part = stock.Select( number );
 				if( part.Length == 1 )
 				{
-					trademe_sales[index]["PartNumber"] = auctions[index]["PartNumber"];
+					trademe_sales[index]["PartNumber"] = part[0]["PartNumber"];
 				}
 				else if( (bool)auctions[index]["SellingAllParts"] )
 				{
