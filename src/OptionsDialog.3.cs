@@ -78,7 +78,7 @@ namespace AuctionManager
                     if (rows.Length > 0)
                     {
                         rows[0]["Label"] = this.TextBox_ShippingMethodLabel.Text;
-                        if (this.ComboBox_ShippingMethodEmailTemplate.SelectedIndex < this.email_template_ids.Length)
+                        if ((this.ComboBox_ShippingMethodEmailTemplate.SelectedIndex >= 0) && (this.ComboBox_ShippingMethodEmailTemplate.SelectedIndex < this.email_template_ids.Length))
                         {
                             rows[0]["EmailTemplateID"] = this.email_template_ids[this.ComboBox_ShippingMethodEmailTemplate.SelectedIndex];
                         }
