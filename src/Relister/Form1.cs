@@ -185,6 +185,7 @@ namespace AuctionManager
             ttitle = null;
 
             table_rows = trademe_page.SoldTMAuctionsTable.SelectedRows;
+            if (table_rows.Count == 0) return;
 
             idlist = "";
 
@@ -239,6 +240,7 @@ namespace AuctionManager
             string ttitle = null;
 
             table_rows = trademe_page.SoldTMAuctionsTable.SelectedRows;
+            if (table_rows.Count == 0) return;
 
             idlist = "";
 
@@ -435,6 +437,7 @@ namespace AuctionManager
             string description = null;
 
             table_rows = trademe_page.UnsoldTMAuctionsTable.SelectedRows;
+            if (table_rows.Count == 0) return;
 
             idlist = "";
 
