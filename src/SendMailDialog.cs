@@ -127,7 +127,7 @@ namespace AuctionManager {
                     SizeF ellipses_size = g.MeasureString("...\\" + filename, ComboBox_Attachments.Font);
                     int ellipses_width = (int)ellipses_size.Width;
                     temp = temp.Replace(filename, "");
-                    while ((int)g.MeasureString(temp, ComboBox_Attachments.Font).Width > (ComboBox_Attachments.Width - ellipses_width)) {
+                    while (temp.Length > 0 && (int)g.MeasureString(temp, ComboBox_Attachments.Font).Width > (ComboBox_Attachments.Width - ellipses_width)) {
                         temp = temp.Remove(temp.Length - 1, 1);
                     }
                     temp = temp + "...\\" + filename;
@@ -158,7 +158,7 @@ namespace AuctionManager {
                 SizeF ellipses_size = g.MeasureString("...\\" + filename_without_path, ComboBox_Attachments.Font);
                 int ellipses_width = (int)ellipses_size.Width;
                 temp = temp.Replace(filename_without_path, "");
-                while ((int)g.MeasureString(temp, ComboBox_Attachments.Font).Width > (ComboBox_Attachments.Width - ellipses_width)) {
+                while (temp.Length > 0 && (int)g.MeasureString(temp, ComboBox_Attachments.Font).Width > (ComboBox_Attachments.Width - ellipses_width)) {
                     temp = temp.Remove(temp.Length - 1, 1);
                 }
                 temp = temp + "...\\" + filename_without_path;
