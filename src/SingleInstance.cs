@@ -44,7 +44,15 @@ public class SingleInstance : IDisposable
     protected virtual void Dispose(bool disposing)
     {
         if (disposing)
-            this.mutex.ReleaseMutex();
+        {
+            try
+            {
+                this.mutex.ReleaseMutex();
+            }
+            catch (ApplicationException)
+            {
+            }
+        }
     }
 
     public void Dispose()
