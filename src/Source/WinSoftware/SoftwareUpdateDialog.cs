@@ -72,15 +72,23 @@ namespace AuctionManager
 			}else
 			{
 				this.Invoke(new updateDelegate(update_progress), new object[]{100, "Done."});
-				System.IO.File.WriteAllBytes(downloaded_filename, WebInterface.response_bytes);
+				try
+				{
+					System.IO.File.WriteAllBytes(downloaded_filename, WebInterface.response_bytes);
+				}
+				catch (Exception)
+				{
+					this.Invoke(new updateDelegate(update_progress), new object[]{0, "The downloaded file could not be saved. Download failed."});
+					return;
+				}
 				this.Invoke(new voidDelegate(file_downloaded));
 			}
 		}
 		
 		void version_retrieved()
 		{
-			if (latest_version.filename.Length!=0)
-				downloaded_filename=app_path+"\\"+latest_version.filename;
+			if (System.IO.Path.GetFileName(latest_version.filename).Length!=0)
+				downloaded_filename=app_path+"\\"+System.IO.Path.GetFileName(latest_version.filename);
 			
 			TextBox_Details.Clear();
 
