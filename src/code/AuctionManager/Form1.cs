@@ -650,6 +650,8 @@ namespace AuctionManager
 
 
             Monitor.Enter(databaseDataSet);
+            try
+            {
 
             sold_listing_rows = databaseDataSet.TMSoldListings.Select("");
             for (i = 0; i < sold_listing_rows.Length; i++)
@@ -702,7 +704,11 @@ namespace AuctionManager
                 }
             }
 
-            Monitor.Exit(databaseDataSet);
+            }
+            finally
+            {
+                Monitor.Exit(databaseDataSet);
+            }
 
 
 
