@@ -17,6 +17,7 @@ namespace AuctionManager
             ProgressDialog dialog = null;
             bool flag;
             bool flag2;
+            bool flag5 = false;
             DataRow[] selectEmptyArray = null;
             DataRow[] rowArray3 = null;
             MyMessageBox box = null;
@@ -134,11 +135,12 @@ namespace AuctionManager
                         dialog.set_minor("Confirming delete part...", 30);
                         s = s + "Are you sure you want to delete this part?";
                         box = new MyMessageBox();
-                        if (box.Show(s, "Delete Part", "Do this for all remaining items", MessageBoxButtons.YesNo) == DialogResult.No)
+                        if (flag5 || box.Show(s, "Delete Part", "Do this for all remaining items", MessageBoxButtons.YesNo) == DialogResult.No)
                         {
                             flag3 = false;
+                            flag5 = flag5 || box.CheckState;
                         }
-                        flag2 = !box.CheckState;
+                        flag2 = !box.CheckState || !flag3;
                     }
                 }
                 if (flag3)
@@ -230,6 +232,8 @@ namespace AuctionManager
                     if (!this.update_database_table(this.databaseDataSet.Stock))
                     {
                         this.log.error("#0845010 - Stock update failed while copying part.");
+                        Monitor.Exit(this.databaseDataSet);
+                        return;
                     }
                     this.StockTableAdapter.Fill(this.databaseDataSet.Stock);
                     Monitor.Exit(this.databaseDataSet);
