@@ -575,7 +575,7 @@ namespace AuctionManager
 			listings = this.databaseDataSet.TMCurrentListings.Select(search_expression);
 			for (int i2 = 0; i2 < listings.Length; i2 = checked(i2 + 1))
 			{
-				Array.Resize<object>(ref data, 1 + 1);
+				data = new object[1 + 1];
 				data[0] = (object)listings[i2];
 				data[1] = (object)promotion;
 				this.process_que_add(new ParameterizedThreadStart(this.promote_tm_listing), data, "Promote Listing " + (string)listings[i2]["Number"], 16);
