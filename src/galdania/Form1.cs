@@ -97,6 +97,7 @@ namespace AuctionManager
                     tm_unsold_array[count].fpo = u.fpo;
                     tm_unsold_array[count].haswatchers = u.haswatchers;
                     tm_unsold_array[count].status = u.status;
+                    tm_unsold_array[count].topbid = u.topbid;
 
 
                     j = j + 1;
@@ -555,6 +556,9 @@ namespace AuctionManager
             if (WebInterface.response_data.IndexOf("ErrorOops") >= 0)
             {
                 log.error("#0445010 - There was an error submitting the feedback. Check fb_error_response.html for details.");
+                process_que.set_error("Error submitting Trade Me feedback.");
+                Invoke(UpdateQueStatusDelegate, new object[] { "", -1 });
+                return;
             }
 
             log.activity("Feedback placed on auction " + auction_id);
