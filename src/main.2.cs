@@ -496,7 +496,7 @@ namespace AuctionManager
 	  }
           for(i=0;i<selected_row_collection.Count;i++)
 	  {
-	    Array.Resize(ref param,3);
+	    param=new object[3];
 	    param[0]=(int)selected_row_collection[i].Cells[wotcinfo.label(WebshopOrderTableColumns.i_order_id)].Value;
 	    param[1]=(int)((ToolStripItem)sender).Tag;
 	    param[2]="";
@@ -510,6 +510,7 @@ namespace AuctionManager
 	  int i;
 	  String search=null;
 	  String find=null;
+	  String find_text=null;
 	  String replace=null;
 	  DataRow [] rows=null;
 	  String message=null;
@@ -536,7 +537,8 @@ namespace AuctionManager
 	  note.Label.Text="Enter the text to find:";
 	  note.Text="Find and Replace Text";
 	  if(note.ShowDialog()!=DialogResult.OK)return;
-	  find=Misc.Expression.EscapeChars(note.TextBox.Text.Trim());
+	  find_text=note.TextBox.Text.Trim();
+	  find=Misc.Expression.EscapeChars(find_text);
 	  note.Label.Text="Enter the text to replace it with:";
 	  note.Text="Find and Replace Text";
 	  if(note.ShowDialog()!=DialogResult.OK)return;
@@ -550,7 +552,7 @@ namespace AuctionManager
 	    {
 	      for(i=0;i<rows.Length;i++)
 	      {
-		rows[i]["Description"]=((string)rows[i]["Description"]).Replace(find,replace);
+		rows[i]["Description"]=((string)rows[i]["Description"]).Replace(find_text,replace);
 		rows[i]["Changed"]=true;
 		update_webshop_product_in_table((int)rows[i]["ID"]);
 	      }
