@@ -226,7 +226,7 @@ public class AppVersion : IDisposable
 		}
 		else
 			has_version = false;
-		return av;
+		return this;
 	}
 	//-IDisposable implementation-----------------------------
 	// The bulk of the clean-up code is implemented in Dispose(bool)
