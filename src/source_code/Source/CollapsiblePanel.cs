@@ -117,7 +117,8 @@ public class CollapsiblePanel
 					split_container.Panel1MinSize = min_size;
 					timer.Stop();
 					working = false;
-					on_opened(this, null);
+					if (on_opened != null)
+						on_opened(this, null);
 					is_open = true;
 				}
 			}
@@ -131,7 +132,8 @@ public class CollapsiblePanel
 					split_container.Panel2MinSize = min_size;
 					timer.Stop();
 					working = false;
-					on_opened(this, null);
+					if (on_opened != null)
+						on_opened(this, null);
 					is_open = true;
 				}
 			}
@@ -153,7 +155,8 @@ public class CollapsiblePanel
 						split_container.SplitterDistance = collapsed_width;
 					timer.Stop();
 					working = false;
-					on_closed(this, null);
+					if (on_closed != null)
+						on_closed(this, null);
 					is_open = false;
 				}
 			}
@@ -169,7 +172,8 @@ public class CollapsiblePanel
 						split_container.SplitterDistance = split_container.Width - collapsed_width - split_container.SplitterWidth;
 					timer.Stop();
 					working = false;
-					on_closed(this, null);
+					if (on_closed != null)
+						on_closed(this, null);
 					is_open = false;
 				}
 			}
