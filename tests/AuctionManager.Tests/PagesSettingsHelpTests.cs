@@ -124,7 +124,7 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
-        public void Fixed_price_offers_are_enabled_and_disabled_and_a_missed_daily_schedule_moves_to_its_next_time()
+        public void Fixed_price_offers_are_enabled_and_disabled_and_a_missed_daily_schedule_moves_to_its_next_time_and_a_due_one_off_time_is_removed()
         {
             Form1 form = start();
             databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
@@ -159,6 +159,21 @@ namespace AuctionManager.Tests
             Assert.Equal(next, (DateTime)time["Time"]);
             Assert.Equal(next, auction.NextSchedule);
             Assert.Equal(next, (DateTime)stored(form, "SELECT NextSchedule FROM Auctions WHERE ID = " + id)[0][0]);
+
+            // a time set to run once (as the auction editor stores it) is removed once it is due
+            DataRow once = db.AuctionScheduledTimes.NewRow();
+            once["AuctionID"] = id;
+            once["Time"] = missed;
+            once["Enabled"] = true;
+            once["Frequency"] = 0;
+            db.AuctionScheduledTimes.Rows.Add(once);
+            save(form, db.AuctionScheduledTimes);
+            var update = System.Threading.Tasks.Task.Run(() => call(form, "update_scheduled_time", once));
+            for (DateTime end = DateTime.Now.AddSeconds(30); !update.IsCompleted && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            Assert.True(update.IsCompleted);
+            Assert.Equal(DataRowState.Detached, once.RowState);
+            Assert.Equal(next, auction.NextSchedule);
             form.Close();
             form.Dispose();
         }
