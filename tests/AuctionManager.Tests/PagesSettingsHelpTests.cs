@@ -119,6 +119,18 @@ namespace AuctionManager.Tests
             Assert.Contains(messages, m => m.Contains("You will lose your changes. Are you sure?"));
             Assert.Empty(db.ProductGroups.Select("Label = 'Mugs'"));
             Assert.Empty(stored(form, "SELECT * FROM ProductGroups WHERE Label = 'Mugs'"));
+
+            // a group added after a newly added one is deleted gets an ID of its own
+            using (EditProductGroups f = new EditProductGroups { product_groups = db.ProductGroups })
+            {
+                f.Show();
+                click(f, "Button_Add_Click");
+                click(f, "Button_Add_Click");
+                ((ListBox)get(f, "ListBox_Groups")).SelectedIndex = 1;
+                click(f, "Button_Delete_Click");
+                click(f, "Button_Add_Click");
+                Assert.Equal(3, db.ProductGroups.Select().Select(r => r["ID"]).Distinct().Count());
+            }
             form.Close();
             form.Dispose();
         }
