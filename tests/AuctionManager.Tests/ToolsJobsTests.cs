@@ -106,6 +106,18 @@ namespace AuctionManager.Tests
             close = "Button_OK";
             click(form, "viewRemindersToolStripMenuItem_Click");
             Assert.Empty(db.Reminders.Rows);
+
+            // reminders added and copied in one visit to the list each get an ID of their own
+            answer_with = edit;
+            using (ViewRemindersDialog view = new ViewRemindersDialog { reminders = db.Reminders, options = (Options)get(form, "options") })
+            {
+                view.Show();
+                click(view, "Button_Add_Click");
+                click(view, "Button_Add_Click");
+                pick(view, "RemindersTable", 0);
+                click(view, "Button_Copy_Click");
+                Assert.Equal(3, db.Reminders.Rows.Cast<databaseDataSet.RemindersRow>().Select(r => r.ID).Distinct().Count());
+            }
             form.Close();
             form.Dispose();
         }
