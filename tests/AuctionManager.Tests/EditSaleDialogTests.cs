@@ -5,7 +5,8 @@ using Xunit;
 
 namespace AuctionManager.Tests
 {
-    public class EditSaleDialogTests
+    // Form1Program answers the message boxes the dialog shows and notes their text in messages.
+    public class EditSaleDialogTests : Form1Program
     {
         private static DataRow add(DataTable table, params object[] values)
         {
@@ -53,6 +54,34 @@ namespace AuctionManager.Tests
             Assert.Equal(2 * 5.50m + 3 * 24.00m, sale.Subtotal);
             Assert.Equal(2 * 5.50m + 3 * 24.00m + 6.50m, sale.Total);
             Assert.Equal(new[] { "10:-2", "11:-3" }, adjusted);
+        }
+
+        [Fact]
+        public void Update_order_status_for_a_sale_number_with_letters_says_no_webshop_order_was_found()
+        {
+            databaseDataSet ds = new databaseDataSet();
+            databaseDataSet.SalesRow sale = (databaseDataSet.SalesRow)add(ds.Sales, "ID", 5, "CardID", -1, "Date", DateTime.Today,
+                "Number", "INV3", "Label", "", "TrackingNumber", "", "Status", Sale.Status.Pending, "Source", Sale.Source.Webshop,
+                "ShippingMethodID", -1, "ShippingCost", 0m, "Subtotal", 0m, "Total", 0m);
+
+            using (EditSaleDialog dialog = new EditSaleDialog())
+            {
+                dialog.sale = sale;
+                dialog.cards = ds.Cards;
+                dialog.sale_parts = ds.SaleParts;
+                dialog.shipping_methods = ds.ShippingMethods;
+                dialog.sale_sources = ds.SaleSource;
+                dialog.sale_history = ds.SaleHistory;
+                dialog.stock = ds.Stock;
+                dialog.trademe_feedback = ds.TMFeedback;
+                dialog.webshop_orders = ds.WebshopOrders;
+                dialog.webshop_order_status = ds.WebshopOrderStatus;
+                dialog.Show();
+
+                click(dialog, "Button_UpdateOrderStatus_Click");
+            }
+
+            Assert.Contains(messages, m => m.Contains("No webshop order or order status was found for this sale."));
         }
     }
 }
