@@ -346,6 +346,23 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void Feedback_the_site_refuses_fails_the_job_and_leaves_the_sold_listing_unmarked()
+        {
+            open(atlas);
+            run("download_sold_listings");
+            DataRow sold = database.TMSoldListings.Copy().Select("Number = '200003'").Single();
+            sold["BuyerMessage"] = "Great buyer";
+            sold["Shipping"] = "0";
+            // A member the seller did not trade with: the site answers with its Oops page
+            sold["BuyerID"] = "5999";
+
+            run("place_feedback", sold);
+
+            Assert.True(failed);
+            Assert.False((bool)database.TMSoldListings.Select("Number = '200003'").Single()["FBPlaced"]);
+        }
+
+        [Fact]
         public void Received_feedback_on_a_shipped_sale_is_read_into_its_sold_listing()
         {
             open(atlas + ", \"feedback\": [ { \"from_id\": \"5005\", \"from_name\": \"bookworm\", \"to_id\": \"4001\", \"listing\": \"200003\", \"type\": \"happy\", \"text\": \"Great seller\" } ]");
@@ -389,6 +406,23 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
+        public void Removing_listings_with_no_row_selected_queues_nothing()
+        {
+            open(rimu_chair);
+            run("download_unsold_listings");
+            TrademePage page = (TrademePage)get(form, "trademe_page");
+            page.UnsoldTMAuctionsTable.ClearSelection();
+            page.SoldTMAuctionsTable.ClearSelection();
+
+            // The menu items (and the '.' hot key) of the unsold and the sold listings
+            click(form, "removeUnsoldAuctionToolStripMenuItem_Click");
+            click(form, "removeFromTrademeToolStripMenuItem_Click");
+            click(form, "deleteSoldAuctionToolStripMenuItem_Click");
+
+            Assert.Equal(0, ((Que)get(form, "process_que")).Items.Count);
+        }
+
+        [Fact]
         public void A_fixed_price_offer_to_the_watchers_of_an_unsold_listing_is_made_and_withdrawn()
         {
             open(rimu_chair);
@@ -422,6 +456,20 @@ namespace AuctionManager.Tests
             Assert.False(failed, errors);
             Assert.True((bool)listing("200002")["bold"]);
             Assert.False((bool)listing("200002")["gallery"]);
+        }
+
+        [Fact]
+        public void Promoting_two_selected_current_listings_queues_a_promotion_of_each()
+        {
+            open(current);
+            run("download_current_listings");
+            foreach (DataGridViewRow row in ((TrademePage)get(form, "trademe_page")).CurrentTMAuctionsTable.Rows)
+                row.Selected = true;
+
+            click(form, "promoteTMListingToolStripMenuItem_Click", get(form, "promoteTMListingToolStripMenuItem2"));
+
+            Assert.Equal(new[] { "200001", "200002" }, ((Que)get(form, "process_que")).get_items(16)
+                .Select(data => (string)((DataRow)((object[])data)[0])["Number"]).OrderBy(number => number));
         }
 
         [Fact]
