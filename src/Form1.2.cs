@@ -347,7 +347,7 @@ namespace AuctionManager
             for (lp = 0; lp < selected_built.Length; lp++)
             {
                 selected = databaseDataSet.Stock.Select("ID = " + selected_built[lp]["PartID"]);
-                if (selected.Length != 0)
+                if (selected.Length != 0 && (int)selected_built[lp]["Quantity"] != 0)
                 {
                     c = (int)selected[0]["Count"] / (int)selected_built[lp]["Quantity"];
                     if (c < built_count || first == false)

@@ -198,6 +198,9 @@ namespace AuctionManager.Tests
             click(form, "Button_NewStock_Click");
             int built = (int)db.Stock.Select("PartNumber = 'B1'").Single()["ID"];
             Assert.Equal(0, (int)db.BuiltStock.Select("BuiltID = " + built).Single()["Quantity"]);
+            // as when C1's count changes: B1's count is worked out again, leaving out the 0 quantity
+            call(form, "update_built_parts_from_part", component, false);
+            Assert.Equal(0, (int)db.Stock.Select("ID = " + built).Single()["Count"]);
 
             fill = f =>
             {
