@@ -199,7 +199,7 @@ namespace AuctionManager
             {
                 if (expression.Length > 0)
                 {
-                    expression += " AND ";
+                    expression = "(" + expression + ") AND ";
                 }
 
                 expression += "(SupplierID IN (" + tmp + "))";

@@ -313,7 +313,7 @@ namespace AuctionManager
 
                 if (result.Length != 0)
                 {
-                    result += " AND ";
+                    result = "(" + result + ") AND ";
                 }
 
                 result += "((Date >= " + Misc.Expression.DateTime(dt.Month, dt.Day, dt.Year, 0, 0, 0) + ")";
