@@ -475,7 +475,7 @@ namespace AuctionManager
                     }
                     filter += "(ID = " + ((int)slrows[n].Cells[ctcinfo.label(CardTableColumns.i_id)].Value) + ")";
                 }
-                _cards = databaseDataSet.Cards.Select(filter);
+                _cards = (filter.Length == 0) ? new DataRow[0] : databaseDataSet.Cards.Select(filter);
                 if (_cards.Length != 0)
                 {
                     if (export_cards(_cards, dlgsave.FileName) == true)
