@@ -282,7 +282,7 @@ namespace AuctionManager
 										{
 											process_title += ((string)liststring[0]["Title"]);
 										}
-										Array.Resize(ref sale_check,3);
+										sale_check = new object[3];
 										sale_check[0] = (int)liststring[0]["ID"];
 										sale_check[1] = null;
 										sale_check[2] = false;
