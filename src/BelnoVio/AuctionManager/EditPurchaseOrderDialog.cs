@@ -1242,7 +1242,7 @@ namespace AuctionManager
 				TextBox_Total.Text=Misc.Strings.Decimal2DollarString(total, 4,""); 
 
 				if (e.ColumnIndex == 2)
-					set_tool_tips((string) tablesDataSet.Tables["Parts"].Rows[e.RowIndex]["PartNumber"]);
+					set_tool_tips((string) part_table.Rows[e.RowIndex].Cells["PartNumber"].Value);
 			}
 
 			changed=true;
