@@ -20,6 +20,8 @@ namespace AuctionManager.Tests
         private readonly string ini = Application.StartupPath + "\\" + "auction_manager.ini";
         private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
         private DataRow[] transactions;
+        // Set, the bank statement dialog has a sale picked for its top grid row before it is accepted.
+        private bool pick_sale_for_top_row;
         private readonly Form form;
         private readonly databaseDataSet database;
 
@@ -54,7 +56,8 @@ namespace AuctionManager.Tests
         private Options options => (Options)get("options");
 
         // The new profile wizard gets a profile in the test's folder; the bank statement dialog's transactions
-        // are kept and accepted; message boxes are answered Yes or OK.
+        // are kept and accepted, after a sale is picked for its top row when the test asks; the sale selection and message boxes
+        // are answered Yes or OK.
         private void answer_dialogs(object sender, EventArgs e)
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
@@ -68,7 +71,18 @@ namespace AuctionManager.Tests
                     continue;
                 }
                 if (dialog is BankStatementImportDialog)
+                {
                     transactions = ((BankStatementImportDialog)dialog).transactions.Select("", "TransactionDate");
+                    // after this tick, so that the next one answers the sale selection it opens
+                    if (pick_sale_for_top_row)
+                    {
+                        pick_sale_for_top_row = false;
+                        DataGridView grid = (DataGridView)dialog.GetType().GetField("TransactionsTable", any).GetValue(dialog);
+                        dialog.BeginInvoke((Action)(() => dialog.GetType().GetMethod("TransactionsTable_CellBeginEdit", any).Invoke(dialog,
+                            new object[] { grid, new DataGridViewCellCancelEventArgs(grid.Columns["SaleText"].Index, 0) })));
+                        continue;
+                    }
+                }
                 Button[] buttons = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().SelectMany(d => d.Controls.Cast<Control>()).Concat(c.Controls.Cast<Control>()).Concat(new[] { c }))
                     .OfType<Button>().ToArray();
                 Button answer = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Yes) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK);
@@ -125,6 +139,8 @@ namespace AuctionManager.Tests
         {
             int card = (int)add_row(database.Cards, "FirstName", "Jane", "LastName", "Doe", "Alias", "janed")["ID"];
             int sale = (int)add_row(database.Sales, "CardID", card, "Label", "Blue teapot", "Total", 25.50m, "Number", "INV3", "Status", Sale.Status.Pending)["ID"];
+            // a sale with no number and no card, of the unrelated deposit's amount
+            int unnumbered = (int)add_row(database.Sales, "CardID", -1, "Label", "Red kettle", "Total", 1200m, "Status", Sale.Status.Pending)["ID"];
             string qif = Path.Combine(folder, "statement.qif");
             File.WriteAllText(qif, "!Type:Bank\nD15/03/2024\nT25.50\nPJANED PAYMENT\n^\nD16/03/2024\nT-9.95\nPBank fee\n^\nD17/03/2024\nT1,200.00\nPSomeone else\nMref 99\n^\n");
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
@@ -146,6 +162,35 @@ namespace AuctionManager.Tests
             Assert.Equal(1200m, transactions[1]["TransactionAmount"]);
             Assert.Equal((int)databaseDataSet.TransactionMatched.NotMatched, transactions[1]["Matched"]);
             Assert.Equal(Sale.Status.FundsReceived, database.Sales.Select("ID = " + sale)[0]["Status"]);
+            Assert.Equal(Sale.Status.Pending, database.Sales.Select("ID = " + unnumbered)[0]["Status"]);
+        }
+
+        [Fact]
+        public void A_sale_picked_on_the_bank_statement_dialogs_top_row_goes_to_that_rows_transaction()
+        {
+            int card = (int)add_row(database.Cards, "FirstName", "Jane", "LastName", "Doe", "Alias", "janed")["ID"];
+            int teapot = (int)add_row(database.Sales, "CardID", card, "Label", "Blue teapot", "Total", 25.50m, "Number", "INV3", "Status", Sale.Status.Pending)["ID"];
+            int kettle = (int)add_row(database.Sales, "CardID", -1, "Label", "Red kettle", "Total", 1200m, "Number", "INV4", "Status", Sale.Status.Pending)["ID"];
+            string qif = Path.Combine(folder, "statement.qif");
+            File.WriteAllText(qif, "!Type:Bank\nD15/03/2024\nT25.50\nPJANED PAYMENT\n^\nD17/03/2024\nT1,200.00\nPSomeone else\n^\n");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-NZ");
+            pick_sale_for_top_row = true;
+            try
+            {
+                call("import_bank_statement", qif);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            // the grid shows the latest first, so its top row is the 17/03 deposit, and Red kettle the only sale left to pick
+            Assert.False(pick_sale_for_top_row);
+            Assert.Equal(teapot, transactions[0]["SaleID"]);
+            Assert.Equal(kettle, transactions[1]["SaleID"]);
+            Assert.Equal(Sale.Status.FundsReceived, database.Sales.Select("ID = " + teapot)[0]["Status"]);
+            Assert.Equal(Sale.Status.FundsReceived, database.Sales.Select("ID = " + kettle)[0]["Status"]);
         }
 
         [Fact]
