@@ -218,19 +218,56 @@ namespace AuctionManager.Tests
             int plug = (int)add(form, db.Stock, "PartNumber", "PLG-02", "Description", "Plug", "GroupID", -1)["ID"];
             DataRow sale = add(form, db.Sales, "Label", "Blue teapot", "CardID", card["ID"], "DayID", -1);
             DataRow no_card = add(form, db.Sales, "Label", "Red kettle", "CardID", -1, "DayID", -1);
+            // sales whose first part, and whose only part, is no longer in stock
+            DataRow first_gone = add(form, db.Sales, "Label", "Green cup", "CardID", card["ID"], "DayID", -1);
+            DataRow all_gone = add(form, db.Sales, "Label", "Red mug", "CardID", card["ID"], "DayID", -1);
             add(form, db.SaleParts, "SaleID", sale["ID"], "PartID", cable, "Quantity", 2, "Price", 5.50m, "Description", "USB cable");
             add(form, db.SaleParts, "SaleID", sale["ID"], "PartID", plug, "Quantity", 1, "Price", 3m, "Description", "Plug");
+            add(form, db.SaleParts, "SaleID", first_gone["ID"], "PartID", 9999, "Quantity", 1, "Price", 1m, "Description", "Gone");
+            add(form, db.SaleParts, "SaleID", first_gone["ID"], "PartID", plug, "Quantity", 3, "Price", 3m, "Description", "Plug");
+            add(form, db.SaleParts, "SaleID", all_gone["ID"], "PartID", 9999, "Quantity", 1, "Price", 1m, "Description", "Gone");
             string sales = System.IO.Path.Combine(folder, "sales.txt"), cards = System.IO.Path.Combine(folder, "cards.txt");
 
-            Assert.True((bool)call(form, "export_sales", new[] { no_card, sale }, sales));
+            Assert.True((bool)call(form, "export_sales", new[] { no_card, sale, first_gone, all_gone }, sales));
             Assert.True((bool)call(form, "export_cards", new[] { card }, cards));
 
             string[][] rows = read_export(form, sales, "myob_sales_headers.txt");
-            Assert.Equal(4, rows.Length);
+            Assert.Equal(8, rows.Length);
             Assert.Equal(new[] { "Sale; Smith, Jane", "CAB-01", "2", "$11.00" }, field(rows, 1, "Journal Memo", "Item Number", "Quantity", "Inc-GST Total"));
             Assert.Equal(new[] { "Sale; Smith, Jane", "PLG-02", "1", "$3.00" }, field(rows, 2, "Journal Memo", "Item Number", "Quantity", "Inc-GST Total"));
+            Assert.Equal(new[] { "Sale; Smith, Jane", "PLG-02", "3", "$9.00" }, field(rows, 4, "Journal Memo", "Item Number", "Quantity", "Inc-GST Total"));
+            Assert.Equal(new[] { "Sale; Smith, Jane", "", "" }, field(rows, 6, "Journal Memo", "Item Number", "Quantity"));
             rows = read_export(form, cards, "myob_cards_headers.txt");
             Assert.Equal(new[] { "Smith", "Jane", "1 Main St", "Te Aro" }, field(rows, 1, "Co./Last Name", "First Name", "Addr 1 - Line 1", "           - Line 2"));
+            form.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Looking_for_sold_listings_without_sales_leaves_the_data_set_free_after_a_buyer_email_with_an_apostrophe()
+        {
+            Form1 form = start();
+            databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            add(form, db.TMSoldListings, "Number", "123457", "BuyerName", "patob", "BuyerEmail", "pat.o'brien@example.com", "Title", "Blue teapot");
+            try
+            {
+                call(form, "look_for_sold_listings_without_sales");
+            }
+            catch (System.Reflection.TargetInvocationException)
+            {
+            }
+
+            // another thread, as a queue job, can take the data set
+            bool free = false;
+            System.Threading.Thread job = new System.Threading.Thread(() =>
+            {
+                free = System.Threading.Monitor.TryEnter(db, 2000);
+                if (free)
+                    System.Threading.Monitor.Exit(db);
+            });
+            job.Start();
+            job.Join();
+            Assert.True(free);
             form.Close();
             form.Dispose();
         }
