@@ -244,30 +244,15 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
-        public void Looking_for_sold_listings_without_sales_leaves_the_data_set_free_after_a_buyer_email_with_an_apostrophe()
+        public void Looking_for_sold_listings_without_sales_finds_the_sale_of_a_buyer_whose_email_has_an_apostrophe()
         {
             Form1 form = start();
             databaseDataSet db = (databaseDataSet)get(form, "databaseDataSet");
+            int card = (int)add(form, db.Cards, "LastName", "O'Brien", "Alias", "patob", "Email", "pat.o'brien@example.com")["ID"];
+            add(form, db.Sales, "Label", "Blue teapot", "Number", "123457", "CardID", card, "DayID", -1);
             add(form, db.TMSoldListings, "Number", "123457", "BuyerName", "patob", "BuyerEmail", "pat.o'brien@example.com", "Title", "Blue teapot");
-            try
-            {
-                call(form, "look_for_sold_listings_without_sales");
-            }
-            catch (System.Reflection.TargetInvocationException)
-            {
-            }
-
-            // another thread, as a queue job, can take the data set
-            bool free = false;
-            System.Threading.Thread job = new System.Threading.Thread(() =>
-            {
-                free = System.Threading.Monitor.TryEnter(db, 2000);
-                if (free)
-                    System.Threading.Monitor.Exit(db);
-            });
-            job.Start();
-            job.Join();
-            Assert.True(free);
+            call(form, "look_for_sold_listings_without_sales");
+            Assert.Empty(((AttentionQue)get(form, "attention_que")).get_items(3));
             form.Close();
             form.Dispose();
         }

@@ -658,7 +658,7 @@ namespace AuctionManager
             {
                 br = false;
 
-                test = "(Alias = '" + sold_listing_rows[i]["BuyerName"] + "') OR (Email = '" + sold_listing_rows[i]["BuyerEmail"] + "')";
+                test = "(Alias = '" + sold_listing_rows[i]["BuyerName"].ToString().Replace("'", "''") + "') OR (Email = '" + sold_listing_rows[i]["BuyerEmail"].ToString().Replace("'", "''") + "')";
 
                 card_rows = databaseDataSet.Cards.Select(test);
                 if (card_rows.Length > 0)
