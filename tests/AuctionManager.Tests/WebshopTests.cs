@@ -215,7 +215,7 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
-        public void Setting_an_order_status_changes_the_order_and_adds_its_history_row()
+        public void Setting_an_order_status_changes_the_order_and_adds_its_history_row_and_each_selected_order_gets_its_own_job()
         {
             an_order_with_two_products();
             download_all();
@@ -227,6 +227,46 @@ namespace AuctionManager.Tests
             Assert.Equal(id("#2"), history["orders_status_id"]);
             Assert.Equal("Sent via courier.", history["comments"]);
             Assert.Equal(id("#2"), data.WebshopOrders.Select("ID = #1".Replace("#", b)).Single()["Status"]);
+
+            // Set Status with both orders selected (Bob's order made recent to be downloaded) queues a job for each order
+            shop("UPDATE orders SET date_purchased = NOW() WHERE orders_id = #2");
+            run("download_webshop_orders");
+            DataGridView orders = ((WebshopPage)get(form, "webshop_page")).WebShopOrdersTable;
+            select(form, orders, "wotcinfo", id("#1"));
+            orders.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[id_label(form, "wotcinfo")].Value == id("#2")).Selected = true;
+            click(form, "setWebshopOrderStatusToolStripMenuItem_Click", new ToolStripMenuItem { Tag = id("#2") });
+            Assert.Equal(new[] { id("#1"), id("#2") }, ((Que)get(form, "process_que")).get_items(26).Select(p => (int)((object[])p)[0]).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void Find_and_replace_of_text_with_an_apostrophe_replaces_it_in_the_selected_products_description()
+        {
+            an_order_with_two_products();
+            run("download_webshop_products");
+            DataRow cup = data.WebshopProducts.Select("ID = #6".Replace("#", b)).Single();
+            cup["Description"] = "A kid's cup";
+            // The find text, then the replacement in the same dialog shown again (Mono keeps its first OK, which is
+            // cleared so that it is answered again)
+            answer_with = f =>
+            {
+                if (!(f is TextInputDialog note))
+                    return false;
+                if (note.Label.Text.Contains("find"))
+                {
+                    note.TextBox.Text = "kid's";
+                    note.VisibleChanged += (sender, e) => { if (note.Visible) note.DialogResult = DialogResult.None; };
+                }
+                else
+                    note.TextBox.Text = "child's";
+                note.AcceptButton.PerformClick();
+                return true;
+            };
+            select(form, ((WebshopPage)get(form, "webshop_page")).WebShopProductsTable, "wptcinfo", id("#6"));
+
+            click(form, "findReplaceToolStripMenuItem_Click");
+
+            Assert.Equal("A child's cup", cup["Description"]);
+            Assert.True((bool)cup["Changed"]);
         }
 
         [Fact]
