@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -21,6 +22,7 @@ namespace AuctionManager.Tests
         private readonly Form1 form;
         private readonly Options options;
         private readonly databaseDataSet database;
+        private readonly List<string> messages = new List<string>();
         private string attachment;
         private bool list_sent;
         private string[] written;
@@ -111,6 +113,7 @@ namespace AuctionManager.Tests
                 }
                 else
                 {
+                    messages.Add("" + dialog.GetType().GetField("msgbox_text", any)?.GetValue(dialog));
                     string[] answers = { "No", "OK" };
                     Button answer = answers.Select(a => dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == a)).FirstOrDefault(b => b != null);
                     if (answer != null)
@@ -227,7 +230,7 @@ namespace AuctionManager.Tests
         }
 
         [Fact]
-        public void A_shipping_email_fills_in_its_shipping_methods_template_for_the_sale_and_reaches_the_server()
+        public void A_shipping_email_fills_in_its_shipping_methods_template_for_the_sale_and_reaches_the_server_and_none_is_queued_without_the_card()
         {
             databaseDataSet.SalesRow sale = add_sale();
             database.Cards.Select("ID = " + sale.CardID)[0]["Address"] = "1 Main Street";
@@ -259,6 +262,29 @@ namespace AuctionManager.Tests
             Assert.Contains("Tracking CP123 by Courier<br>Regards", mail);
             Assert.DoesNotContain("filename=", mail);
             Assert.Equal("Shipping Email Sent (Shipped)", database.SaleHistory.Select("SaleID = " + sale.ID).Single()["Label"]);
+
+            // A sale whose card is not in the cards, sent automatically (no sender) and by the user's click
+            Que que = (Que)get(form, "process_que");
+            int queued = que.get_items(15).Length;
+            sale.CardID = -1;
+            form.GetType().GetField("current_sale", any).SetValue(form, sale);
+            call(form, "Button_SalesSendShippingEmail_Click", null, EventArgs.Empty);
+            Assert.DoesNotContain("The card information was not found!", messages);
+            call(form, "Button_SalesSendShippingEmail_Click", form, EventArgs.Empty);
+            Assert.Equal(queued, que.get_items(15).Length);
+            Assert.Contains("The card information was not found!", messages);
+        }
+
+        [Fact]
+        public void A_sale_email_with_an_attachment_whose_file_name_is_wider_than_the_attachments_box_is_sent_with_it()
+        {
+            add_sale();
+            attachment = Path.Combine(folder, new string('a', 200) + ".txt");
+            File.WriteAllText(attachment, "Invoice for the blue teapot");
+
+            string mail = sent_mail();
+
+            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(attachment)), mail);
         }
 
         [Fact]
