@@ -162,7 +162,7 @@ namespace TradeMe
 
         // The reason, between the site's two adverts, each in an inner frame of its own. The adverts come later than the
         // page (see /advert.aspx), as over the internet, so the browser's loads of the two frames are apart, as the
-        // program's login expects (HttpFileDownload/Form1.cs: a second load when the page is still SecureLogin.aspx).
+        // program's login expects (src/Form1.TradeMeLogin.cs: a second load when the page is still SecureLogin.aspx).
         static Response login_failed(string reason)
         {
             return page("Log in", "<iframe src=\"" + www + "/Advert.aspx?place=top\"></iframe><p class=\"error\">" + reason + "</p>"
