@@ -12,16 +12,16 @@ namespace AuctionManager
         private void Button_DeleteStock_Click(object sender, EventArgs e)
         {
             string str = null;
-            string str4;
+            string id_list;
             string s = null;
             ProgressDialog dialog = null;
-            bool flag;
-            bool flag2;
-            bool flag5 = false;
-            DataRow[] selectEmptyArray = null;
-            DataRow[] rowArray3 = null;
+            bool parts_deleted;
+            bool check_links;
+            bool keep_linked_parts = false;
+            DataRow[] auction_rows = null;
+            DataRow[] linked_rows = null;
             MyMessageBox box = null;
-            DataRow[] rowArray4 = null;
+            DataRow[] part_rows = null;
             DataGridViewSelectedRowCollection selectedRows = null;
 
             selectedRows = this.stock_page.StockTable.SelectedRows;
@@ -31,28 +31,28 @@ namespace AuctionManager
                 return;
             }
 
-            str4 = "";
+            id_list = "";
             for (int i = 0; i < selectedRows.Count; i++)
             {
                 int id = (int)selectedRows[i].Cells[this.ktcinfo.label(StockTableColumns.i_id)].Value;
                 if (i > 0)
                 {
-                    str4 = str4 + ",";
+                    id_list = id_list + ",";
                 }
-                str4 = str4 + id;
+                id_list = id_list + id;
             }
 
-            rowArray4 = this.databaseDataSet.Stock.Select("ID IN (" + str4 + ")");
-            if (rowArray4.Length == 0)
+            part_rows = this.databaseDataSet.Stock.Select("ID IN (" + id_list + ")");
+            if (part_rows.Length == 0)
             {
                 MessageBox.Show("There was an error getting the part information", "Delete Part(s) Error");
                 return;
             }
 
             str = "Are you sure you want to delete the selected ";
-            if (rowArray4.Length > 1)
+            if (part_rows.Length > 1)
             {
-                str = str + rowArray4.Length + " parts?";
+                str = str + part_rows.Length + " parts?";
             }
             else
             {
@@ -61,26 +61,26 @@ namespace AuctionManager
             if (MessageBox.Show(str, "Delete Selected Part(s)", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
-            flag = false;
+            parts_deleted = false;
             dialog = new ProgressDialog();
             dialog.set_image(this.resources.image_part_remove);
             dialog.Show();
-            flag2 = true;
+            check_links = true;
 
-            int num = 0;
-            while (num < rowArray4.Length)
+            int part_index = 0;
+            while (part_index < part_rows.Length)
             {
-                dialog.set_major("Deleting selected parts...", (num * 90) / rowArray4.Length);
+                dialog.set_major("Deleting selected parts...", (part_index * 90) / part_rows.Length);
                 dialog.set_minor("Checking for associated sales...", 10);
-                bool flag3 = true;
+                bool delete_part = true;
                 s = "";
-                if (flag2)
+                if (check_links)
                 {
-                    rowArray3 = this.databaseDataSet.SaleParts.Select("PartID = " + rowArray4[num]["ID"]);
-                    if (rowArray3.Length != 0)
+                    linked_rows = this.databaseDataSet.SaleParts.Select("PartID = " + part_rows[part_index]["ID"]);
+                    if (linked_rows.Length != 0)
                     {
-                        s = s + "Part '" + rowArray4[num]["PartNumber"] + "' is currently included in " + rowArray3.Length + " sale";
-                        if (rowArray3.Length > 1)
+                        s = s + "Part '" + part_rows[part_index]["PartNumber"] + "' is currently included in " + linked_rows.Length + " sale";
+                        if (linked_rows.Length > 1)
                         {
                             s = s + "s.\n";
                         }
@@ -90,25 +90,25 @@ namespace AuctionManager
                         }
                     }
                     dialog.set_minor("Checking for associated auctions...", 30);
-                    bool flag4 = false;
-                    selectEmptyArray = this.databaseDataSet.Auctions.Select("PartNumber LIKE '*" + rowArray4[num]["PartNumber"] + "*'");
-                    for (int i = 0; i < selectEmptyArray.Length; i++)
+                    bool in_auction = false;
+                    auction_rows = this.databaseDataSet.Auctions.Select("PartNumber LIKE '*" + part_rows[part_index]["PartNumber"] + "*'");
+                    for (int i = 0; i < auction_rows.Length; i++)
                     {
                         char[] separator = new char[] { ',' };
 
-                        string[] strArray2 = ((string)selectEmptyArray[i]["PartNumber"]).Replace(" ", "").Split(separator);
-                        if (!(Array.IndexOf<string>(strArray2, (string)rowArray4[num]["PartNumber"]) < 0))
+                        string[] auction_part_numbers = ((string)auction_rows[i]["PartNumber"]).Replace(" ", "").Split(separator);
+                        if (!(Array.IndexOf<string>(auction_part_numbers, (string)part_rows[part_index]["PartNumber"]) < 0))
                         {
-                            flag4 = true;
+                            in_auction = true;
                         }
                     }
 
-                    if (flag4)
+                    if (in_auction)
                     {
                         if (s.Length != 0)
                         {
-                            s = s + "It is also currently included in " + selectEmptyArray.Length + " auction";
-                            if (selectEmptyArray.Length > 1)
+                            s = s + "It is also currently included in " + auction_rows.Length + " auction";
+                            if (auction_rows.Length > 1)
                             {
                                 s = s + "s.\n";
                             }
@@ -119,8 +119,8 @@ namespace AuctionManager
                         }
                         else
                         {
-                            s = s + "Part '" + rowArray4[num]["PartNumber"] + "' is currently included in " + selectEmptyArray.Length + " auction";
-                            if (selectEmptyArray.Length > 1)
+                            s = s + "Part '" + part_rows[part_index]["PartNumber"] + "' is currently included in " + auction_rows.Length + " auction";
+                            if (auction_rows.Length > 1)
                             {
                                 s = s + "s.\n";
                             }
@@ -135,32 +135,32 @@ namespace AuctionManager
                         dialog.set_minor("Confirming delete part...", 30);
                         s = s + "Are you sure you want to delete this part?";
                         box = new MyMessageBox();
-                        if (flag5 || box.Show(s, "Delete Part", "Do this for all remaining items", MessageBoxButtons.YesNo) == DialogResult.No)
+                        if (keep_linked_parts || box.Show(s, "Delete Part", "Do this for all remaining items", MessageBoxButtons.YesNo) == DialogResult.No)
                         {
-                            flag3 = false;
-                            flag5 = flag5 || box.CheckState;
+                            delete_part = false;
+                            keep_linked_parts = keep_linked_parts || box.CheckState;
                         }
-                        flag2 = !box.CheckState || !flag3;
+                        check_links = !box.CheckState || !delete_part;
                     }
                 }
-                if (flag3)
+                if (delete_part)
                 {
-                    rowArray3 = this.databaseDataSet.BuiltStock.Select("BuiltID = " + rowArray4[num]["ID"]);
-                    if (rowArray3.Length != 0)
+                    linked_rows = this.databaseDataSet.BuiltStock.Select("BuiltID = " + part_rows[part_index]["ID"]);
+                    if (linked_rows.Length != 0)
                     {
-                        for (int j = 0; j < rowArray3.Length; j++)
+                        for (int j = 0; j < linked_rows.Length; j++)
                         {
-                            dialog.set_minor("Deleting associated built parts...", ((j * 50) / rowArray3.Length) + 40);
-                            rowArray3[j].Delete();
+                            dialog.set_minor("Deleting associated built parts...", ((j * 50) / linked_rows.Length) + 40);
+                            linked_rows[j].Delete();
                         }
                     }
-                    dialog.set_minor(string.Concat(new object[] { "Deleting part ", num, " of ", rowArray4.Length, "..." }), 0x5f);
-                    rowArray4[num].Delete();
-                    flag = true;
+                    dialog.set_minor(string.Concat(new object[] { "Deleting part ", part_index, " of ", part_rows.Length, "..." }), 0x5f);
+                    part_rows[part_index].Delete();
+                    parts_deleted = true;
                 }
-                num++;
+                part_index++;
             }
-            if (flag)
+            if (parts_deleted)
             {
                 dialog.set_major("Updating database...", 0x5c);
                 Monitor.Enter(this.databaseDataSet);
