@@ -30,15 +30,15 @@ namespace AuctionManager
 
         public EditProductGroups()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -305,30 +305,30 @@ namespace AuctionManager
 
         private int row_count()
         {
-            int num;
-            int num2;
+            int i;
+            int count;
             DataRow[] rowArray = null;
-            num2 = 0;
+            count = 0;
             rowArray = this.product_groups.Select("", "", DataViewRowState.CurrentRows);
-            for (num = 0; num < rowArray.Length; num += 1)
+            for (i = 0; i < rowArray.Length; i += 1)
             {
-                num2 += 1;
+                count += 1;
             }
-            return num2;
+            return count;
         }
 
         private int next_temp_id()
         {
-            int num = 0 - this.product_groups.Rows.Count;
+            int temp_id = 0 - this.product_groups.Rows.Count;
             foreach (DataRow row in this.product_groups.Select("", "", DataViewRowState.CurrentRows))
             {
                 int id = Convert.ToInt32(row["ID"]);
-                if (id <= num)
+                if (id <= temp_id)
                 {
-                    num = id - 1;
+                    temp_id = id - 1;
                 }
             }
-            return num;
+            return temp_id;
         }
 
         private void Button_Add_Click(object sender, EventArgs e)

@@ -265,9 +265,7 @@ namespace AuctionManager
 
 		private string database_connection_string(string filename)
 		{
-			string text2;
-			text2 = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"" + filename + "\"";
-			return text2;
+			return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"" + filename + "\"";
 		}
 
 		private bool verify_database(string connection_str, statusDelegate status_updater)
@@ -459,19 +457,19 @@ namespace AuctionManager
 				adapter.SelectCommand = selectCommand;
 				dataSet = new DataSet();
 				adapter.TableMappings.Add("Table", table.TableName);
-				bool flag = false;
+				bool table_created = false;
 				do
 				{
 					try
 					{
 						adapter.FillSchema(dataSet, SchemaType.Source, table.TableName);
 						adapter.Fill(dataSet);
-						flag = false;
+						table_created = false;
 					}
 					catch (Exception ex2)
 					{
 						fillError = ex2;
-						if (!flag && fillError.Message.Contains("cannot find the input table or query"))
+						if (!table_created && fillError.Message.Contains("cannot find the input table or query"))
 						{
 							command = new OleDbCommand();
 							command.CommandText = "CREATE TABLE [" + table.TableName + "] (ID LONG PRIMARY KEY)";
@@ -479,7 +477,7 @@ namespace AuctionManager
 							try
 							{
 								command.ExecuteNonQuery();
-								flag = true;
+								table_created = true;
 								continue;
 							}
 							catch (Exception ex3)
@@ -503,7 +501,7 @@ namespace AuctionManager
 						return false;
 					}
 				}
-				while (flag);
+				while (table_created);
 
 				Array.Resize<string>(ref columnNames, dataSet.Tables[table.TableName].Columns.Count);
 				for (i = 0; i < dataSet.Tables[table.TableName].Columns.Count; i++)
@@ -534,19 +532,19 @@ namespace AuctionManager
 					columnName = table.Columns[columnIndex].ColumnName;
 					if (Array.IndexOf(columnNames, columnName) >= 0)
 					{
-						bool flag2 = false;
+						bool column_changed = false;
 						sql = "ALTER TABLE [" + table.TableName + "] ALTER COLUMN [" + columnName + "] ";
 						dataType = table.Columns[columnIndex].DataType;
 
 						if (dataType != dataSet.Tables[table.TableName].Columns[columnName].DataType)
 						{
-							flag2 = true;
+							column_changed = true;
 						}
 
 						if (table.Columns[columnIndex].AutoIncrement != dataSet.Tables[table.TableName].Columns[columnName].AutoIncrement)
 						{
 							sql = sql + "COUNTER";
-							flag2 = true;
+							column_changed = true;
 
 						}
 						else if (dataType == typeof(int))
@@ -565,7 +563,7 @@ namespace AuctionManager
 						{
 							if (table.Columns[columnIndex].MaxLength > dataSet.Tables[table.TableName].Columns[columnName].MaxLength)
 							{
-								flag2 = true;
+								column_changed = true;
 							}
 							if (table.Columns[columnIndex].MaxLength > 255)
 							{
@@ -595,7 +593,7 @@ namespace AuctionManager
 
 						sql = sql + sql_default_clause(table.Columns[columnIndex].DefaultValue);
 
-						if (flag2)
+						if (column_changed)
 						{
 							command = new OleDbCommand();
 							command.CommandText = sql;
