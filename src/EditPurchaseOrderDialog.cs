@@ -112,10 +112,10 @@ namespace AuctionManager
 			row["Description"]=part["Description"];
 			row["Quantity"]=((int) part["MOQ"] * quantity_multiplyer);
 			row["Price"]=Misc.Strings.Decimal2DollarString((decimal) part["SupplierPrice"], 4, "");
-			decimal result, num;
-			decimal num2 = (decimal)quantity_multiplyer;
-			num = (decimal)(int)part["MOQ"];
-			result = (decimal) part["SupplierPrice"] * num * num2;
+			decimal result, moq;
+			decimal multiplier = (decimal)quantity_multiplyer;
+			moq = (decimal)(int)part["MOQ"];
+			result = (decimal) part["SupplierPrice"] * moq * multiplier;
 			row["Subtotal"]=Misc.Strings.Decimal2DollarString(result, 4, "");
 			tablesDataSet.Tables["Parts"].Rows.Add(row);
 			set_tool_tips((string) part["PartNumber"]);
@@ -127,13 +127,13 @@ namespace AuctionManager
 			// Required for Windows Form Designer support
 			//
 
-			bool flag1 = false;
+			bool initialized = false;
 
 			try {
 				InitializeComponent();
-				flag1 = true;
+				initialized = true;
 			} finally {
-				if (!(flag1)) {
+				if (!(initialized)) {
 					base.Dispose(true);
 				} // end if
 			} // end try-finally

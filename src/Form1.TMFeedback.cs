@@ -665,15 +665,15 @@ namespace AuctionManager
 
 			result = "";
 			tmpstring = r.ResponseUri.ToString();
-			const string text1 = "http://www.trademe.co.nz/MyTradeMe/UploadPhotoDone.aspx?uploaded=true&photo=";
-			if (tmpstring.IndexOf(text1) >= 0)
+			const string upload_done_url = "http://www.trademe.co.nz/MyTradeMe/UploadPhotoDone.aspx?uploaded=true&photo=";
+			if (tmpstring.IndexOf(upload_done_url) >= 0)
 			{
-				result = tmpstring.Replace(text1, "");
+				result = tmpstring.Replace(upload_done_url, "");
 			}
 			else
 			{
-				const string text2 = "http://www.trademe.co.nz/MyTradeMe/UploadPhoto.aspx?";
-				if (tmpstring.IndexOf(text2) >= 0)
+				const string upload_page_url = "http://www.trademe.co.nz/MyTradeMe/UploadPhoto.aspx?";
+				if (tmpstring.IndexOf(upload_page_url) >= 0)
 				{
 					process_que.set_error("Error with uploaded image file (Check the file format and size)");
 					log.error("#0460060 - Error with uploaded image file (Check file format and size)");

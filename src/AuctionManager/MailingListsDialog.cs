@@ -36,15 +36,15 @@ namespace AuctionManager
 
         public MailingListsDialog()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -232,7 +232,7 @@ namespace AuctionManager
             DataGridViewColumn column = null;
             DataColumn column2 = null;
             DataTable table = null;
-            int num2;
+            int i;
             DataRow[] rowArray = null;
 
             this.resources = new Resources();
@@ -286,11 +286,11 @@ namespace AuctionManager
             this.dataGridView_Lists.RowsDefaultCellStyle.SelectionBackColor = global::Colour.DarkBlue;
             this.dataGridView_Lists.AlternatingRowsDefaultCellStyle.BackColor = global::Colour.AlternatingBack;
             rowArray = this.mailing_lists.Select();
-            num2 = 0;
-            while (num2 < rowArray.Length)
+            i = 0;
+            while (i < rowArray.Length)
             {
-                this.tablesDataSet.Tables["MailingLists"].Rows.Add(this.tablerow_from_mailinglistrow(rowArray[num2]));
-                num2++;
+                this.tablesDataSet.Tables["MailingLists"].Rows.Add(this.tablerow_from_mailinglistrow(rowArray[i]));
+                i++;
             }
             if (this.select_only)
             {
@@ -438,9 +438,9 @@ namespace AuctionManager
             object[] o1 = null;
             object[] o2 = null;
             string str = null;
-            string str2 = null;
-            string str3 = null;
-            string str5 = null;
+            string subject = null;
+            string body = null;
+            string to_email = null;
             dialog = null;
             DataRow row2 = null;
             rowArray = null;
@@ -475,16 +475,16 @@ namespace AuctionManager
                             while (n < rowArray.Length)
                             {
                                 str = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_name);
-                                str5 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_email);
-                                str2 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.subject);
-                                str3 = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, this.options.email.start + dialog.body + this.options.email.end);
+                                to_email = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.to_email);
+                                subject = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, dialog.subject);
+                                body = Module1.ReplaceMacrosAndValues(this.macro_strings, null, (databaseDataSet.CardsRow)rowArray[n], null, null, this.options, this.options.email.start + dialog.body + this.options.email.end);
                                 row2 = this.email_templates.NewRow();
                                 if (dialog.template_index >= 0)
                                     row2["ID"] = this.email_templates.Select("", "Label ASC")[dialog.template_index]["ID"];
-                                row2["Subject"] = str2;
+                                row2["Subject"] = subject;
                                 row2["ToName"] = str;
-                                row2["ToEmail"] = str5;
-                                row2["Body"] = str3;
+                                row2["ToEmail"] = to_email;
+                                row2["Body"] = body;
                                 o2 = new object[4];
                                 o2[0] = null;
                                 o2[1] = Module1.CopyRow(row2, this.email_templates);

@@ -55,7 +55,7 @@ namespace AuctionManager
 			column2 = null;
 			column = null;
 			int n;
-			bool flag1;
+			bool ok_enabled;
 			char[] separator;
 			String[] arr = null;
 
@@ -202,14 +202,14 @@ namespace AuctionManager
 
 			if (cancel_only == true)
 			{
-				flag1 = false;
+				ok_enabled = false;
 			}
 			else
 			{
-				flag1 = true;
+				ok_enabled = true;
 			}
 
-			Button_OK.Enabled = flag1;
+			Button_OK.Enabled = ok_enabled;
 		}
 
 		private void fill_parts_table()
