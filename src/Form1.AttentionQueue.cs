@@ -616,7 +616,7 @@ namespace AuctionManager
 					if (dialog.answers[count2] != null && dialog.answers[count2].Length != 0)
 					{
 						questions[count2]["PartNumber"] = (string)dialog.answers[count2];
-						process_que_add(new ParameterizedThreadStart(post_listing_answer), questions[count2], "Post Answer for " + questions[count2]["Number"], 19);
+						process_que_add(new ParameterizedThreadStart(post_listing_answer), questions[count2], "Post Answer for " + questions[count2]["Number"], (int)QueItems.TMSendAnswer);
 					}
 					else
 					{

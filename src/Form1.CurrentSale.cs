@@ -777,7 +777,7 @@ namespace AuctionManager
                             obj[0] = new ParameterizedThreadStart(process_new_address);
                             obj[1] = card_id;
                             obj[2] = s;
-                            obj[3] = 7;
+                            obj[3] = (int)AttentionQueItems.NewAddress;
                             Invoke(new queAddDelegate(attention_que_add), obj);
                         }
 
@@ -836,7 +836,7 @@ namespace AuctionManager
                                 obj[0] = new ParameterizedThreadStart(process_new_message);
                                 obj[1] = objarr;
                                 obj[2] = s;
-                                obj[3] = 6;
+                                obj[3] = (int)AttentionQueItems.NewMessage;
                                 Invoke(new queAddDelegate(attention_que_add), obj);
                             }
                         }

@@ -41,7 +41,7 @@ namespace AuctionManager
 				quick_info.set_menu_item(i, true);
 
 			if (i == 0) {
-				process_que_add(new System.Threading.ThreadStart(download_account_info), null, "Download Account Info", 4);
+				process_que_add(new System.Threading.ThreadStart(download_account_info), null, "Download Account Info", (int)QueItems.TMAccountInfo);
 			} else if (i == 1) {
 				quick_info.set_auctions_closing(this.databaseDataSet.TMCurrentListings, quick_info.menuitems[1].state);
 				quick_info.set_auctions_scheduled(this.databaseDataSet.AuctionScheduledTimes, quick_info.menuitems[1].state, options.automation.enable_auction_scheduling);

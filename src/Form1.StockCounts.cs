@@ -70,7 +70,7 @@ namespace AuctionManager
 
             if (feedback_without_sale.Length != 0)
             {
-                this.process_que_add(new ThreadStart(look_for_feedback), null, "Look for new Feedback", 8);
+                this.process_que_add(new ThreadStart(look_for_feedback), null, "Look for new Feedback", (int)QueItems.TMFeedback);
             }
 
             if (feedback_with_sale.Length != 0)
