@@ -1098,6 +1098,10 @@ namespace AuctionManager
 
                     trademe_id_sql = trademe_id_sql + "))";
                 }
+                else
+                {
+                    trademe_id_sql = "(PartID IS NULL)";
+                }
             }
 
             jt = Misc.Ddb.JoinTables(database.Sales, database.SaleParts, "ID", "SaleID", trademe_id_sql);
@@ -1144,7 +1148,7 @@ namespace AuctionManager
                 clause = "((Left.Sales.Date >= " + Misc.Expression.DateTime(dt) + ")";
                 dt = options.reports.filter_date_to;
                 dt1 = new System.DateTime(dt.Year, dt.Month, dt.Day);
-                clause = clause + " AND (Left.Sales.Date <= " + Misc.Expression.DateTime(dt1) + "))";
+                clause = clause + " AND (Left.Sales.Date < " + Misc.Expression.DateTime(dt1.AddDays(1)) + "))";
                 source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text.Replace("'", "''") + "'");
                 if (source_rows.Length > 0)
                 {
@@ -1291,7 +1295,7 @@ namespace AuctionManager
                 clause2 = "((Left.Sales.Date >= " + Misc.Expression.DateTime(dt) + ")";
                 dt = options.reports.filter_date_to;
                 dt1 = new System.DateTime(dt.Year, dt.Month, dt.Day);
-                clause2 = clause2 + " AND (Left.Sales.Date <= " + Misc.Expression.DateTime(dt1) + "))";
+                clause2 = clause2 + " AND (Left.Sales.Date < " + Misc.Expression.DateTime(dt1.AddDays(1)) + "))";
                 month_source_rows = database.SaleSource.Select("Label = '" + ComboBox_Reports5Filter.Text.Replace("'", "''") + "'");
                 if (month_source_rows.Length > 0)
                 {
