@@ -317,20 +317,6 @@ namespace AuctionManager
             return count;
         }
 
-        private int next_temp_id()
-        {
-            int temp_id = 0 - this.product_groups.Rows.Count;
-            foreach (DataRow row in this.product_groups.Select("", "", DataViewRowState.CurrentRows))
-            {
-                int id = Convert.ToInt32(row["ID"]);
-                if (id <= temp_id)
-                {
-                    temp_id = id - 1;
-                }
-            }
-            return temp_id;
-        }
-
         private void Button_Add_Click(object sender, EventArgs e)
         {
             DataRow row;
@@ -343,7 +329,7 @@ namespace AuctionManager
             }
             row = this.product_groups.NewRow();
             row["Label"] = "New Product Group";
-            row["ID"] = this.next_temp_id();
+            row["ID"] = Misc.Ddb.GetTempId(this.product_groups);
             item = this.get_item(0, "DESC");
             if (item != null)
             {

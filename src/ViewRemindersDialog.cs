@@ -44,18 +44,6 @@ void fill_table(){
 
 
 
-// Return an ID below every ID in use
-private int new_reminder_id(){
-	int id = -1;
-	foreach(DataRow row in reminders.Rows){
-		if(row.RowState != DataRowState.Deleted && (int)row["ID"] <= id){
-			id = (int)row["ID"] - 1;
-		}
-	}
-	return id;
-}
-
-
 // Return a row for the reminders table from a reminder
 internal DataRow reminders_table_row(DataRow in_row){
 	DataRow out_row = tablesDataSet.Tables["Reminders"].NewRow();
@@ -412,7 +400,7 @@ private void Button_Add_Click(Object sender,EventArgs e){
 	reminder_dialog.reminder.SaleID = -1;
 	reminder_dialog.reminder.PartID = -1;
 	reminder_dialog.reminder.AuctionID = -1;
-	reminder_dialog.reminder.ID = new_reminder_id();
+	reminder_dialog.reminder.ID = Misc.Ddb.GetTempId(reminders);
 	reminder_dialog.editing = true;
 
 	// Allow the user to edit it
@@ -460,7 +448,7 @@ private void Button_Copy_Click(Object sender,EventArgs e){
 		reminder_row["AuctionID"] = found_rows[0]["AuctionID"];
 
 		// Set an ID
-		reminder_row["ID"] = new_reminder_id();
+		reminder_row["ID"] = Misc.Ddb.GetTempId(reminders);
 
 		// Add it to the database
 		reminders.Rows.Add(reminder_row);

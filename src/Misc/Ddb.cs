@@ -206,6 +206,18 @@ namespace Misc
             return result;
         }
 
+        // An ID below every ID in use in the table, for a new row that has no ID of its own until it is saved
+        public static int GetTempId(DataTable table)
+        {
+            int id = -1;
+            foreach (DataRow row in table.Select("", "", DataViewRowState.CurrentRows))
+            {
+                if (Convert.ToInt32(row["ID"]) <= id)
+                    id = Convert.ToInt32(row["ID"]) - 1;
+            }
+            return id;
+        }
+
         public static int StrLen(DataRow row, String column)
         {
             String str = null;
