@@ -114,22 +114,16 @@ namespace AuctionManager
             table.Refresh();
             if (table.Rows.Count > 0)
             {
-                int restore_row = 0;
-                if (selected_row != -1)
-                {
-                    for (i = 0; i < table.Rows.Count; i++)
-                    {
-                        object id_value = table.Rows[i].Cells[tables_id_name].Value;
-                        if (id_value != null && id_value.Equals(selected_column))
-                        {
-                            restore_row = i;
-                            break;
-                        }
-                    }
-                }
                 if (selected_row == -1 || table.SelectedRows.Count == 0)
                 {
-                    select_row(table, restore_row);
+                    if (selected_row != -1)
+                    {
+                        select_row(table, tables_id_name, selected_column);
+                    }
+                    if (table.SelectedRows.Count == 0)
+                    {
+                        select_row(table, 0);
+                    }
                 }
             }
 
