@@ -347,11 +347,14 @@ namespace AuctionManager
 					part_list = stock.Select("ID = " + build_parts[i2].PartID);
 					if (part_list.Length > 0)
 					{
-						int guess = build_parts[i2].Quantity != 0 ? (int)part_list[0]["Count"] / build_parts[i2].Quantity : 0;
-						if (build_parts[i2].Quantity != 0 && (guess < count_guess || guess_valid == false))
+						if (build_parts[i2].Quantity != 0)
 						{
-							count_guess = guess;
-							guess_valid = true;
+							int guess = (int)part_list[0]["Count"] / build_parts[i2].Quantity;
+							if (guess < count_guess || guess_valid == false)
+							{
+								count_guess = guess;
+								guess_valid = true;
+							}
 						}
 
 						total_min += (int)part_list[0]["Min"];
