@@ -217,9 +217,8 @@ namespace AuctionManager
             select = null;
             sales = null;
 
-            bool locked = false;
             System.Threading.Monitor.Enter(databaseDataSet);
-            locked = true;
+            bool locked = true;
             try
             {
             parts = databaseDataSet.Stock.Select("ID = " + id);
