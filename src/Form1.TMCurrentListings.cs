@@ -189,7 +189,7 @@ namespace AuctionManager
                             eca[i - 1].feature = false;
                         }
 
-                        if (items[i][13] == "yes")
+                        if (items[i][16] == "yes")
                         {
                             eca[i - 1].home_page = true;
                         }

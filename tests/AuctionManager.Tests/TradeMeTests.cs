@@ -108,7 +108,7 @@ namespace AuctionManager.Tests
         const string current = ", \"listings\": ["
             + "{ \"number\": \"200001\", \"title\": \"Brass mantel clock\", \"start\": 10, \"reserve\": 20, \"buy_now\": 50, \"bid\": 15, \"bids\": 2, \"watchers\": 5, \"views\": 40,"
             + "  \"listing_fee\": 0.90, \"promotion_fee\": 0.25, \"gallery\": true, \"closes\": \"2026-12-20 20:00\", \"questions\": [ { \"id\": 7, \"asker\": \"bob1\", \"text\": \"Does it keep time?\" } ] },"
-            + "{ \"number\": \"200002\", \"title\": \"Rimu chair\", \"start\": 5, \"views\": 3, \"closes\": \"2026-12-21 20:00\" } ]";
+            + "{ \"number\": \"200002\", \"title\": \"Rimu chair\", \"start\": 5, \"homepage\": true, \"views\": 3, \"closes\": \"2026-12-21 20:00\" } ]";
 
         [Fact]
         public void Current_listings_come_from_the_CSV_export_and_the_listings_page()
@@ -126,7 +126,7 @@ namespace AuctionManager.Tests
             Assert.Equal(1, clock["Questions"]);
             Assert.Equal(1.15m, clock["Fees"]);
             Assert.Equal("Gallery", clock["Promotions"]);
-            Assert.Single(database.TMCurrentListings.Select("Number = '200002'"));
+            Assert.Equal(" + HomePage", database.TMCurrentListings.Select("Number = '200002'").Single()["Promotions"]);
             Assert.Equal(2, database.ListingHistory.Select("Status = 'Current'").Length);
         }
         [Fact]
