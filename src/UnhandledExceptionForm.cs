@@ -76,6 +76,9 @@ namespace AuctionManager
 
 		private void Button_Yes_Click(object sender, EventArgs e)
 		{
+			// no timeout while the report is sent and its answer shown
+			if( tick_timer != null )
+				tick_timer.Stop();
 			Button_Yes.Text = "Uploading...";
 			Button_Yes.Enabled = false;
 			Button_No.Enabled = false;
@@ -103,7 +106,16 @@ namespace AuctionManager
 					parameters.Add("Errors", "");
 				}
 
-				byte[] responseArray = client.UploadValues("https://www.crashreports.example/webservice/report_exception.php", "POST", parameters);
+				byte[] responseArray;
+				try
+				{
+					responseArray = client.UploadValues("https://www.crashreports.example/webservice/report_exception.php", "POST", parameters);
+				}
+				catch( WebException ex )
+				{
+					// the server could not be reached or answered with an error: the report is not sent
+					responseArray = Encoding.ASCII.GetBytes(ex.Message);
+				}
 				string temp = Encoding.ASCII.GetString(responseArray);
 
 				string command = "";
@@ -163,7 +175,16 @@ namespace AuctionManager
 						parameters.Add("Errors", "");
 					}
 
-					byte[] responseArray = client.UploadValues("https://www.crashreports.example/webservice/report_exception.php", "POST", parameters);
+					byte[] responseArray;
+					try
+					{
+						responseArray = client.UploadValues("https://www.crashreports.example/webservice/report_exception.php", "POST", parameters);
+					}
+					catch( WebException ex )
+					{
+						// the server could not be reached or answered with an error: the report is not sent
+						responseArray = Encoding.ASCII.GetBytes(ex.Message);
+					}
 					temp = Encoding.ASCII.GetString(responseArray);
 
 					string command = "";
