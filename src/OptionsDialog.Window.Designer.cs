@@ -2552,9 +2552,9 @@ namespace AuctionManager
 			this.RadioButton_MaxFreeListings1.AutoSize = true;
 			this.RadioButton_MaxFreeListings1.Location = new System.Drawing.Point(0, 2);
 			this.RadioButton_MaxFreeListings1.Name = "RadioButton_MaxFreeListings1";
-			this.RadioButton_MaxFreeListings1.Size = new System.Drawing.Size(208, 17);
+			this.RadioButton_MaxFreeListings1.Size = new System.Drawing.Size(147, 17);
 			this.RadioButton_MaxFreeListings1.TabIndex = 0;
-			this.RadioButton_MaxFreeListings1.Text = "Stop at the maximum free listings";
+			this.RadioButton_MaxFreeListings1.Text = "Go on past the maximum";
 			this.RadioButton_MaxFreeListings1.UseVisualStyleBackColor = true;
 			this.RadioButton_MaxFreeListings1.CheckedChanged += new System.EventHandler(this.CheckedChanged);
 			// 
@@ -2563,9 +2563,9 @@ namespace AuctionManager
 			this.RadioButton_MaxFreeListings2.AutoSize = true;
 			this.RadioButton_MaxFreeListings2.Location = new System.Drawing.Point(0, 28);
 			this.RadioButton_MaxFreeListings2.Name = "RadioButton_MaxFreeListings2";
-			this.RadioButton_MaxFreeListings2.Size = new System.Drawing.Size(147, 17);
+			this.RadioButton_MaxFreeListings2.Size = new System.Drawing.Size(208, 17);
 			this.RadioButton_MaxFreeListings2.TabIndex = 1;
-			this.RadioButton_MaxFreeListings2.Text = "Go on past the maximum";
+			this.RadioButton_MaxFreeListings2.Text = "Stop at the maximum free listings";
 			this.RadioButton_MaxFreeListings2.UseVisualStyleBackColor = true;
 			this.RadioButton_MaxFreeListings2.CheckedChanged += new System.EventHandler(this.CheckedChanged);
 			// 

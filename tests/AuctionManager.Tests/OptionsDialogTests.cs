@@ -109,5 +109,22 @@ namespace AuctionManager.Tests
             Assert.False(options.general.test_mode);
             Assert.Equal(Color.Red.ToArgb(), options.sales.colour_pending.ToArgb());
         }
+
+        [Fact]
+        public void The_button_that_says_stop_at_the_maximum_free_listings_keeps_loading_from_going_past_it()
+        {
+            var options = old_options();
+
+            run_dialog(options, "Button_OK", dialog =>
+            {
+                foreach (Control c in control<Panel>(dialog, "Panel_MaxFreeListings").Controls)
+                    if (c.Text == "Stop at the maximum free listings")
+                        ((RadioButton)c).Checked = true;
+            });
+
+            // load_auction goes past the maximum at Ignore and, while no listing closes within a day, at SkipToLastDay
+            Assert.NotEqual((int)MaxFreeListingsActionType.Ignore, options.auction.max_free_listing_option);
+            Assert.NotEqual((int)MaxFreeListingsActionType.SkipToLastDay, options.auction.max_free_listing_option);
+        }
     }
 }
