@@ -65,7 +65,7 @@ namespace AuctionManager.Tests
             Assert.Equal(1, crash_reports.Rows.Count);
             Assert.False((bool)crash_reports.Rows[0]["Sent"]);
 
-            // Yes with a second left, and the server's answer left open past the countdown's end: no timeout as well
+            // Yes with two seconds left, and the server's answer left open past the countdown's end: no timeout as well
             options.general.crash_auto_submit = false;
             crash_reports.Clear();
             using (new TradeMeSite("{}", hosts))
